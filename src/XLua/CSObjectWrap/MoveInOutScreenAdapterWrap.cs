@@ -1,0 +1,577 @@
+using System;
+using UnityEngine;
+using XLua;
+using XLua.LuaDLL;
+
+namespace XLua.CSObjectWrap
+{
+    public class MoveInOutScreenAdapterWrap 
+    {
+        public static void __Register(IntPtr L)
+        {
+            ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+            Type type = typeof(MoveInOutScreenAdapter);
+            Utils.BeginObjectRegister(type, L, translator, 0, 5, 12, 12, -1);
+            Utils.RegisterFunc(L, -3, "GetOutScreenPoint", (lua_CSFunction)_m_GetOutScreenPoint);
+            Utils.RegisterFunc(L, -3, "SetOutScreen", (lua_CSFunction)_m_SetOutScreen);
+            Utils.RegisterFunc(L, -3, "SetOutScreenAndMoveIn", (lua_CSFunction)_m_SetOutScreenAndMoveIn);
+            Utils.RegisterFunc(L, -3, "MoveOut", (lua_CSFunction)_m_MoveOut);
+            Utils.RegisterFunc(L, -3, "ResetOldPos", (lua_CSFunction)_m_ResetOldPos);
+            Utils.RegisterFunc(L, -2, "OldPos", (lua_CSFunction)_g_get_OldPos);
+            Utils.RegisterFunc(L, -2, "Anchor", (lua_CSFunction)_g_get_Anchor);
+            Utils.RegisterFunc(L, -2, "InDelay", (lua_CSFunction)_g_get_InDelay);
+            Utils.RegisterFunc(L, -2, "InTime", (lua_CSFunction)_g_get_InTime);
+            Utils.RegisterFunc(L, -2, "InEase", (lua_CSFunction)_g_get_InEase);
+            Utils.RegisterFunc(L, -2, "OutDelay", (lua_CSFunction)_g_get_OutDelay);
+            Utils.RegisterFunc(L, -2, "OutTime", (lua_CSFunction)_g_get_OutTime);
+            Utils.RegisterFunc(L, -2, "OutEase", (lua_CSFunction)_g_get_OutEase);
+            Utils.RegisterFunc(L, -2, "SizeObject", (lua_CSFunction)_g_get_SizeObject);
+            Utils.RegisterFunc(L, -2, "Type", (lua_CSFunction)_g_get_Type);
+            Utils.RegisterFunc(L, -2, "Size", (lua_CSFunction)_g_get_Size);
+            Utils.RegisterFunc(L, -2, "SizeScale", (lua_CSFunction)_g_get_SizeScale);
+            Utils.RegisterFunc(L, -1, "OldPos", (lua_CSFunction)_s_set_OldPos);
+            Utils.RegisterFunc(L, -1, "Anchor", (lua_CSFunction)_s_set_Anchor);
+            Utils.RegisterFunc(L, -1, "InDelay", (lua_CSFunction)_s_set_InDelay);
+            Utils.RegisterFunc(L, -1, "InTime", (lua_CSFunction)_s_set_InTime);
+            Utils.RegisterFunc(L, -1, "InEase", (lua_CSFunction)_s_set_InEase);
+            Utils.RegisterFunc(L, -1, "OutDelay", (lua_CSFunction)_s_set_OutDelay);
+            Utils.RegisterFunc(L, -1, "OutTime", (lua_CSFunction)_s_set_OutTime);
+            Utils.RegisterFunc(L, -1, "OutEase", (lua_CSFunction)_s_set_OutEase);
+            Utils.RegisterFunc(L, -1, "SizeObject", (lua_CSFunction)_s_set_SizeObject);
+            Utils.RegisterFunc(L, -1, "Type", (lua_CSFunction)_s_set_Type);
+            Utils.RegisterFunc(L, -1, "Size", (lua_CSFunction)_s_set_Size);
+            Utils.RegisterFunc(L, -1, "SizeScale", (lua_CSFunction)_s_set_SizeScale);
+            Utils.EndObjectRegister(type, L, translator, (lua_CSFunction)null, (lua_CSFunction)null, (Type[])null, (Type[])null, (lua_CSFunction)null);
+            Utils.BeginClassRegister(type, L, (lua_CSFunction)__CreateInstance, 1, 0, 0);
+            Utils.EndClassRegister(type, L, translator);
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int __CreateInstance(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                if (LuaDLL.Lua.lua_gettop(L) == 1)
+                {
+                    MoveInOutScreenAdapter cs = new MoveInOutScreenAdapter();
+                    translator.Push(L, (object)cs);
+                    return 1;
+                }
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return LuaDLL.Lua.luaL_error(L, "invalid arguments to MoveInOutScreenAdapter constructor!");
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _m_GetOutScreenPoint(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                int gen_param_count = LuaDLL.Lua.lua_gettop(L);
+                if (gen_param_count == 2 && LuaDLL.Lua.lua_type(L, 2) == LuaTypes.LUA_TBOOLEAN)
+                {
+                    bool arg2 = LuaDLL.Lua.lua_toboolean(L, 2);
+                    Vector3 gen_ret = gen_to_be_invoked.GetOutScreenPoint(arg2);
+                    translator.PushUnityEngineVector3(L, gen_ret);
+                    return 1;
+                }
+                if (gen_param_count == 1)
+                {
+                    Vector3 gen_ret = gen_to_be_invoked.GetOutScreenPoint(true);
+                    translator.PushUnityEngineVector3(L, gen_ret);
+                    return 1;
+                }
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return LuaDLL.Lua.luaL_error(L, "invalid arguments to MoveInOutScreenAdapter.GetOutScreenPoint!");
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _m_SetOutScreen(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                int gen_param_count = LuaDLL.Lua.lua_gettop(L);
+                if (gen_param_count == 2 && LuaDLL.Lua.lua_type(L, 2) == LuaTypes.LUA_TBOOLEAN)
+                {
+                    bool arg2 = LuaDLL.Lua.lua_toboolean(L, 2);
+                    gen_to_be_invoked.SetOutScreen(arg2);
+                    return 0;
+                }
+                if (gen_param_count == 1)
+                {
+                    gen_to_be_invoked.SetOutScreen(true);
+                    return 0;
+                }
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return LuaDLL.Lua.luaL_error(L, "invalid arguments to MoveInOutScreenAdapter.SetOutScreen!");
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _m_SetOutScreenAndMoveIn(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                int gen_param_count = LuaDLL.Lua.lua_gettop(L);
+                if (gen_param_count == 3 && translator.Assignable<MoveInOutScreenAdapter.MoveFinish>(L, 2) && LuaDLL.Lua.lua_type(L, 3) == LuaTypes.LUA_TBOOLEAN)
+                {
+                    MoveInOutScreenAdapter.MoveFinish arg2 = translator.GetDelegate<MoveInOutScreenAdapter.MoveFinish>(L, 2);
+                    bool arg3 = LuaDLL.Lua.lua_toboolean(L, 3);
+                    gen_to_be_invoked.SetOutScreenAndMoveIn(arg2, arg3);
+                    return 0;
+                }
+                if (gen_param_count == 2 && translator.Assignable<MoveInOutScreenAdapter.MoveFinish>(L, 2))
+                {
+                    MoveInOutScreenAdapter.MoveFinish arg2 = translator.GetDelegate<MoveInOutScreenAdapter.MoveFinish>(L, 2);
+                    gen_to_be_invoked.SetOutScreenAndMoveIn(arg2, true);
+                    return 0;
+                }
+                if (gen_param_count == 1)
+                {
+                    gen_to_be_invoked.SetOutScreenAndMoveIn((MoveInOutScreenAdapter.MoveFinish)null, true);
+                    return 0;
+                }
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return LuaDLL.Lua.luaL_error(L, "invalid arguments to MoveInOutScreenAdapter.SetOutScreenAndMoveIn!");
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _m_MoveOut(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                int gen_param_count = LuaDLL.Lua.lua_gettop(L);
+                if (gen_param_count == 3 && translator.Assignable<MoveInOutScreenAdapter.MoveFinish>(L, 2) && LuaDLL.Lua.lua_type(L, 3) == LuaTypes.LUA_TBOOLEAN)
+                {
+                    MoveInOutScreenAdapter.MoveFinish arg2 = translator.GetDelegate<MoveInOutScreenAdapter.MoveFinish>(L, 2);
+                    bool arg3 = LuaDLL.Lua.lua_toboolean(L, 3);
+                    gen_to_be_invoked.MoveOut(arg2, arg3);
+                    return 0;
+                }
+                if (gen_param_count == 2 && translator.Assignable<MoveInOutScreenAdapter.MoveFinish>(L, 2))
+                {
+                    MoveInOutScreenAdapter.MoveFinish arg2 = translator.GetDelegate<MoveInOutScreenAdapter.MoveFinish>(L, 2);
+                    gen_to_be_invoked.MoveOut(arg2, true);
+                    return 0;
+                }
+                if (gen_param_count == 1)
+                {
+                    gen_to_be_invoked.MoveOut((MoveInOutScreenAdapter.MoveFinish)null, true);
+                    return 0;
+                }
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return LuaDLL.Lua.luaL_error(L, "invalid arguments to MoveInOutScreenAdapter.MoveOut!");
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _m_ResetOldPos(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                gen_to_be_invoked.ResetOldPos();
+                return 0;
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _g_get_OldPos(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                translator.PushUnityEngineVector3(L, gen_to_be_invoked.OldPos);
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 1;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _g_get_Anchor(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                translator.Push(L, (object)gen_to_be_invoked.Anchor);
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 1;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _g_get_InDelay(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                LuaDLL.Lua.lua_pushnumber(L, (double)gen_to_be_invoked.InDelay);
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 1;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _g_get_InTime(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                LuaDLL.Lua.lua_pushnumber(L, (double)gen_to_be_invoked.InTime);
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 1;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _g_get_InEase(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                translator.PushDGTweeningEase(L, gen_to_be_invoked.InEase);
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 1;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _g_get_OutDelay(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                LuaDLL.Lua.lua_pushnumber(L, (double)gen_to_be_invoked.OutDelay);
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 1;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _g_get_OutTime(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                LuaDLL.Lua.lua_pushnumber(L, (double)gen_to_be_invoked.OutTime);
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 1;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _g_get_OutEase(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                translator.PushDGTweeningEase(L, gen_to_be_invoked.OutEase);
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 1;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _g_get_SizeObject(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                translator.Push(L, (object)gen_to_be_invoked.SizeObject);
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 1;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _g_get_Type(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                translator.Push(L, (object)gen_to_be_invoked.Type);
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 1;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _g_get_Size(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                translator.PushUnityEngineVector2(L, gen_to_be_invoked.Size);
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 1;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _g_get_SizeScale(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                translator.PushUnityEngineVector2(L, gen_to_be_invoked.SizeScale);
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 1;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _s_set_OldPos(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                Vector3 arg2;
+                translator.Get(L, 2, out arg2);
+                gen_to_be_invoked.OldPos = arg2;
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 0;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _s_set_Anchor(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                AnchorType arg2;
+                translator.Get<AnchorType>(L, 2, out arg2);
+                gen_to_be_invoked.Anchor = arg2;
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 0;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _s_set_InDelay(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                gen_to_be_invoked.InDelay = (float)LuaDLL.Lua.lua_tonumber(L, 2);
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 0;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _s_set_InTime(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                gen_to_be_invoked.InTime = (float)LuaDLL.Lua.lua_tonumber(L, 2);
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 0;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _s_set_InEase(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                DG.Tweening.Ease arg2;
+                translator.Get(L, 2, out arg2);
+                gen_to_be_invoked.InEase = arg2;
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 0;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _s_set_OutDelay(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                gen_to_be_invoked.OutDelay = (float)LuaDLL.Lua.lua_tonumber(L, 2);
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 0;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _s_set_OutTime(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                gen_to_be_invoked.OutTime = (float)LuaDLL.Lua.lua_tonumber(L, 2);
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 0;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _s_set_OutEase(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                DG.Tweening.Ease arg2;
+                translator.Get(L, 2, out arg2);
+                gen_to_be_invoked.OutEase = arg2;
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 0;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _s_set_SizeObject(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                gen_to_be_invoked.SizeObject = (GameObject)translator.GetObject(L, 2, typeof(GameObject));
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 0;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _s_set_Type(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                MoveInOutScreenAdapter.SizeType arg2;
+                translator.Get<MoveInOutScreenAdapter.SizeType>(L, 2, out arg2);
+                gen_to_be_invoked.Type = arg2;
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 0;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _s_set_Size(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                Vector2 arg2;
+                translator.Get(L, 2, out arg2);
+                gen_to_be_invoked.Size = arg2;
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 0;
+        }
+        [MonoPInvokeCallback(typeof(lua_CSFunction))]
+        private static int _s_set_SizeScale(IntPtr L)
+        {
+            try
+            {
+                ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+                MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
+                Vector2 arg2;
+                translator.Get(L, 2, out arg2);
+                gen_to_be_invoked.SizeScale = arg2;
+            }
+            catch (Exception gen_e)
+            {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+            }
+            return 0;
+        }
+    }
+}
