@@ -111,7 +111,6 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original) { return Clone(original, null); }
         public static Object Instantiate(Object original, Transform parent) { return Clone(original, parent); }
-        public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null); }
         public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Clone(original, parent); }
 
         // Assets (materials, textures...) copy themselves; a stand-in holding mutable data overrides this.
