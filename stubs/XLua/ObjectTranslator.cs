@@ -447,6 +447,11 @@ return M
                     PushRef(s, lb.reference);
                     return;
             }
+            if (o is UnityEngine.Object uo && uo == null)
+            {
+                s.PushNil();
+                return;
+            }
             LuaFunction f;
             if (o is Delegate d && delegateFunctions.TryGetValue(d, out f))
             {
@@ -483,6 +488,50 @@ return M
                 s.PushCopy(-2);
                 s.RawSetInteger(-2, id);
                 s.Pop(1);
+            }
+        }
+
+        public void PushUnityEngineVector2(IntPtr L, UnityEngine.Vector2 v)
+        {
+            Push(L, v);
+        }
+
+        public void PushUnityEngineVector3(IntPtr L, UnityEngine.Vector3 v)
+        {
+            Push(L, v);
+        }
+
+        public void PushUnityEngineVector4(IntPtr L, UnityEngine.Vector4 v)
+        {
+            Push(L, v);
+        }
+
+        public void PushUnityEngineColor(IntPtr L, UnityEngine.Color c)
+        {
+            Push(L, c);
+        }
+
+        // DG.Tweening.Ease; generic so that it does not wait for the DOTween stand-in.
+        public void PushDGTweeningEase<TEase>(IntPtr L, TEase ease) where TEase : struct, Enum
+        {
+            Push(L, ease);
+        }
+
+        // Writes a changed struct back into the Lua value it came from (a boxed copy or a table).
+        public void UpdateUnityEngineColor(IntPtr L, int index, UnityEngine.Color c)
+        {
+            KLua s = KLua.FromIntPtr(L);
+            index = s.AbsIndex(index);
+            if (GetCSObj(s, index) is UnityEngine.Color)
+                objects[Marshal.ReadInt32(s.ToUserData(index))] = c;
+            else if (s.Type(index) == LuaType.Table)
+            {
+                foreach (FieldInfo field in typeof(UnityEngine.Color).GetFields(BindingFlags.Public | BindingFlags.Instance))
+                {
+                    LuaAPI.lua_pushstring(L, field.Name);
+                    Push(s, field.GetValue(c));
+                    s.RawSet(index);
+                }
             }
         }
 
