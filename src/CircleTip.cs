@@ -18,7 +18,7 @@ public class CircleTip : MonoBehaviour {
     public string m_aniName = "CircleTip";
 
     [Header("动画启动的位置组")]
-    public List<GameObject> m_fromList;
+    public List<GameObject> m_fromList = new List<GameObject>();
 
     public enum GrounpType
     {
@@ -37,14 +37,14 @@ public class CircleTip : MonoBehaviour {
     }
 
     [Header("移动组")]
-    public List<MoveToGameObject> m_moveList;
+    public List<MoveToGameObject> m_moveList = new List<MoveToGameObject>();
 
     [Header("是否被提示对象控制")]
     public bool m_useTipsObject = false;
     [Header("如果被移动对象控制,是否移动到被控制的对象上再播放动画(仅仅限制再single类型)")]
     public bool m_moveToTipsObjectPlay = false;
 
-    public List<GameObject> m_tipsObjectList;
+    public List<GameObject> m_tipsObjectList = new List<GameObject>();
 
     public void PlayAnimation(string name)
     {
