@@ -35,6 +35,11 @@ public class NGUIEventDelegate : MonoBehaviour
 
     void OnPress(bool isPressed)
     {
+        if (enabled == false)
+        {
+            RemoveEventFocus();
+            return;
+        }
         if (isPressed)
         {
             if (mTouchID != int.MinValue)
@@ -71,6 +76,10 @@ public class NGUIEventDelegate : MonoBehaviour
 
     void OnClick()
     {
+        if (enabled == false)
+        {
+            return;
+        }
         if (Time.unscaledTime - mLastClickTime < s_doubleTouchTime)
         {
             mLastClickTime = float.MinValue;
