@@ -1,0 +1,16 @@
+using System;
+using XLua;
+
+namespace XLua.CSObjectWrap
+{
+    /// <summary>
+    /// The bindings of this folder, one line each. A binding's __Register runs the first time a
+    /// LuaEnv reaches its type, so this runs before any LuaEnv is created.
+    /// </summary>
+    public static class XLuaGenAutoRegister
+    {
+        public static void Register()
+        {
+        }
+    }
+}
