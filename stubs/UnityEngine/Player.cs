@@ -36,6 +36,7 @@ namespace UnityEngine
             Time.Reset();
             Screen.SetResolution(1363, 768);
             Random.s_Random = new System.Random();
+            Input.Clear();
             if (Directory.Exists(s_TempRoot)) Directory.Delete(s_TempRoot, true);
             string data = Path.Combine(s_TempRoot, "Data");
             SetFolders(data, Path.Combine(data, "StreamingAssets"), Path.Combine(s_TempRoot, "Persistent"), Path.Combine(s_TempRoot, "Cache"));
@@ -52,6 +53,7 @@ namespace UnityEngine
             Time.s_DeltaTime = deltaTime * Time.timeScale;
             Time.s_UnscaledTime += deltaTime;
             Time.s_Time += Time.s_DeltaTime;
+            Input.NextFrame();
             MonoBehaviour.RunStarts();
             while (Time.s_FixedTime + Time.fixedDeltaTime <= Time.s_Time + 1e-6)
             {
@@ -108,6 +110,19 @@ namespace UnityEngine
 
         public static void SetPlatform(RuntimePlatform platform) { Application.s_Platform = platform; }
 
-        // ---- Input: touches and mouse fed to UnityEngine.Input (added with the Input stand-in) ----
+        // ---- Input: touches and mouse fed to UnityEngine.Input (touches and button changes show from the next frame) ----
+
+        // A finger goes down: Began on the next frame, then Moved/Stationary until it ends.
+        public static void BeginTouch(int fingerId, Vector2 screenPos) { Input.BeginTouch(fingerId, screenPos); }
+
+        public static void MoveTouch(int fingerId, Vector2 screenPos) { Input.MoveTouch(fingerId, screenPos); }
+
+        // The finger lifts: Ended on the next frame (after its Began frame), then it is gone.
+        public static void EndTouch(int fingerId) { Input.EndTouch(fingerId); }
+
+        public static void SetMousePosition(Vector2 screenPos) { Input.SetMousePosition(screenPos); }
+
+        // GetMouseButtonDown/Up hold for the next frame only.
+        public static void SetMouseButton(int button, bool down) { Input.SetMouseButton(button, down); }
     }
 }
