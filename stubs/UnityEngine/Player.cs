@@ -37,6 +37,8 @@ namespace UnityEngine
             Screen.SetResolution(1363, 768);
             Random.s_Random = new System.Random();
             Input.Clear();
+            RenderTexture.active = null;
+            Shader.s_Loaded.Clear();
             if (Directory.Exists(s_TempRoot)) Directory.Delete(s_TempRoot, true);
             string data = Path.Combine(s_TempRoot, "Data");
             SetFolders(data, Path.Combine(data, "StreamingAssets"), Path.Combine(s_TempRoot, "Persistent"), Path.Combine(s_TempRoot, "Cache"));
