@@ -175,7 +175,7 @@ namespace UnityEngine
             {
                 bool engine = t.Namespace != null && t.Namespace.StartsWith("UnityEngine");
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (engine || IsSerialized(f))
+                    if (engine ? !f.IsNotSerialized : IsSerialized(f))
                         f.SetValue(dst, CopyValue(f.GetValue(src), map, 0));
             }
         }

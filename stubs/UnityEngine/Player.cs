@@ -37,6 +37,7 @@ namespace UnityEngine
             Screen.SetResolution(1363, 768);
             Random.s_Random = new System.Random();
             Input.Clear();
+            Animation.s_All.Clear();
             RenderTexture.active = null;
             Shader.s_Loaded.Clear();
             if (Directory.Exists(s_TempRoot)) Directory.Delete(s_TempRoot, true);
@@ -47,7 +48,7 @@ namespace UnityEngine
         }
 
         // One frame: Start for new components, the FixedUpdate steps the elapsed time holds,
-        // Update, Invoke, coroutines, LateUpdate, end-of-frame coroutines, then due destroys.
+        // Update, Invoke, coroutines, animations, LateUpdate, end-of-frame coroutines, then due destroys.
         public static void Frame(float deltaTime = 1f / 60f)
         {
             Time.s_FrameCount++;
@@ -74,6 +75,7 @@ namespace UnityEngine
             MonoBehaviour.Broadcast("Update");
             MonoBehaviour.RunInvokes();
             Coroutine.Tick(false);
+            Animation.Tick();
             MonoBehaviour.Broadcast("LateUpdate");
             Coroutine.Tick(true);
             Object.DestroyDue();
