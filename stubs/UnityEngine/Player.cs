@@ -37,6 +37,9 @@ namespace UnityEngine
             Screen.SetResolution(1363, 768);
             Random.s_Random = new System.Random();
             Input.Clear();
+            Animation.s_All.Clear();
+            RenderTexture.active = null;
+            Shader.s_Loaded.Clear();
             if (Directory.Exists(s_TempRoot)) Directory.Delete(s_TempRoot, true);
             string data = Path.Combine(s_TempRoot, "Data");
             SetFolders(data, Path.Combine(data, "StreamingAssets"), Path.Combine(s_TempRoot, "Persistent"), Path.Combine(s_TempRoot, "Cache"));
@@ -45,7 +48,7 @@ namespace UnityEngine
         }
 
         // One frame: Start for new components, the FixedUpdate steps the elapsed time holds,
-        // Update, Invoke, coroutines, LateUpdate, end-of-frame coroutines, then due destroys.
+        // Update, Invoke, coroutines, animations, LateUpdate, end-of-frame coroutines, then due destroys.
         public static void Frame(float deltaTime = 1f / 60f)
         {
             Time.s_FrameCount++;
@@ -72,6 +75,7 @@ namespace UnityEngine
             MonoBehaviour.Broadcast("Update");
             MonoBehaviour.RunInvokes();
             Coroutine.Tick(false);
+            Animation.Tick();
             MonoBehaviour.Broadcast("LateUpdate");
             Coroutine.Tick(true);
             Object.DestroyDue();
