@@ -156,7 +156,9 @@ public class UICamera : MonoBehaviour
         foreach (UICamera uiCam in list.ToArray())
         {
             Camera cam = uiCam.GetComponent<Camera>();
-            if (cam == null || !cam.enabled || !cam.pixelRect.Contains(screenPos)) continue;
+            if (cam == null || !cam.enabled) continue;
+            Rect r = cam.pixelRect;
+            if (screenPos.x < r.x || screenPos.x >= r.x + r.width || screenPos.y < r.y || screenPos.y >= r.y + r.height) continue;
             Ray ray = cam.ScreenPointToRay(screenPos);
             GameObject best = null;
             int bestPanel = 0, bestDepth = 0;

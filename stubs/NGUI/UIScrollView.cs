@@ -54,7 +54,7 @@ public class UIScrollView : MonoBehaviour
         if (cam == null) return false;
         Ray ray = cam.ScreenPointToRay(screenPos);
         float distance;
-        if (!new Plane(transform.rotation * Vector3.back, transform.position).Raycast(ray, out distance)) return false;
+        if (!new Plane(-transform.forward, transform.position).Raycast(ray, out distance)) return false;
         point = ray.GetPoint(distance);
         return true;
     }
@@ -101,7 +101,7 @@ public class UIScrollView : MonoBehaviour
         if (!canMoveHorizontally) offset.x = 0f;
         if (!canMoveVertically) offset.y = 0f;
         offset.z = 0f;
-        mMomentum = Vector3.Lerp(mMomentum, offset, 0.5f);
+        mMomentum = (mMomentum + offset) * 0.5f;
         MoveRelative(offset);
     }
 
@@ -246,7 +246,7 @@ public class SpringPanel : MonoBehaviour
     void Update()
     {
         Vector3 before = transform.localPosition;
-        Vector3 after = Vector3.Lerp(before, target, 1f - (float)System.Math.Exp(-strength * Time.unscaledDeltaTime));
+        Vector3 after = before + (target - before) * (1f - (float)System.Math.Exp(-strength * Time.unscaledDeltaTime));
         bool done = (target - after).sqrMagnitude < 0.01f;
         if (done) after = target;
         transform.localPosition = after;
