@@ -54,13 +54,6 @@ public partial class WJUtils
         return ((Vector2)(QueryPositionInScreen(a) - QueryPositionInScreen(b))).magnitude;
     }
 
-    // The nearest hit under the screen point, or the far end of the ray when nothing is hit.
-    public static Vector3 ScreenPointRaycastClosestPoint(Vector3 screenPoint, Camera camera)
-    {
-        Ray ray = camera.ScreenPointToRay(screenPoint);
-        RaycastHit hit;
-        return Physics.Raycast(ray, out hit) ? hit.point : ray.GetPoint(camera.farClipPlane);
-    }
     #endregion
 
     #region Hit tests
@@ -130,7 +123,7 @@ public partial class WJUtils
     }
     #endregion
 
-    #region Prefabs, renderers and colliders
+    #region Prefabs and renderers
     public static GameObject InstantiatePrefab(string resourcesPath)
     {
         GameObject prefab = Resources.Load<GameObject>(resourcesPath);
@@ -160,38 +153,6 @@ public partial class WJUtils
         return go;
     }
 
-    // The world box around every renderer under the object.
-    public static Bounds CalcGamaObjectBoundsInWorld(GameObject go)
-    {
-        Renderer[] renderers = go.GetComponentsInChildren<Renderer>();
-        if (renderers.Length == 0)
-        {
-            return new Bounds(go.transform.position, Vector3.zero);
-        }
-        Bounds bounds = renderers[0].bounds;
-        foreach (Renderer renderer in renderers)
-        {
-            bounds.Encapsulate(renderer.bounds.min);
-            bounds.Encapsulate(renderer.bounds.max);
-        }
-        return bounds;
-    }
-
-    // The layer mask of the named layers; unknown names are skipped.
-    public static int CalcLayer(params string[] layerNames)
-    {
-        int mask = 0;
-        foreach (string layerName in layerNames)
-        {
-            int layer = LayerMask.NameToLayer(layerName);
-            if (layer >= 0)
-            {
-                mask |= 1 << layer;
-            }
-        }
-        return mask;
-    }
-
     public static void SetAllRenderersLayer(GameObject go, int layer)
     {
         foreach (Renderer renderer in go.GetComponentsInChildren<Renderer>(true))
@@ -213,40 +174,6 @@ public partial class WJUtils
         }
     }
 
-    // One MeshCollider on target made of the meshes of the MeshColliders under source, which are disabled.
-    public static void CombineMeshCollidersToTarget(GameObject source, GameObject target)
-    {
-        List<Vector3> vertices = new List<Vector3>();
-        List<int> triangles = new List<int>();
-        Matrix4x4 toTarget = target.transform.worldToLocalMatrix;
-        foreach (MeshCollider collider in source.GetComponentsInChildren<MeshCollider>())
-        {
-            if (!collider.sharedMesh || collider.gameObject == target)
-            {
-                continue;
-            }
-            Matrix4x4 m = toTarget * collider.transform.localToWorldMatrix;
-            int offset = vertices.Count;
-            foreach (Vector3 v in collider.sharedMesh.vertices)
-            {
-                vertices.Add(m.MultiplyPoint3x4(v));
-            }
-            foreach (int t in collider.sharedMesh.triangles)
-            {
-                triangles.Add(offset + t);
-            }
-            collider.enabled = false;
-        }
-        Mesh mesh = new Mesh();
-        mesh.vertices = vertices.ToArray();
-        mesh.triangles = triangles.ToArray();
-        MeshCollider combined = target.GetComponent<MeshCollider>();
-        if (!combined)
-        {
-            combined = target.AddComponent<MeshCollider>();
-        }
-        combined.sharedMesh = mesh;
-    }
     #endregion
 
     #region Screenshots and textures

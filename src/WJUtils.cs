@@ -685,6 +685,83 @@ public partial class WJUtils : MonoBehaviour
     }
     #endregion
 
+    #region Colliders and raycasts
+    // The nearest hit under the screen point, or the far end of the ray when nothing is hit.
+    public static Vector3 ScreenPointRaycastClosestPoint(Vector3 screenPoint, Camera camera)
+    {
+        Ray ray = camera.ScreenPointToRay(screenPoint);
+        RaycastHit hit;
+        return Physics.Raycast(ray, out hit) ? hit.point : ray.GetPoint(camera.farClipPlane);
+    }
+
+    // The world box around every collider under the object.
+    public static Bounds CalcGamaObjectBoundsInWorld(GameObject go)
+    {
+        Collider[] colliders = go.GetComponentsInChildren<Collider>();
+        if (colliders.Length == 0)
+        {
+            return new Bounds(go.transform.position, Vector3.zero);
+        }
+        Bounds bounds = colliders[0].bounds;
+        foreach (Collider collider in colliders)
+        {
+            bounds.Encapsulate(collider.bounds.min);
+            bounds.Encapsulate(collider.bounds.max);
+        }
+        return bounds;
+    }
+
+    // The layer mask of the named layers; unknown names are skipped.
+    public static int CalcLayer(params string[] layerNames)
+    {
+        int mask = 0;
+        foreach (string layerName in layerNames)
+        {
+            int layer = LayerMask.NameToLayer(layerName);
+            if (layer >= 0)
+            {
+                mask |= 1 << layer;
+            }
+        }
+        return mask;
+    }
+
+    // One MeshCollider on target made of the meshes of the MeshColliders under source, which are disabled.
+    public static void CombineMeshCollidersToTarget(GameObject source, GameObject target)
+    {
+        List<Vector3> vertices = new List<Vector3>();
+        List<int> triangles = new List<int>();
+        Matrix4x4 toTarget = target.transform.worldToLocalMatrix;
+        foreach (MeshCollider collider in source.GetComponentsInChildren<MeshCollider>())
+        {
+            if (!collider.sharedMesh || collider.gameObject == target)
+            {
+                continue;
+            }
+            Matrix4x4 m = toTarget * collider.transform.localToWorldMatrix;
+            int offset = vertices.Count;
+            foreach (Vector3 v in collider.sharedMesh.vertices)
+            {
+                vertices.Add(m.MultiplyPoint3x4(v));
+            }
+            foreach (int t in collider.sharedMesh.triangles)
+            {
+                triangles.Add(offset + t);
+            }
+            collider.enabled = false;
+        }
+        Mesh mesh = new Mesh();
+        mesh.vertices = vertices.ToArray();
+        mesh.triangles = triangles.ToArray();
+        MeshCollider combined = target.GetComponent<MeshCollider>();
+        if (!combined)
+        {
+            combined = target.AddComponent<MeshCollider>();
+        }
+        combined.sharedMesh = mesh;
+    }
+    #endregion
+
     #region Files, folders and plists
     public static string GetWritableFolderPath()
     {
