@@ -40,6 +40,9 @@ namespace UnityEngine
             Animation.s_All.Clear();
             RenderTexture.active = null;
             Shader.s_Loaded.Clear();
+            Resources.Clear();
+            AssetBundle.Clear();
+            SceneManagement.SceneManager.s_ActiveScene = "";
             if (Directory.Exists(s_TempRoot)) Directory.Delete(s_TempRoot, true);
             string data = Path.Combine(s_TempRoot, "Data");
             SetFolders(data, Path.Combine(data, "StreamingAssets"), Path.Combine(s_TempRoot, "Persistent"), Path.Combine(s_TempRoot, "Cache"));
