@@ -159,7 +159,15 @@ namespace MainApp
 
                 if (!string.IsNullOrEmpty(resultJson))
                 {
-                    SummaryModel summary = SimpleJson.SimpleJson.DeserializeObject<SummaryModel>(resultJson);
+                    SummaryModel summary = null;
+                    try
+                    {
+                        summary = SimpleJson.SimpleJson.DeserializeObject<SummaryModel>(resultJson);
+                    }
+                    catch (Exception)
+                    {
+                        // SimpleJson throws on a body that is not JSON; it counts as no summary.
+                    }
                     if (summary != null)
                     {
                         // Only a body that deserializes is cached, so a bad response never
