@@ -159,15 +159,7 @@ namespace MainApp
 
                 if (!string.IsNullOrEmpty(resultJson))
                 {
-                    SummaryModel summary = null;
-                    try
-                    {
-                        summary = SimpleJson.SimpleJson.DeserializeObject<SummaryModel>(resultJson);
-                    }
-                    catch (Exception)
-                    {
-                        // SimpleJson throws on a body that is not JSON; it counts as no summary.
-                    }
+                    SummaryModel summary = SimpleJson.SimpleJson.DeserializeObject<SummaryModel>(resultJson);
                     if (summary != null)
                     {
                         // Only a body that deserializes is cached, so a bad response never

@@ -12,9 +12,17 @@ namespace SimpleJson
             return JsonConvert.SerializeObject(json);
         }
 
+        // Text that doesn't deserialize gives default(T): the callers test the result for null.
         public static T DeserializeObject<T>(string json)
         {
-            return JsonConvert.DeserializeObject<T>(json);
+            try
+            {
+                return JsonConvert.DeserializeObject<T>(json);
+            }
+            catch (JsonException)
+            {
+                return default(T);
+            }
         }
     }
 }
