@@ -27,4 +27,18 @@ public class LuaTests : StandInTest
 
         Assert.Null(manager.GetLuaEnv().Global.Get<object>("left"));
     }
+
+    [Fact]
+    public void J21_Coroutine_Runner_yields_for_Lua_then_calls_back_once()
+    {
+        XLuaManagerMain.Instance.SafeDoString(@"
+local runner = CS.UnityEngine.GameObject('Runner'):AddComponent(typeof(CS.Coroutine_Runner))
+runner:YieldAndCallback(CS.UnityEngine.WaitForSeconds(1), function() calls = (calls or 0) + 1 end)");
+        Player.Frames(30, 0.02f);
+        Assert.Null(MainEnv.Global.Get<object>("calls"));
+        Player.Frames(30, 0.02f);
+
+        Assert.Equal(1L, MainEnv.Global.Get<long>("calls"));
+        Assert.Empty(Logs);
+    }
 }

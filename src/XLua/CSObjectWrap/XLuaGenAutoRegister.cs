@@ -11,6 +11,7 @@ namespace XLua.CSObjectWrap
     {
         public static void Register()
         {
+            ObjectTranslator.DelayWrapLoader(typeof(NGUIEventDelegate), NGUIEventDelegateWrap.__Register);
             ObjectTranslator.DelayWrapLoader(typeof(UISlider), UISliderWrap.__Register);
         }
     }
