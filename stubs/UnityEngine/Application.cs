@@ -112,6 +112,9 @@ namespace UnityEngine
         public static int width { get { return s_Width; } }
         public static int height { get { return s_Height; } }
 
+        // 0, as Unity reports when the display's density is unknown.
+        public static float dpi { get { return 0f; } }
+
         public static void SetResolution(int width, int height, bool fullscreen = true)
         {
             s_Width = width;

@@ -25,6 +25,7 @@ namespace UnityEngine
         public float fieldOfView { get; set; }
         public float nearClipPlane { get; set; }
         public float farClipPlane { get; set; }
+        public int cullingMask { get; set; }
 
         public Camera()
         {
@@ -35,6 +36,7 @@ namespace UnityEngine
             fieldOfView = 60f;
             nearClipPlane = 0.3f;
             farClipPlane = 1000f;
+            cullingMask = -1;
         }
 
         public Rect pixelRect
