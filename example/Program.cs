@@ -1,14 +1,42 @@
 using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using AssetBundleBrowser.AssetBundlePacker;
 using UnityEngine;
 
-// The host's part: plays Unity's role and starts the game.
+// The host's part: plays Unity's role as the editor's Play button would. The project's files
+// are example/Assets (Application.dataPath); what a run writes goes to example/run/.
 public static class Program
 {
     public static int Main(string[] args)
     {
+        string here = Here();
+        string run = Path.Combine(here, "run");
         Player.Reset();
-        Player.Frame();
-        Console.WriteLine("example: the engine stand-in ran frame " + Time.frameCount + "; the game's start comes later");
+        Player.SetFolders(Path.Combine(here, "Assets"), Path.Combine(here, "Assets", "StreamingAssets"),
+                          Path.Combine(run, "Persistent"), Path.Combine(run, "Cache"));
+        Player.SetEditor(true);
+        Player.SetPlatform(RuntimePlatform.LinuxEditor);
+
+        // The first scene: its camera and the object that starts the game.
+        GameObject camera = new GameObject("Main Camera");
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>();
+        new GameObject("GameLaunch").AddComponent<GameLaunch>();
+
+        bool stands = Player.RunUntil(() => GameObject.Find("GameLaunch(Clone)") != null, 600);
+        if (!stands)
+        {
+            Console.WriteLine("example: the launch prefab did not stand after " + Time.frameCount + " frames");
+            return 1;
+        }
+        Console.WriteLine("example: the launch prefab stands (GameLaunch(Clone)) after " + Time.frameCount + " frames, loaded by "
+                          + ResourcesManager.LoadPattern.GetType().Name);
         return 0;
+    }
+
+    static string Here([CallerFilePath] string file = "")
+    {
+        return Path.GetDirectoryName(file);
     }
 }

@@ -288,7 +288,7 @@ namespace AssetBundleBrowser.AssetBundlePacker
                 return false;
             }
             // This checks only whether the file is on disk, not whether the bundle is loaded.
-            return File.Exists(Common.GetFileFullName(assetbundlename));
+            return File.Exists(Common.GetFileFullNameBySubGame(assetbundlename, GamePackName));
         }
 
         public bool IsAssetExist(string asset)

@@ -1,0 +1,75 @@
+using System.IO;
+using AssetBundleBrowser.AssetBundlePacker;
+using TORVILOR;
+using UnityEngine;
+using Xunit;
+
+public class LaunchTests : StandInTest
+{
+    // The launch prefab's copy: named after its file, which a bundle holds by lower-case path.
+    static bool Stands() { return GameObject.Find("GameLaunch(Clone)") != null; }
+
+    static bool StandsFromBundle() { return GameObject.Find("gamelaunch(Clone)") != null; }
+
+    [Fact]
+    public void J01_GameLaunch_in_the_editor_loads_the_launch_prefab_from_the_project_files()
+    {
+        Packs.Settings();
+        File.WriteAllText(Directory.CreateDirectory(Application.dataPath + "/Resources/UI/GeneralUI/Prefabs").FullName + "/GameLaunch.prefab", "{\"name\": \"GameLaunch\"}");
+        Player.SetEditor(true);
+        new GameObject("GameLaunch").AddComponent<GameLaunch>();
+
+        Assert.True(Player.RunUntil(Stands, 10));
+        Assert.IsType<DefaultLoadPattern>(ResourcesManager.LoadPattern);
+        Assert.IsType<DefaultLoadPattern>(SceneResourcesManager.LoadPattern);
+        Assert.True(SettingReader.ScriptableObject.IsNeedHotFix);
+    }
+
+    // A device, or the editor with isLoadFromAssetBundle, loads the prefab from the main app's
+    // bundles at the root of the shipped folder.
+    [Theory]
+    [InlineData(false, false)]
+    [InlineData(true, true)]
+    public void J01_GameLaunch_loads_the_launch_prefab_through_the_main_app_bundles(bool editor, bool isLoadFromAssetBundle)
+    {
+        Packs.Settings(isLoadFromAssetBundle);
+        const string prefab = "assets/ui/generalui/prefabs/gamelaunch.prefab";
+        Packs.Bundle(Common.INITIAL_PATH + "/ui.ab", prefab, "{\"name\": \"GameLaunch\"}");
+        Packs.Bundle(Common.INITIAL_PATH + "/atlas.ab", "assets/ui/generalui/atlas.txt", "atlas");
+        Packs.Manifests(Common.INITIAL_PATH, 1, "{\"ui.ab\": [\"atlas.ab\"]}", Packs.Entry("ui.ab", true, false, null, prefab), Packs.Entry("atlas.ab", true, false, null));
+        Player.SetEditor(editor);
+        new GameObject("GameLaunch").AddComponent<GameLaunch>();
+
+        Assert.True(Player.RunUntil(StandsFromBundle, 10));
+        Assert.IsType<AssetBundleLoadPattern>(ResourcesManager.LoadPattern);
+        Assert.IsType<AssetBundleLoadPattern>(SceneResourcesManager.LoadPattern);
+        Assert.True(AssetBundleManager.Instance.IsReady);
+    }
+
+    [Fact]
+    public void J01_GameLaunch_waits_for_the_main_app_bundles_and_loads_nothing_when_they_fail()
+    {
+        Packs.Settings();
+        new GameObject("GameLaunch").AddComponent<GameLaunch>();
+
+        Player.Frames(5);
+
+        Assert.False(StandsFromBundle());
+        Assert.True(AssetBundleManager.Instance.IsFailed);
+        Assert.Contains("Error: AssetBundleManager Launch Fail!", Logs);
+    }
+
+    [Fact]
+    public void J02_SettingReader_reads_the_settings_asset_from_Resources_once()
+    {
+        Packs.Settings(true, "ChineseSimplified");
+
+        SettingAsset settings = SettingReader.ScriptableObject;
+
+        Assert.False(settings.IsNeedHotFix);
+        Assert.True(settings.isLoadFromAssetBundle);
+        Assert.Equal(SystemLanguage.ChineseSimplified, settings.Language);
+        Assert.True(settings.isUseProductionServerInDebug);
+        Assert.Same(settings, IScriptableObjectReader<SettingReader, SettingAsset>.ScriptableObject);
+    }
+}
