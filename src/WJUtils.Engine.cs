@@ -76,35 +76,4 @@ public partial class WJUtils
         return IsWorldPointHitGameObject(point, gameObject, QueryCamera(gameObject), out hit, withoutUI);
     }
     #endregion
-
-    #region Prefabs and renderers
-    public static GameObject InstantiatePrefab(string resourcesPath)
-    {
-        GameObject prefab = Resources.Load<GameObject>(resourcesPath);
-        if (!prefab)
-        {
-            return null;
-        }
-        GameObject go = (GameObject)Instantiate(prefab);
-        go.name = prefab.name;
-        return go;
-    }
-
-    public static GameObject InstantiatePrefab(string resourcesPath, GameObject parent)
-    {
-        GameObject go = InstantiatePrefab(resourcesPath);
-        return go ? AddChild(parent, go) : null;
-    }
-
-    public static GameObject InstantiatePrefab(string resourcesPath, Vector3 position, Quaternion quaternion, GameObject parent)
-    {
-        GameObject go = InstantiatePrefab(resourcesPath, parent);
-        if (go)
-        {
-            go.transform.localPosition = position;
-            go.transform.localRotation = quaternion;
-        }
-        return go;
-    }
-    #endregion
 }

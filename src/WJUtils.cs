@@ -685,6 +685,35 @@ public partial class WJUtils : MonoBehaviour
         childGO.transform.SetParent(parentGO ? parentGO.transform : null, worldPositionStays);
         return childGO;
     }
+
+    public static GameObject InstantiatePrefab(string resourcesPath)
+    {
+        GameObject prefab = Resources.Load<GameObject>(resourcesPath);
+        if (!prefab)
+        {
+            return null;
+        }
+        GameObject go = (GameObject)Instantiate(prefab);
+        go.name = prefab.name;
+        return go;
+    }
+
+    public static GameObject InstantiatePrefab(string resourcesPath, GameObject parent)
+    {
+        GameObject go = InstantiatePrefab(resourcesPath);
+        return go ? AddChild(parent, go) : null;
+    }
+
+    public static GameObject InstantiatePrefab(string resourcesPath, Vector3 position, Quaternion quaternion, GameObject parent)
+    {
+        GameObject go = InstantiatePrefab(resourcesPath, parent);
+        if (go)
+        {
+            go.transform.localPosition = position;
+            go.transform.localRotation = quaternion;
+        }
+        return go;
+    }
     #endregion
 
     #region Colliders and raycasts
