@@ -15,7 +15,7 @@ using UnityEngine;
 // Utilities for the games, and the bridge to the device's native platform: an action goes out through
 // CallAction_*, and the platform's answers come back as JSON through Native_Callback, which queues them
 // for the main thread; the SharedInstance pumps the queue every frame and raises the events.
-public partial class WJUtils : MonoBehaviour
+public class WJUtils : MonoBehaviour
 {
     public delegate void OnActionCallbackDelegate(int action, int result, string jsonData);
 
@@ -486,6 +486,22 @@ public partial class WJUtils : MonoBehaviour
     {
         return ngui * Screen.height / NGUI_SCREEN_HEIGHT;
     }
+
+    // Screen.dpi is 0 where the device doesn't tell; a dp is a pixel at 160 dpi.
+    static float Dpi()
+    {
+        return Screen.dpi > 0f ? Screen.dpi : 160f;
+    }
+
+    public static float Dp2Pixel(float dp)
+    {
+        return dp * Dpi() / 160f;
+    }
+
+    public static float Pixel2Dp(float pixel)
+    {
+        return pixel * 160f / Dpi();
+    }
     #endregion
 
     #region Maths, geometry and colour
@@ -716,7 +732,38 @@ public partial class WJUtils : MonoBehaviour
     }
     #endregion
 
-    #region Colliders and raycasts
+    #region Cameras, colliders and raycasts
+    // The first camera that renders the object's layer.
+    public static Camera QueryCamera(GameObject go)
+    {
+        if (!go)
+        {
+            return null;
+        }
+        foreach (Camera camera in Camera.allCameras)
+        {
+            if ((camera.cullingMask & (1 << go.layer)) != 0)
+            {
+                return camera;
+            }
+        }
+        return null;
+    }
+
+    public static Vector3 QueryPositionInScreen(GameObject go, Camera camera = null)
+    {
+        if (!camera)
+        {
+            camera = QueryCamera(go);
+        }
+        return camera ? camera.WorldToScreenPoint(go.transform.position) : Vector3.zero;
+    }
+
+    public static float QueryDistanceInScreen(GameObject a, GameObject b)
+    {
+        return ((Vector2)(QueryPositionInScreen(a) - QueryPositionInScreen(b))).magnitude;
+    }
+
     // The nearest hit under the screen point, or the far end of the ray when nothing is hit.
     public static Vector3 ScreenPointRaycastClosestPoint(Vector3 screenPoint, Camera camera)
     {
@@ -833,6 +880,28 @@ public partial class WJUtils : MonoBehaviour
     {
         RaycastHit hit;
         return IsWorldPointHitGameObject(point, gameObject, camera, out hit, withoutUI);
+    }
+
+    public static bool IsScreenPointHitGameObject(Vector3 point, GameObject gameObject, out RaycastHit hit, bool withoutUI = false)
+    {
+        return IsScreenPointHitGameObject(point, gameObject, QueryCamera(gameObject), out hit, withoutUI);
+    }
+
+    public static bool IsScreenPointHitGameObject(Vector3 point, GameObject gameObject, bool withoutUI = false)
+    {
+        RaycastHit hit;
+        return IsScreenPointHitGameObject(point, gameObject, QueryCamera(gameObject), out hit, withoutUI);
+    }
+
+    public static bool IsWorldPointHitGameObject(Vector3 point, GameObject gameObject, out RaycastHit hit, bool withoutUI = false)
+    {
+        return IsWorldPointHitGameObject(point, gameObject, QueryCamera(gameObject), out hit, withoutUI);
+    }
+
+    public static bool IsWorldPointHitGameObject(Vector3 point, GameObject gameObject, bool withoutUI = false)
+    {
+        RaycastHit hit;
+        return IsWorldPointHitGameObject(point, gameObject, QueryCamera(gameObject), out hit, withoutUI);
     }
 
     public static void SetAllRenderersLayer(GameObject go, int layer)
