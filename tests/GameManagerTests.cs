@@ -65,19 +65,14 @@ public class GameManagerTests : StandInTest
     }
 
     [Theory]
-    [InlineData(SystemLanguage.Chinese, "", "Chinese")]
-    [InlineData(SystemLanguage.ChineseSimplified, "", "Chinese")]
-    [InlineData(SystemLanguage.ChineseTraditional, "", "Chinese")]
-    [InlineData(SystemLanguage.Japanese, "", "English")]
-    [InlineData(SystemLanguage.English, "HUAWEI", "HUAWEI")]
-    public void J03_The_installed_store_file_follows_the_language_and_the_HUAWEI_channel_overrides_it(SystemLanguage language, string channel, string store)
+    [InlineData(SystemLanguage.Chinese, "", "cn.unlock")]
+    [InlineData(SystemLanguage.ChineseSimplified, "", "cn.unlock")]
+    [InlineData(SystemLanguage.ChineseTraditional, "", "cn.unlock")]
+    [InlineData(SystemLanguage.Japanese, "", "en.unlock")]
+    [InlineData(SystemLanguage.English, "HUAWEI", "hw.unlock")]
+    public void J03_The_store_file_unpacked_at_first_launch_follows_the_language_and_the_HUAWEI_channel_overrides_it(SystemLanguage language, string channel, string product)
     {
         ShippedPack(language);
-        foreach (string name in new[] { "Chinese", "English", "HUAWEI" })
-        {
-            Directory.CreateDirectory(Common.PATH + "/Game001/Store/" + name);
-            File.WriteAllText(Common.PATH + "/Game001/Store/" + name + "/productInfo.plist", Plist(name));
-        }
         Native.Channel = channel;
         bool called = false;
         GameManager.Instance.onStartGameCallback += () => called = true;
@@ -85,7 +80,7 @@ public class GameManagerTests : StandInTest
         GameManager.Instance.StartGame("Game001");
         Assert.True(Player.RunUntil(() => called, 100));
 
-        Assert.Equal(store, WJUtils.GetProductInfoList().Single());
+        Assert.Equal(product, WJUtils.GetProductInfoList().Single());
     }
 
     [Fact]

@@ -869,7 +869,6 @@ namespace AssetBundleBrowser.AssetBundlePacker
                 }
                 dest = FileHelper.GetPathWithoutExtension(dest);
                 FileHelper.WriteTextToFile(dest, asset.text);
-                yield return null;
             }
         }
         private IEnumerator _WaitUnloadAssetBundleCacheFor(AsyncOperation ao)
