@@ -174,7 +174,7 @@ namespace UnityEngine
             {
                 bool engine = t.Namespace != null && t.Namespace.StartsWith("UnityEngine");
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (engine ? !f.IsNotSerialized : IsSerialized(f))
+                    if (engine ? !f.IsDefined(typeof(NonSerializedAttribute), false) : IsSerialized(f))
                         f.SetValue(dst, CopyValue(f.GetValue(src), map, 0));
             }
         }
