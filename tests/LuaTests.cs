@@ -1,3 +1,5 @@
+using System.IO;
+using AssetBundleBrowser.AssetBundlePacker;
 using UnityEngine;
 using XLua;
 using Xunit;
@@ -17,6 +19,47 @@ public class LuaTests : StandInTest
         typeof(T).GetField("injections").SetValue(behaviour, injections);
         go.SetActive(true);
         return behaviour;
+    }
+
+    // A class table whose hooks append "<hook>[ <arg>];" to the global string calls.
+    const string Recorder = @"
+local Box = {}
+Box.__index = Box
+function Box.New() return setmetatable({}, Box) end
+local function hook(name) Box[name] = function(self, arg) _G.calls = _G.calls .. name .. (arg == nil and '' or ' ' .. tostring(arg)) .. ';' end end
+for _, h in ipairs({'Delete', 'Start', 'OnDestroy', 'OnApplicationFocus', 'ApplicationDidEnterBackground', 'ApplicationWillEnterForeground'}) do hook(h) end
+function Box:Awake() _G.calls = 'Awake ' .. self.this.name .. ' ' .. tostring(self.speed and self.speed.intValue) .. ';' end
+";
+
+    [Fact]
+    public void J18_LuaBehaviourMain_runs_a_class_table_with_its_injections_and_hooks()
+    {
+        LuaBehaviourMain box = AddScript<LuaBehaviourMain>("Box", Recorder + "size = 3\nreturn Box", new Injection { name = "speed", intValue = 7 });
+        box.gameObject.SendMessage("OnApplicationFocus", false);
+        Player.Frame();
+        box.ApplicationDidEnterBackground();
+        box.ApplicationWillEnterForeground();
+        Object.Destroy(box.gameObject);
+        Player.Frame();
+
+        Assert.Equal("Awake Box 7;OnApplicationFocus false;Start;ApplicationDidEnterBackground;ApplicationWillEnterForeground;Delete;OnDestroy;", MainEnv.Global.Get<string>("calls"));
+        Assert.Null(MainEnv.Global.Get<object>("size"));
+    }
+
+    [Fact]
+    public void J19_SetScript_runs_a_main_app_script_once_and_logs_a_second_call_or_a_bad_path()
+    {
+        ResourcesManager.LoadPattern = new DefaultLoadPattern();
+        Directory.CreateDirectory(Application.dataPath + "/Resources/Lua");
+        File.WriteAllText(Application.dataPath + "/Resources/Lua/Box.txt", Recorder + "return Box");
+        LuaBehaviourMain box = new GameObject("Box").AddComponent<LuaBehaviourMain>();
+        box.SetScript("Lua/Box.txt");
+        box.SetScript("Lua/Box.txt");
+        new GameObject("Other").AddComponent<LuaBehaviourMain>().SetScript("Lua/None.txt");
+        Player.Frame();
+
+        Assert.Equal("Awake Box nil;Start;", MainEnv.Global.Get<string>("calls"));
+        Assert.Equal(new[] { "Error: the script was setup!Don't set again", "Error: your script path is error!please check filepath!" }, Logs);
     }
 
     [Fact]

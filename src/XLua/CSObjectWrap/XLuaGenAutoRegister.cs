@@ -11,8 +11,19 @@ namespace XLua.CSObjectWrap
     {
         public static void Register()
         {
+            ObjectTranslator.DelayWrapLoader(typeof(CanvasUtil), CanvasUtilWrap.__Register);
+            ObjectTranslator.DelayWrapLoader(typeof(CircleTip), CircleTipWrap.__Register);
+            ObjectTranslator.DelayWrapLoader(typeof(ConsoleLogWindow), ConsoleLogWindowWrap.__Register);
+            ObjectTranslator.DelayWrapLoader(typeof(GameManager), GameManagerWrap.__Register);
+            ObjectTranslator.DelayWrapLoader(typeof(GameUtils), GameUtilsWrap.__Register);
+            ObjectTranslator.DelayWrapLoader(typeof(MoveInOutScreenAdapter), MoveInOutScreenAdapterWrap.__Register);
             ObjectTranslator.DelayWrapLoader(typeof(NGUIEventDelegate), NGUIEventDelegateWrap.__Register);
+            ObjectTranslator.DelayWrapLoader(typeof(ScrollItem), ScrollItemWrap.__Register);
             ObjectTranslator.DelayWrapLoader(typeof(UISlider), UISliderWrap.__Register);
+            ObjectTranslator.DelayWrapLoader(typeof(UnityEngine.Timeline.AudioTrack), UnityEngineTimelineAudioTrackWrap.__Register);
+            ObjectTranslator.DelayWrapLoader(typeof(UnityEngine.Timeline.PlayableTrack), UnityEngineTimelinePlayableTrackWrap.__Register);
+            ObjectTranslator.DelayWrapLoader(typeof(WJNGUITools), WJNGUIToolsWrap.__Register);
+            ObjectTranslator.DelayWrapLoader(typeof(WJUtils), WJUtilsWrap.__Register);
         }
     }
 }
