@@ -1,4 +1,6 @@
+using System.IO;
 using UnityEngine;
+using UnityEngine.UI;
 using XLua;
 using Xunit;
 
@@ -60,5 +62,82 @@ ok2, err2 = pcall(button.OnSingleClick, button, '+')");
         Assert.Equal(1L, Env.Global.Get<long>("clicks"));
         Assert.Contains("invalid arguments to NGUIEventDelegate.OnSingleClick!", Env.Global.Get<string>("err1"));
         Assert.Contains("#3 need NGUIEventDelegate.EventParams!", Env.Global.Get<string>("err2"));
+    }
+
+    [Fact]
+    public void J34_Lua_makes_an_AudioTrack_clip_and_reads_its_outputs()
+    {
+        string result = Run<string>(@"
+local track = CS.UnityEngine.Timeline.AudioTrack()
+track.name = 'Music'
+local clip = CS.UnityEngine.AudioClip()
+clip.name = 'Drum'
+return track:CreateClip(clip).displayName .. ' ' .. track.outputs[0].streamName");
+
+        Assert.Equal("Drum Music", result);
+    }
+
+    [Fact]
+    public void J35_Lua_makes_a_PlayableTrack()
+    {
+        Assert.IsType<UnityEngine.Timeline.PlayableTrack>(Run<object>("return CS.UnityEngine.Timeline.PlayableTrack()"));
+    }
+
+    [Fact]
+    public void A_binding_constructor_given_arguments_raises_its_error_in_Lua()
+    {
+        string error = Run<string>("local ok, e = pcall(CS.UnityEngine.Timeline.PlayableTrack, 1) return e");
+
+        Assert.Contains("invalid arguments to UnityEngine.Timeline.PlayableTrack constructor!", error);
+    }
+
+    [Fact]
+    public void J27_Lua_plays_a_CircleTip_once_and_hears_it_finish()
+    {
+        Directory.CreateDirectory(Application.dataPath + "/Resources/Tips");
+        File.WriteAllText(Application.dataPath + "/Resources/Tips/CircleTip.anim", "{\"length\": 0.5}");
+        GameObject go = new GameObject("Tip");
+        go.SetActive(false);
+        go.AddComponent<Animation>().AddClip(Resources.Load<AnimationClip>("Tips/CircleTip"), "CircleTip");
+        Env.Global.Set("tip", go.AddComponent<CircleTip>());
+        go.SetActive(true);
+        Env.DoString(@"
+tip:OnPlayFinish('+', function(sender, clip) finished = sender.m_aniName .. ' ' .. clip end)
+tip:ActiveUpdate(false, true)
+playing = tip.m_animation.isPlaying");
+        Player.Frames(40);
+
+        Assert.True(Env.Global.Get<bool>("playing"));
+        Assert.Equal("CircleTip CircleTip", Env.Global.Get<string>("finished"));
+        Assert.Equal(Vector3.zero, go.transform.localScale);
+    }
+
+    [Fact]
+    public void J28_Lua_opens_the_ConsoleLogWindow_on_its_queued_log()
+    {
+        Directory.CreateDirectory(Application.dataPath + "/Resources/ConsoleLogWindow");
+        File.WriteAllText(Application.dataPath + "/Resources/ConsoleLogWindow/LogText.prefab", "{\"name\": \"LogText\", \"components\": [{\"type\": \"Text\"}]}");
+        GameObject go = new GameObject("Console");
+        go.SetActive(false);
+        ConsoleLogWindow window = go.AddComponent<ConsoleLogWindow>();
+        window.clearBtn = new GameObject("Clear").AddComponent<Button>();
+        window.closeBtn = new GameObject("Close").AddComponent<Button>();
+        window.panelGo = new GameObject("Panel");
+        window.contentGo = new GameObject("Content");
+        go.SetActive(true);
+        new GameObject("UI Root").AddComponent<UICamera>();
+        Player.Frame();
+        Env.Global.Set("window", window);
+        Env.DoString(@"
+CS.ConsoleLogWindow.m_logEntries = CS.System.Collections.Generic.List(CS.System.String)()
+CS.ConsoleLogWindow.m_logTypeEntries = CS.System.Collections.Generic.List(CS.UnityEngine.LogType)()
+CS.UnityEngine.Debug.Log('hello')
+queued = CS.ConsoleLogWindow.m_logEntries.Count
+window:SetVisible(true)");
+        Player.Frames(3);
+
+        Assert.Equal(1L, Env.Global.Get<long>("queued"));
+        Assert.True(window.m_IsVisible && window.panelGo.activeSelf);
+        Assert.Contains("hello", window.contentGo.GetComponentInChildren<Text>().text);
     }
 }
