@@ -1,4 +1,5 @@
 using System.IO;
+using AssetBundleBrowser.AssetBundlePacker;
 using UnityEngine;
 using UnityEngine.UI;
 using XLua;
@@ -139,5 +140,22 @@ window:SetVisible(true)");
         Assert.Equal(1L, Env.Global.Get<long>("queued"));
         Assert.True(window.m_IsVisible && window.panelGo.activeSelf);
         Assert.Contains("hello", window.contentGo.GetComponentInChildren<Text>().text);
+    }
+
+    [Fact]
+    public void J29_Lua_starts_a_sub_game_and_hears_it_started()
+    {
+        Packs.Game001(Common.INITIAL_PATH + "/Game001", 3);
+        Packs.Bundle(Common.INITIAL_PATH + "/Game001/store.ab", "assets/game001/store/english/productinfo.plist.txt", "<plist><dict/></plist>");
+        Packs.Settings();
+        ResourcesManager.LoadPattern = new AssetBundleLoadPattern();
+        Env.DoString(@"
+local manager = CS.GameManager.Instance
+manager:onStartGameCallback('+', function() started = CS.AssetBundleBrowser.AssetBundlePacker.ResourcesManager.GAME_FOLDER end)
+manager:StartGame('Game001')");
+
+        Assert.True(Player.RunUntil(() => Env.Global.Get<string>("started") != null, 200));
+        Assert.Equal("Game001", Env.Global.Get<string>("started"));
+        Assert.True(AssetBundleSubGameManager.Instance.IsReady);
     }
 }
