@@ -158,4 +158,37 @@ manager:StartGame('Game001')");
         Assert.Equal("Game001", Env.Global.Get<string>("started"));
         Assert.True(AssetBundleSubGameManager.Instance.IsReady);
     }
+
+    // An NGUI camera at the origin seeing 2 units of height: the screen's bottom edge is y = -1.
+    static void UICameraAtOrigin()
+    {
+        GameObject go = new GameObject("UI Camera");
+        Camera cam = go.AddComponent<Camera>();
+        cam.orthographic = true;
+        cam.orthographicSize = 1f;
+        go.AddComponent<UICamera>();
+    }
+
+    [Fact]
+    public void J30_Lua_slides_a_MoveInOutScreenAdapter_in_from_the_bottom_edge()
+    {
+        UICameraAtOrigin();
+        GameObject panel = new GameObject("Panel");
+        panel.transform.localPosition = new Vector3(0.5f, 0f, 0f);
+        Env.Global.Set("panel", panel);
+        Env.DoString(@"
+local adapter = panel:AddComponent(typeof(CS.MoveInOutScreenAdapter))
+adapter.Type = CS.MoveInOutScreenAdapter.SizeType.Custom
+adapter.Size = CS.UnityEngine.Vector2(0.2, 0)
+adapter.Anchor = CS.AnchorType.Bottom
+adapter.InTime = 0.5
+out = adapter:GetOutScreenPoint()
+adapter:SetOutScreenAndMoveIn(function(sender) arrived = sender.transform.localPosition end)
+start = panel.transform.localPosition");
+        Player.Frames(40);
+
+        Assert.Equal(new Vector3(0.5f, -1.2f, 0f), Env.Global.Get<Vector3>("out"));
+        Assert.Equal(new Vector3(0.5f, -1.2f, 0f), Env.Global.Get<Vector3>("start"));
+        Assert.Equal(new Vector3(0.5f, 0f, 0f), Env.Global.Get<Vector3>("arrived"));
+    }
 }
