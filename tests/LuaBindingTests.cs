@@ -191,4 +191,24 @@ start = panel.transform.localPosition");
         Assert.Equal(new Vector3(0.5f, -1.2f, 0f), Env.Global.Get<Vector3>("start"));
         Assert.Equal(new Vector3(0.5f, 0f, 0f), Env.Global.Get<Vector3>("arrived"));
     }
+
+    [Fact]
+    public void J32_Lua_builds_sprites_orders_and_fades_them_with_WJNGUITools()
+    {
+        GameObject parent = new GameObject("Parent");
+        Env.Global.Set("parent", parent);
+        Env.DoString(@"
+local tools = CS.WJNGUITools
+star = tools.AddSprite(parent, nil, 'star', 3)
+moon = tools.CloneSprite(star, parent, 5)
+tools.SetChildrenZOrder(parent, 10)
+tools.FadeOutChildren(parent, 0.5)");
+        Player.Frames(40);
+        UISprite star = Env.Global.Get<UISprite>("star"), moon = Env.Global.Get<UISprite>("moon");
+
+        Assert.Equal(new[] { "star", "star" }, new[] { star.spriteName, moon.spriteName });
+        Assert.Same(parent.transform, moon.transform.parent);
+        Assert.Equal(new[] { 10, 12 }, new[] { star.depth, moon.depth });
+        Assert.Equal(new[] { 0f, 0f }, new[] { star.alpha, moon.alpha });
+    }
 }
