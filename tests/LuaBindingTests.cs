@@ -1,4 +1,7 @@
+using System.IO;
+using AssetBundleBrowser.AssetBundlePacker;
 using UnityEngine;
+using UnityEngine.UI;
 using XLua;
 using Xunit;
 
@@ -60,5 +63,152 @@ ok2, err2 = pcall(button.OnSingleClick, button, '+')");
         Assert.Equal(1L, Env.Global.Get<long>("clicks"));
         Assert.Contains("invalid arguments to NGUIEventDelegate.OnSingleClick!", Env.Global.Get<string>("err1"));
         Assert.Contains("#3 need NGUIEventDelegate.EventParams!", Env.Global.Get<string>("err2"));
+    }
+
+    [Fact]
+    public void J34_Lua_makes_an_AudioTrack_clip_and_reads_its_outputs()
+    {
+        string result = Run<string>(@"
+local track = CS.UnityEngine.Timeline.AudioTrack()
+track.name = 'Music'
+local clip = CS.UnityEngine.AudioClip()
+clip.name = 'Drum'
+return track:CreateClip(clip).displayName .. ' ' .. track.outputs[0].streamName");
+
+        Assert.Equal("Drum Music", result);
+    }
+
+    [Fact]
+    public void J35_Lua_makes_a_PlayableTrack()
+    {
+        Assert.IsType<UnityEngine.Timeline.PlayableTrack>(Run<object>("return CS.UnityEngine.Timeline.PlayableTrack()"));
+    }
+
+    [Fact]
+    public void A_binding_constructor_given_arguments_raises_its_error_in_Lua()
+    {
+        string error = Run<string>("local ok, e = pcall(CS.UnityEngine.Timeline.PlayableTrack, 1) return e");
+
+        Assert.Contains("invalid arguments to UnityEngine.Timeline.PlayableTrack constructor!", error);
+    }
+
+    [Fact]
+    public void J27_Lua_plays_a_CircleTip_once_and_hears_it_finish()
+    {
+        Directory.CreateDirectory(Application.dataPath + "/Resources/Tips");
+        File.WriteAllText(Application.dataPath + "/Resources/Tips/CircleTip.anim", "{\"length\": 0.5}");
+        GameObject go = new GameObject("Tip");
+        go.SetActive(false);
+        go.AddComponent<Animation>().AddClip(Resources.Load<AnimationClip>("Tips/CircleTip"), "CircleTip");
+        Env.Global.Set("tip", go.AddComponent<CircleTip>());
+        go.SetActive(true);
+        Env.DoString(@"
+tip:OnPlayFinish('+', function(sender, clip) finished = sender.m_aniName .. ' ' .. clip end)
+tip:ActiveUpdate(false, true)
+playing = tip.m_animation.isPlaying");
+        Player.Frames(40);
+
+        Assert.True(Env.Global.Get<bool>("playing"));
+        Assert.Equal("CircleTip CircleTip", Env.Global.Get<string>("finished"));
+        Assert.Equal(Vector3.zero, go.transform.localScale);
+    }
+
+    [Fact]
+    public void J28_Lua_opens_the_ConsoleLogWindow_on_its_queued_log()
+    {
+        Directory.CreateDirectory(Application.dataPath + "/Resources/ConsoleLogWindow");
+        File.WriteAllText(Application.dataPath + "/Resources/ConsoleLogWindow/LogText.prefab", "{\"name\": \"LogText\", \"components\": [{\"type\": \"Text\"}]}");
+        GameObject go = new GameObject("Console");
+        go.SetActive(false);
+        ConsoleLogWindow window = go.AddComponent<ConsoleLogWindow>();
+        window.clearBtn = new GameObject("Clear").AddComponent<Button>();
+        window.closeBtn = new GameObject("Close").AddComponent<Button>();
+        window.panelGo = new GameObject("Panel");
+        window.contentGo = new GameObject("Content");
+        go.SetActive(true);
+        new GameObject("UI Root").AddComponent<UICamera>();
+        Player.Frame();
+        Env.Global.Set("window", window);
+        Env.DoString(@"
+CS.ConsoleLogWindow.m_logEntries = CS.System.Collections.Generic.List(CS.System.String)()
+CS.ConsoleLogWindow.m_logTypeEntries = CS.System.Collections.Generic.List(CS.UnityEngine.LogType)()
+CS.UnityEngine.Debug.Log('hello')
+queued = CS.ConsoleLogWindow.m_logEntries.Count
+window:SetVisible(true)");
+        Player.Frames(3);
+
+        Assert.Equal(1L, Env.Global.Get<long>("queued"));
+        Assert.True(window.m_IsVisible && window.panelGo.activeSelf);
+        Assert.Contains("hello", window.contentGo.GetComponentInChildren<Text>().text);
+    }
+
+    [Fact]
+    public void J29_Lua_starts_a_sub_game_and_hears_it_started()
+    {
+        Packs.Game001(Common.INITIAL_PATH + "/Game001", 3);
+        Packs.Bundle(Common.INITIAL_PATH + "/Game001/store.ab", "assets/game001/store/english/productinfo.plist.txt", "<plist><dict/></plist>");
+        Packs.Settings();
+        ResourcesManager.LoadPattern = new AssetBundleLoadPattern();
+        Env.DoString(@"
+local manager = CS.GameManager.Instance
+manager:onStartGameCallback('+', function() started = CS.AssetBundleBrowser.AssetBundlePacker.ResourcesManager.GAME_FOLDER end)
+manager:StartGame('Game001')");
+
+        Assert.True(Player.RunUntil(() => Env.Global.Get<string>("started") != null, 200));
+        Assert.Equal("Game001", Env.Global.Get<string>("started"));
+        Assert.True(AssetBundleSubGameManager.Instance.IsReady);
+    }
+
+    // An NGUI camera at the origin seeing 2 units of height: the screen's bottom edge is y = -1.
+    static void UICameraAtOrigin()
+    {
+        GameObject go = new GameObject("UI Camera");
+        Camera cam = go.AddComponent<Camera>();
+        cam.orthographic = true;
+        cam.orthographicSize = 1f;
+        go.AddComponent<UICamera>();
+    }
+
+    [Fact]
+    public void J30_Lua_slides_a_MoveInOutScreenAdapter_in_from_the_bottom_edge()
+    {
+        UICameraAtOrigin();
+        GameObject panel = new GameObject("Panel");
+        panel.transform.localPosition = new Vector3(0.5f, 0f, 0f);
+        Env.Global.Set("panel", panel);
+        Env.DoString(@"
+local adapter = panel:AddComponent(typeof(CS.MoveInOutScreenAdapter))
+adapter.Type = CS.MoveInOutScreenAdapter.SizeType.Custom
+adapter.Size = CS.UnityEngine.Vector2(0.2, 0)
+adapter.Anchor = CS.AnchorType.Bottom
+adapter.InTime = 0.5
+out = adapter:GetOutScreenPoint()
+adapter:SetOutScreenAndMoveIn(function(sender) arrived = sender.transform.localPosition end)
+start = panel.transform.localPosition");
+        Player.Frames(40);
+
+        Assert.Equal(new Vector3(0.5f, -1.2f, 0f), Env.Global.Get<Vector3>("out"));
+        Assert.Equal(new Vector3(0.5f, -1.2f, 0f), Env.Global.Get<Vector3>("start"));
+        Assert.Equal(new Vector3(0.5f, 0f, 0f), Env.Global.Get<Vector3>("arrived"));
+    }
+
+    [Fact]
+    public void J32_Lua_builds_sprites_orders_and_fades_them_with_WJNGUITools()
+    {
+        GameObject parent = new GameObject("Parent");
+        Env.Global.Set("parent", parent);
+        Env.DoString(@"
+local tools = CS.WJNGUITools
+star = tools.AddSprite(parent, nil, 'star', 3)
+moon = tools.CloneSprite(star, parent, 5)
+tools.SetChildrenZOrder(parent, 10)
+tools.FadeOutChildren(parent, 0.5)");
+        Player.Frames(40);
+        UISprite star = Env.Global.Get<UISprite>("star"), moon = Env.Global.Get<UISprite>("moon");
+
+        Assert.Equal(new[] { "star", "star" }, new[] { star.spriteName, moon.spriteName });
+        Assert.Same(parent.transform, moon.transform.parent);
+        Assert.Equal(new[] { 10, 12 }, new[] { star.depth, moon.depth });
+        Assert.Equal(new[] { 0f, 0f }, new[] { star.alpha, moon.alpha });
     }
 }
