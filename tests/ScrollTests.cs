@@ -82,6 +82,50 @@ public class ScrollTests : StandInTest
         Assert.InRange(GridX(sv), -101f, -99f);
     }
 
+    [Fact]
+    public void J52_LBScrollview_makes_its_grid_moves_to_either_end_and_lets_go_of_a_touch()
+    {
+        GameObject root = UiRoot();
+        LBScrollview sv = NGUITools.AddChild<LBScrollview>(root);
+        sv.ContainerSize = new Vector2(400f, 200f);
+        GameObject grid = WJUtils.FindGameObjectByName(sv.gameObject, "lsv__Grid");
+        for (int i = -1; i <= 1; i++)
+        {
+            UISprite item = NGUITools.AddChild<UISprite>(grid);
+            item.transform.localPosition = new Vector3(300f * i, 0f, 0f);
+            NGUITools.AddWidgetCollider(item.gameObject);
+            item.gameObject.AddComponent<LBScrollviewDragItem>();
+        }
+        // An item outside any view takes touches and does nothing with them.
+        UISprite stray = NGUITools.AddChild<UISprite>(root);
+        stray.transform.localPosition = new Vector3(0f, 300f, 0f);
+        NGUITools.AddWidgetCollider(stray.gameObject);
+        stray.gameObject.AddComponent<LBScrollviewDragItem>();
+        sv.Refresh();
+
+        sv.MoveToTop();
+        Player.Frames(300);
+        Assert.InRange(GridX(sv), 99f, 101f);
+        sv.MoveToBottom();
+        Player.Frames(300);
+        Assert.InRange(GridX(sv), -101f, -99f);
+
+        Vector2 center = new Vector2(Screen.width / 2f, Screen.height / 2f);
+        Swipe(center + new Vector2(0f, 300f), center + new Vector2(300f, 300f));
+        Assert.InRange(GridX(sv), -101f, -99f);
+
+        // The middle item, at -100 now, is dragged 100 right; then the view lets go of the touch.
+        Player.BeginTouch(0, center - new Vector2(100f, 0f));
+        Player.Frame();
+        Player.MoveTouch(0, center);
+        Player.Frames(60);
+        Assert.InRange(GridX(sv), -1f, 1f);
+        sv.RemoveEventFocus();
+        Player.MoveTouch(0, center + new Vector2(50f, 0f));
+        Player.Frames(60);
+        Assert.InRange(GridX(sv), -1f, 1f);
+    }
+
     // A swapper's item: the data it shows and how often that data has come into view.
     public class Cell : MonoBehaviour
     {
