@@ -1,3 +1,6 @@
+using System.IO;
+using AssetBundleBrowser.AssetBundlePacker;
+using UnityEngine;
 using Xunit;
 
 // Scroll items and the template strings that describe them.
@@ -25,5 +28,124 @@ public class ScrollItemTests : StandInTest
         Assert.Equal(new object[] { "k", "T", false, false, "p", false, 0, "" },
             new object[] { t.key, t.Type, t.CanDrag, t.IsPaintbrush, t.filePath, t.IsLocked, t.GoldCosted, t.IconScale });
         Assert.Equal("", new ScrollItemTemplateData("").key);
+    }
+
+    // A list item: a frame, an icon texture and an icon sprite (both draggable out of the
+    // list), the 80x80 limit the icon is fitted into, the lock and price tags and side markers.
+    const string ItemPrefab = @"{""name"": ""Item"", ""children"": [
+        {""name"": ""Frame"", ""components"": [{""type"": ""UISprite"", ""mWidth"": 120, ""mHeight"": 120}]},
+        {""name"": ""Icon"", ""components"": [{""type"": ""UITexture"", ""mDepth"": 2}, {""type"": ""DragObject""}, {""type"": ""UIDragScrollView""}]},
+        {""name"": ""Sprite"", ""components"": [{""type"": ""UISprite"", ""mDepth"": 2}, {""type"": ""DragObject""}, {""type"": ""UIDragScrollView""}]},
+        {""name"": ""limit"", ""components"": [{""type"": ""UIWidget"", ""mWidth"": 80, ""mHeight"": 80}]},
+        {""name"": ""Lock"", ""components"": [{""type"": ""UISprite""}]},
+        {""name"": ""Price"", ""components"": [{""type"": ""UISprite""}], ""children"": [{""name"": ""Num"", ""components"": [{""type"": ""UILabel""}]}]},
+        {""name"": ""Side"", ""children"": [{""name"": ""Top""}, {""name"": ""Bottom""}, {""name"": ""Left""}, {""name"": ""Right""}]}]}";
+
+    // The game pack Game001 in the editor: the item prefab, a 64x32 icon and an atlas with a
+    // 50x100 sprite.
+    static void ShipItemAssets()
+    {
+        ResourcesManager.LoadPattern = new DefaultLoadPattern();
+        ResourcesManager.SetGameFolderName("Game001");
+        string game = Application.dataPath + "/Resources/Game001/";
+        Directory.CreateDirectory(game + "Items");
+        File.WriteAllText(game + "Items/Item.prefab", ItemPrefab);
+        Directory.CreateDirectory(game + "Dress/Hat");
+        File.WriteAllBytes(game + "Dress/Hat/hat01.png", new Texture2D(64, 32).EncodeToPNG());
+        File.WriteAllText(game + "Dress/Hats.prefab",
+            @"{""components"": [{""type"": ""UIAtlas"", ""spriteList"": [{""name"": ""hat02"", ""width"": 50, ""height"": 100}]}]}");
+    }
+
+    // UI Root > Box (the box-root panel) > List (a horizontal scroll view clipped to 600x200).
+    static Transform List()
+    {
+        GameObject root = new GameObject("UI Root");
+        root.AddComponent<UIRoot>();
+        GameObject camGo = new GameObject("Camera");
+        camGo.tag = "MainCamera";
+        camGo.transform.SetParent(root.transform, false);
+        Camera cam = camGo.AddComponent<Camera>();
+        cam.orthographic = true;
+        cam.orthographicSize = 1f;
+        cam.nearClipPlane = -10f;
+        cam.farClipPlane = 10f;
+        camGo.AddComponent<UICamera>();
+        UIPanel box = NGUITools.AddChild<UIPanel>(root);
+        box.name = "Box";
+        UIPanel list = NGUITools.AddChild<UIPanel>(box.gameObject);
+        list.name = "List";
+        list.clipping = UIDrawCall.Clipping.SoftClip;
+        list.baseClipRegion = new Vector4(0f, 0f, 600f, 200f);
+        list.gameObject.AddComponent<UIScrollView>();
+        return list.transform;
+    }
+
+    const string HatTemplate = "hat01|Hat|1|0|Dress/Hat|hat01|hat01_drag|1||0|0|0||0,10|0.5";
+
+    [Fact]
+    public void J56_ScrollItem_Generate_makes_the_item_from_its_prefab_and_sets_up_its_icon()
+    {
+        ShipItemAssets();
+        Transform list = List();
+
+        ScrollItem item = ScrollItem.Generate("Items/Item.prefab", HatTemplate, list, "Assets/Game001/", new Vector3(150f, 0f, 0f), new Vector2(0f, 60f));
+        Player.Frame();
+
+        Assert.Same(list, item.transform.parent);
+        Assert.Equal(new Vector3(150f, 0f, 0f), item.transform.localPosition);
+        Assert.Equal(new object[] { "hat01", HatTemplate, true, "Dress/Hat/hat01.png" }, new object[] { item.Template.key, item.key, item.canMultipleChoice, item.MainTextureFile });
+        // The 64x32 icon is fitted into the 80x80 limit and raised by IconPosition.
+        Assert.Equal("hat01", item.mIcon.mainTexture.name);
+        Assert.Equal(new object[] { true, 80, 40, new Vector3(0f, 10f, 0f) },
+            new object[] { item.mIcon.gameObject.activeSelf, item.mIcon.width, item.mIcon.height, item.mIcon.transform.localPosition });
+        Assert.False(item.mSprite.gameObject.activeSelf);
+        // The frame takes FrameAlpha, which is saved as its default colour.
+        Assert.Equal(0.5f, item.mFrame.alpha);
+        Assert.Equal(0.5f, item.mFrame.GetComponent<GameObjectAdapter>().DefaultColorGroup.a);
+        // The store adapter knows the item's key; with no price it removes the price tag.
+        StoreAdapter adapter = item.GetComponent<StoreAdapter>();
+        Assert.Equal(new object[] { "hat01", StoreAdapter.LockType.None }, new object[] { adapter.m_Key, adapter.m_lockType });
+        Assert.Null(WJUtils.FindGameObjectByName(item.gameObject, "Price"));
+    }
+
+    // The icon comes from the template's texture, from a picture file on the device (or the
+    // template's texture when that file is missing), or from the template's atlas; IconScale
+    // scales it instead of fitting it into the limit.
+    [Theory]
+    [InlineData(HatTemplate, "hat01.png", false, 80, 40)]
+    [InlineData(HatTemplate, "photo.png", false, 40, 80)]
+    [InlineData("hat01|Hat|1|0|Dress/Hat|hat01|||||||0.5,0.5", null, false, 32, 16)]
+    [InlineData("hat02|Hat|1|0|Dress/Hats|hat02", null, true, 40, 80)]
+    public void J56_the_icon_comes_from_the_template_a_picture_file_or_an_atlas(string template, string pictureFile, bool isSprite, int width, int height)
+    {
+        ShipItemAssets();
+        File.WriteAllBytes(Application.persistentDataPath + "/photo.png", new Texture2D(40, 80).EncodeToPNG());
+        ScrollItem item = ScrollItem.Generate("Items/Item.prefab", template, List(), "", Vector3.zero, new Vector2(0f, 60f));
+        item.IsSprite = isSprite;
+        if (pictureFile != null) item.MainTextureFile = Application.persistentDataPath + "/" + pictureFile;
+        Player.Frame();
+
+        UIWidget shown = isSprite ? (UIWidget)item.mSprite : item.mIcon;
+        Assert.Equal(new object[] { true, width, height }, new object[] { shown.gameObject.activeSelf, shown.width, shown.height });
+        if (isSprite) Assert.Equal(new object[] { "hat02", "Dress/Hats.prefab" }, new object[] { item.mSprite.spriteName, item.MainAtlasFile });
+    }
+
+    [Fact]
+    public void J56_a_missing_prefab_gives_no_item_and_a_locked_item_keeps_its_state_without_a_store()
+    {
+        ShipItemAssets();
+        Transform list = List();
+        Assert.Null(ScrollItem.Generate("Items/Missing.prefab", HatTemplate, list, "", Vector3.zero, Vector2.zero));
+
+        ScrollItem open = ScrollItem.Generate("Items/Item.prefab", HatTemplate, list, "", Vector3.zero, Vector2.zero);
+        ScrollItem locked = ScrollItem.Generate("Items/Item.prefab", HatTemplate, list, "", Vector3.zero, Vector2.zero);
+        locked.isLockState = true;
+        Player.Frame();
+        open.CurState = ScrollItem.State.Selected;
+        locked.CurState = ScrollItem.State.Selected;
+
+        Assert.Equal(ScrollItem.State.Selected, open.CurState);
+        Assert.Equal(ScrollItem.State.Normal, locked.CurState);
+        Assert.Null(locked.GetComponent<StoreAdapter>());
     }
 }
