@@ -188,7 +188,7 @@ public class ScrollItem : MonoBehaviour
         }
         set
         {
-            mAfterOnMoveEndDoNothing = true;
+            mAfterOnMoveEndDoNothing = value;
         }
     }
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using AssetBundleBrowser.AssetBundlePacker;
 using UnityEngine;
@@ -147,5 +148,109 @@ public class ScrollItemTests : StandInTest
         Assert.Equal(ScrollItem.State.Selected, open.CurState);
         Assert.Equal(ScrollItem.State.Normal, locked.CurState);
         Assert.Null(locked.GetComponent<StoreAdapter>());
+    }
+
+    // A hat in the middle of the list; its icon, 10 above the item, is at the screen's centre + (0, 10).
+    static ScrollItem Hat(string template = HatTemplate)
+    {
+        ShipItemAssets();
+        ScrollItem item = ScrollItem.Generate("Items/Item.prefab", template, List(), "", Vector3.zero, new Vector2(0f, 60f));
+        Player.Frame();
+        return item;
+    }
+
+    static Vector2 IconOnScreen { get { return new Vector2(Screen.width / 2f, Screen.height / 2f + 10f); } }
+
+    // A finger on the icon moves by the given steps, rests a quarter second, then lifts.
+    static void Gesture(params Vector2[] moves)
+    {
+        Vector2 pos = IconOnScreen;
+        Player.BeginTouch(0, pos);
+        Player.Frame();
+        foreach (Vector2 move in moves)
+        {
+            pos += move;
+            Player.MoveTouch(0, pos);
+            Player.Frame();
+        }
+        Player.Frames(15);
+        Player.EndTouch(0);
+        Player.Frames(60);
+    }
+
+    [Fact]
+    public void J57_a_swipe_out_of_the_list_drags_out_the_icon_and_a_refused_drop_sends_it_back()
+    {
+        ScrollItem item = Hat();
+        UITexture icon = item.mIcon;
+        List<string> heard = new List<string>();
+        item.OnTouchBegin += (it, sender) => heard.Add("begin");
+        item.OnDragOut += (it, sender) => heard.Add("out " + sender.name);
+        item.OnMoving += (it, pos, sender) => heard.Add("moving");
+        item.OnMoveEnd += (it, pos, sender) => { heard.Add("end " + System.Math.Round(sender.transform.localPosition.y, 1)); return false; };
+        item.OnTouchEnd += (it, sender) => heard.Add("touch end");
+        item.OnClick += (it, sender) => heard.Add("click");
+
+        Gesture(new Vector2(0f, 50f), new Vector2(5f, 50f), new Vector2(0f, 100f));
+
+        Assert.Equal(new[] { "begin", "out DragItem", "moving", "touch end", "end 210" }, heard);
+        // A copy of the icon stays in the list; the dragged one has gone back to its place.
+        Assert.Equal("DragItem", icon.name);
+        Assert.NotSame(icon, item.mIcon);
+        Assert.Equal(new object[] { "Icon", item.transform, "hat01" }, new object[] { item.mIcon.name, item.mIcon.transform.parent, item.mIcon.mainTexture.name });
+        Assert.Equal(new Vector3(0f, 10f, 0f), icon.transform.localPosition);
+        Assert.True(icon.GetComponent<BoxCollider>().enabled);
+    }
+
+    // A swipe along the list's drag axis, or a tap, is a click on an item that can't be dragged
+    // out or is locked (by purchase, or by a gold price not paid); a swipe that strays 40 across
+    // is nothing.
+    [Theory]
+    [InlineData("hat01|Hat|0|0|Dress/Hat|hat01", null, 0f, 1)]
+    [InlineData("hat01|Hat|0|0|Dress/Hat|hat01", null, 20f, 0)]
+    [InlineData(HatTemplate, "iap", 0f, 1)]
+    [InlineData("hat01|Hat|1|0|Dress/Hat|hat01|hat01_drag|0||0|0|30", null, 0f, 1)]
+    [InlineData(HatTemplate, null, 20f, 0)]
+    public void J57_a_swipe_is_a_click_on_an_item_that_cant_be_dragged_out(string template, string lockedBy, float across, int clicks)
+    {
+        ScrollItem item = Hat(template);
+        if (lockedBy == "iap") item.OnLuaIapLocked += (it, key) => key == "hat01";
+        int clicked = 0, dragged = 0;
+        item.OnClick += (it, sender) => clicked++;
+        item.OnDragOut += (it, sender) => dragged++;
+
+        Gesture(new Vector2(across, 50f), new Vector2(across, 50f));
+        Assert.Equal(new[] { clicks, 0 }, new[] { clicked, dragged });
+        Assert.Equal("Icon", item.mIcon.name);
+
+        Gesture();
+        Assert.Equal(clicks + 1, clicked);
+    }
+
+    // A script may turn AfterOnMoveEndDoNothing on and off again.
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void J57_an_accepted_drop_leaves_the_icon_on_the_box_root_upright_and_full_size(bool doNothingToggled)
+    {
+        ScrollItem item = Hat();
+        UITexture icon = item.mIcon;
+        item.AutoMoveDragItem2BoxRoot = true;
+        if (doNothingToggled)
+        {
+            item.AfterOnMoveEndDoNothing = true;
+            item.AfterOnMoveEndDoNothing = false;
+        }
+        int returned = 0;
+        item.OnDragOut += (it, sender) => { sender.transform.localScale = Vector3.one * 1.5f; sender.transform.localEulerAngles = new Vector3(0f, 0f, 30f); };
+        item.OnMoveEnd += (it, pos, sender) => true;
+        item.OnReturnBack += (it, sender) => returned++;
+
+        Gesture(new Vector2(0f, 50f), new Vector2(5f, 50f), new Vector2(0f, 100f));
+
+        Assert.Equal(new object[] { "Box", 1, Vector3.one, Quaternion.identity },
+            new object[] { icon.transform.parent.name, returned, icon.transform.localScale, icon.transform.localRotation });
+        Assert.InRange(icon.transform.localPosition.y, 209.9f, 210.1f);
+        Assert.Same(item.transform.parent.parent.GetComponent<UIPanel>(), icon.panel);
     }
 }
