@@ -1442,7 +1442,7 @@ public class ScrollItem : MonoBehaviour
             userObjectAdapter.DefaultUserObject = go;
             GameUtils.SetAlpha(userObject, visibleDragOut ? 255 : 0);
 
-            go.transform.position = GameUtils.World2Location(go, userObject.transform.position);
+            go.transform.localPosition = GameUtils.World2Location(go, userObject.transform.position);
         }
 
         return go;

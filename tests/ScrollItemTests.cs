@@ -253,4 +253,32 @@ public class ScrollItemTests : StandInTest
         Assert.InRange(icon.transform.localPosition.y, 209.9f, 210.1f);
         Assert.Same(item.transform.parent.parent.GetComponent<UIPanel>(), icon.panel);
     }
+
+    [Fact]
+    public void J58_ScrollItem_copies_its_icon_into_the_list_onto_other_objects_and_as_a_follower()
+    {
+        ScrollItem item = Hat();
+        UITexture icon = item.mIcon;
+        GameObject dressUp = new GameObject("DressUp");
+        dressUp.transform.SetParent(item.transform.parent.parent, false);
+        dressUp.transform.localPosition = new Vector3(-200f, 100f, 0f);
+
+        UITexture clone = item.CloneIcon();
+        GameObject widget = item.CreateUIWidget(dressUp, "Hat");
+        GameObject follower = item.InstantiateUIWidget(dressUp, widget, "Shadow", true, false);
+
+        // The icon is renamed DragItem; the copy beside it has its texture, size and depth.
+        Assert.Equal(new object[] { "DragItem", "Icon", item.transform, icon.mainTexture, 80, 40, 2 },
+            new object[] { icon.name, clone.name, clone.transform.parent, clone.mainTexture, clone.width, clone.height, clone.depth });
+        // A widget made elsewhere takes the texture at its own size, its depth from the name's number.
+        UITexture hat = widget.GetComponent<UITexture>();
+        Assert.Equal(new object[] { "Hat", dressUp.transform, icon.mainTexture, 64, 32, 1 },
+            new object[] { widget.name, widget.transform.parent, hat.mainTexture, hat.width, hat.height, hat.depth });
+        // The follower stands on the DragItem, which is hidden, and follows it.
+        Assert.Equal(new object[] { "Shadow", dressUp.transform, 0f }, new object[] { follower.name, follower.transform.parent, icon.alpha });
+        Assert.True(Vector3.Distance(icon.transform.position, follower.transform.position) < 1e-4f);
+        icon.transform.localPosition += new Vector3(50f, 0f, 0f);
+        Player.Frame();
+        Assert.True(Vector3.Distance(icon.transform.position, follower.transform.position) < 1e-4f);
+    }
 }
