@@ -32,7 +32,8 @@ public class ScrollItemTests : StandInTest
     }
 
     // A list item: a frame, an icon texture and an icon sprite (both draggable out of the
-    // list), the 80x80 limit the icon is fitted into, the lock and price tags and side markers.
+    // list), the 80x80 limit the icon is fitted into, the lock and price tags and side markers
+    // 60 to its left and right.
     const string ItemPrefab = @"{""name"": ""Item"", ""children"": [
         {""name"": ""Frame"", ""components"": [{""type"": ""UISprite"", ""mWidth"": 120, ""mHeight"": 120}]},
         {""name"": ""Icon"", ""components"": [{""type"": ""UITexture"", ""mDepth"": 2}, {""type"": ""DragObject""}, {""type"": ""UIDragScrollView""}]},
@@ -40,7 +41,9 @@ public class ScrollItemTests : StandInTest
         {""name"": ""limit"", ""components"": [{""type"": ""UIWidget"", ""mWidth"": 80, ""mHeight"": 80}]},
         {""name"": ""Lock"", ""components"": [{""type"": ""UISprite""}]},
         {""name"": ""Price"", ""components"": [{""type"": ""UISprite""}], ""children"": [{""name"": ""Num"", ""components"": [{""type"": ""UILabel""}]}]},
-        {""name"": ""Side"", ""children"": [{""name"": ""Top""}, {""name"": ""Bottom""}, {""name"": ""Left""}, {""name"": ""Right""}]}]}";
+        {""name"": ""Side"", ""children"": [{""name"": ""Top""}, {""name"": ""Bottom""},
+            {""name"": ""Left"", ""components"": [{""type"": ""Transform"", ""localPosition"": [-60, 0, 0]}]},
+            {""name"": ""Right"", ""components"": [{""type"": ""Transform"", ""localPosition"": [60, 0, 0]}]}]}]}";
 
     // The game pack Game001 in the editor: the item prefab, a 64x32 icon and an atlas with a
     // 50x100 sprite.
@@ -280,5 +283,83 @@ public class ScrollItemTests : StandInTest
         icon.transform.localPosition += new Vector3(50f, 0f, 0f);
         Player.Frame();
         Assert.True(Vector3.Distance(icon.transform.position, follower.transform.position) < 1e-4f);
+    }
+
+    // A clicked item pulses to 0.9 and back; its frame drops to half its alpha, or takes the
+    // touch colour, and the frames of the other items in the list are restored.
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void J58_the_click_effect_pulses_the_item_marks_its_frame_and_restores_the_others(bool touchColour)
+    {
+        ScrollItem item = Hat();
+        ScrollItem other = ScrollItem.Generate("Items/Item.prefab", HatTemplate, item.transform.parent, "", new Vector3(150f, 0f, 0f), new Vector2(0f, 60f));
+        Player.Frame();
+        other.SetFrameColor();
+        Assert.Equal(0.25f, other.mFrame.alpha);
+        item.mUseFrameTouchColor = touchColour;
+        item.ClickedEndEffect = ScrollItem.TouchEffect.ScaleWithAlphaAndRestoreOldSelectAlpha1;
+
+        item.PlayClickedEffect();
+        Player.Frames(15);
+
+        Assert.InRange(item.transform.localScale.x, 0.9f, 0.901f);
+        Color expected = touchColour ? item.mFrameTouchColor : new Color(1f, 1f, 1f, 0.25f);
+        Assert.Equal(expected.ToString(), item.mFrame.color.ToString());
+        Assert.Equal(0.5f, other.mFrame.alpha);
+        Player.Frames(15);
+        Assert.Equal(Vector3.one, item.transform.localScale);
+        item.RestoreFrame();
+        Assert.Equal(0.5f, item.mFrame.alpha);
+    }
+
+    [Fact]
+    public void J58_GetVisibleItem_finds_the_items_whose_sides_are_inside_the_visible_markers()
+    {
+        ScrollItem middle = Hat();
+        Transform list = middle.transform.parent;
+        ScrollItem left = ScrollItem.Generate("Items/Item.prefab", HatTemplate, list, "", new Vector3(-400f, 0f, 0f), Vector2.zero);
+        ScrollItem right = ScrollItem.Generate("Items/Item.prefab", HatTemplate, list, "", new Vector3(400f, 0f, 0f), Vector2.zero);
+        Player.Frame();
+
+        // Without markers every item counts as visible.
+        List<ScrollItem> visible = new List<ScrollItem>();
+        Assert.Same(middle, GameUtils.GetVisibleItem(list.gameObject, ref visible));
+        Assert.Equal(new[] { middle, left, right }, visible);
+
+        // The markers stand on the list's clip edges, x = -300 and 300.
+        GameObject lb = new GameObject("LB"), rt = new GameObject("RT");
+        lb.transform.SetParent(list.parent, false);
+        lb.transform.localPosition = new Vector3(-300f, 0f, 0f);
+        rt.transform.SetParent(list.parent, false);
+        rt.transform.localPosition = new Vector3(300f, 0f, 0f);
+        foreach (ScrollItem item in visible)
+        {
+            item.mVisibleLB = lb;
+            item.mVisibleRT = rt;
+        }
+        List<ScrollItem> inView = new List<ScrollItem>();
+        Assert.Same(middle, GameUtils.GetVisibleItem(list.gameObject, ref inView, true));
+        Assert.Equal(new[] { middle }, inView);
+        List<ScrollItem> none = new List<ScrollItem>();
+        Assert.Null(GameUtils.GetVisibleItem(null, ref none));
+    }
+
+    [Fact]
+    public void J58_the_drag_item_moves_to_the_box_root_only_when_asked_and_copies_need_a_parent_and_a_source()
+    {
+        ScrollItem item = Hat();
+        UITexture icon = item.mIcon;
+        item.CloneIcon();
+
+        item.MoveDragItemToBoxRoot();
+        Assert.Same(item.transform, icon.transform.parent);
+        item.AutoMoveDragItem2BoxRoot = true;
+        item.MoveDragItemToBoxRoot();
+        Assert.Equal("Box", icon.transform.parent.name);
+        Assert.Same(icon.transform.parent.GetComponent<UIPanel>(), icon.panel);
+
+        Assert.Null(item.InstantiateUIWidget(null, icon.gameObject));
+        Assert.Null(item.InstantiateUIWidget(item.gameObject, null));
     }
 }
