@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using AssetBundleBrowser.AssetBundlePacker;
 using UnityEngine;
+using XLua;
 using Xunit;
 
 // Scroll items and the template strings that describe them.
@@ -361,5 +362,102 @@ public class ScrollItemTests : StandInTest
 
         Assert.Null(item.InstantiateUIWidget(null, icon.gameObject));
         Assert.Null(item.InstantiateUIWidget(item.gameObject, null));
+    }
+
+    // An item with a "Price" tag holding the "Num" label, and a StoreAdapter for the key.
+    static StoreAdapter Store(string key)
+    {
+        GameObject item = new GameObject("Item");
+        UISprite price = NGUITools.AddChild<UISprite>(item);
+        price.name = "Price";
+        price.gameObject.SetActive(false);
+        NGUITools.AddChild<UILabel>(price.gameObject).name = "Num";
+        StoreAdapter adapter = item.AddComponent<StoreAdapter>();
+        adapter.m_Key = key;
+        return adapter;
+    }
+
+    [Fact]
+    public void J59_StoreAdapter_shows_the_gold_price_Lua_gives_and_buys_the_item_once_Lua_spends_the_gold()
+    {
+        StoreAdapter adapter = Store("hat01");
+        LuaEnv env = XLuaManagerMain.Instance.GetLuaEnv();
+        env.Global.Set("adapter", adapter);
+        env.DoString(@"
+templates = { hat01 = 'hat01|Hat|1|0|Dress/Hat|hat01||0||0|0|30' }
+bought, gold = {}, 20
+adapter:OnGetScrollItemTemplate('+', function(sender, key) return templates[key] end)
+adapter:OnIsGameCost('+', function(sender, key) return bought[key] == true end)
+adapter:OnCanGameCost('+', function(sender, key) return gold >= 30 end)
+adapter:OnGameCost('+', function(sender, key)
+    if gold < 30 then return false end
+    gold, bought[key] = gold - 30, true
+    return true
+end)
+adapter:OnGet('+', function(sender) got = sender.m_Key end)");
+        Player.Frame();
+        GameObject price = WJUtils.FindGameObjectByNameInAllChildren(adapter.gameObject, "Price");
+
+        Assert.Equal(new object[] { StoreAdapter.LockType.Gold, 30, true, "30" },
+            new object[] { adapter.m_lockType, adapter.GoldCost, price.activeSelf, price.GetComponentInChildren<UILabel>().text });
+        Assert.Equal(new[] { true, true, false, false }, new[] { adapter.IsGoldLock(), adapter.IsTemplateGoldLock(), adapter.IsUnlock(), adapter.CanGoldBuy() });
+
+        // Lua refuses while the gold is short, then spends it.
+        adapter.GoldBuy();
+        Assert.False(adapter.IsGoldBuy);
+        env.DoString("gold = 100");
+        Assert.True(adapter.CanGoldBuy());
+        adapter.GoldBuy();
+        Player.Frame();
+
+        Assert.Equal(new[] { true, false, true, false }, new[] { adapter.IsGoldBuy, adapter.IsGoldLock(), adapter.IsUnlock(), adapter.IsTemplateGoldLock() });
+        Assert.True(price == null);
+        Assert.Equal(new object[] { "hat01", 70L }, new object[] { env.Global.Get<string>("got"), env.Global.Get<long>("gold") });
+    }
+
+    // The lock follows the template the key finds: a purchase lock and a free offer remove the
+    // price tag (and count as unlocked: the purchase itself is not this adapter's business), so
+    // do an empty key, a key with no template and an item with no price; a gold item already
+    // bought has no tag; all of these are unlocked.
+    [Theory]
+    [InlineData("hat01", "hat01|Hat|1|0|p|i||0||1|1|30", false, StoreAdapter.LockType.IAPAndGetFree)]
+    [InlineData("hat01", "hat01|Hat|1|0|p|i||0||1|0|30", false, StoreAdapter.LockType.IAP)]
+    [InlineData("hat01", "hat01|Hat|1|0|p|i||0||0|1|30", false, StoreAdapter.LockType.GetFree)]
+    [InlineData("hat01", "hat01|Hat|1|0|p|i||0||0|0|0", false, StoreAdapter.LockType.None)]
+    [InlineData("hat01", "hat01|Hat|1|0|p|i||0||0|0|30", true, StoreAdapter.LockType.Gold)]
+    [InlineData("hat01", null, false, StoreAdapter.LockType.None)]
+    [InlineData("", "hat01|Hat|1|0|p|i||0||0|0|30", false, StoreAdapter.LockType.None)]
+    public void J59_the_lock_type_comes_from_the_template_and_the_price_tag_goes_unless_gold_is_owed(string key, string template, bool bought, StoreAdapter.LockType lockType)
+    {
+        StoreAdapter adapter = Store(key);
+        adapter.OnGetScrollItemTemplate += (sender, k) => template;
+        adapter.OnIsGameCost += (sender, k) => bought;
+        Player.Frame();
+
+        Assert.Equal(new object[] { lockType, true, false }, new object[] { adapter.m_lockType, adapter.IsUnlock(), adapter.IsGoldLock() });
+        Assert.Null(WJUtils.FindGameObjectByNameInAllChildren(adapter.gameObject, "Price"));
+    }
+
+    [Fact]
+    public void J57_an_items_gold_questions_reach_Lua_only_for_its_own_key_and_a_purchase_fires_OnGet()
+    {
+        ScrollItem item = Hat("hat01|Hat|1|0|Dress/Hat|hat01|hat01_drag|0||0|0|30");
+        List<string> asked = new List<string>();
+        item.OnLuaGoldCanCost += (it, key) => { asked.Add("can " + key); return true; };
+        item.OnLuaGoldCost += (it, key) => { asked.Add("cost " + key); return true; };
+        int got = 0;
+        item.OnGet += it => got++;
+        StoreAdapter adapter = item.GetComponent<StoreAdapter>();
+
+        adapter.m_Key = "hat02";
+        Assert.False(adapter.CanGoldBuy());
+        adapter.GoldBuy();
+        adapter.m_Key = "hat01";
+        Assert.True(adapter.CanGoldBuy());
+        adapter.GoldBuy();
+
+        Assert.Equal(new[] { "can hat01", "cost hat01" }, asked);
+        Assert.Equal(1, got);
+        Assert.True(adapter.IsGoldBuy);
     }
 }

@@ -426,6 +426,26 @@ public class ScrollTests : StandInTest
         Assert.InRange(control.transform.localPosition.x, stop - 0.1f, stop + 0.1f);
     }
 
+    [Fact]
+    public void J54_handlers_answering_true_replace_the_spring_back_and_the_saved_stop()
+    {
+        ScrollPositionControl control = SpringArrows(UiRoot(), "Hats", ScrollPositionControl.StartedRollType.None);
+        List<string> heard = new List<string>();
+        control.OnDragStarted += sender => { heard.Add("started"); return true; };
+        control.OnDragFinished += sender => { heard.Add("finished"); return true; };
+        control.OnScrollStopMoving += sender => { heard.Add("stopped"); return true; };
+        Player.Frame();
+
+        Vector2 center = new Vector2(Screen.width / 2f, Screen.height / 2f);
+        Swipe(center, center + new Vector2(600f, 0f));
+        Player.Frames(300);
+
+        Assert.Equal(new[] { "started", "finished", "stopped" }, heard);
+        // Only the scroll view's own bounds hold it: its left edge on the clip's.
+        Assert.InRange(control.transform.localPosition.x, 399.9f, 400.1f);
+        Assert.False(PlayerPrefs.HasKey("Hats"));
+    }
+
     [Theory]
     [InlineData(1024, 1024f, 169.5f)]
     [InlineData(1600, 1363f, 0f)]
