@@ -789,7 +789,7 @@ public class GameUtils : MonoBehaviour
         ret += offset;
 
         //需要使参考点离开 所以用加
-        parent.localPosition = parent.localPosition + ret + offset - tf.localPosition;
+        parent.localPosition = parent.localPosition + ret - tf.localPosition;
     }
 
     //获取中心点和周围共九个点
@@ -1488,7 +1488,7 @@ public class GameUtils : MonoBehaviour
         Vector3 size1 = GetWidgetSize2D(obj1);
         Vector3 size2 = GetWidgetSize2D(obj2);
         
-        if (size1.y == -1 || size2.y == -1)
+        if (size1.z == -1 || size2.z == -1)
         {
             return new Vector3(0, 0, -1);
         }
@@ -1528,7 +1528,7 @@ public class GameUtils : MonoBehaviour
 
         Vector3 size1 = GetWidgetSize2D(obj1);
 
-        if (size1.y == -1)
+        if (size1.z == -1)
         {
             return new Vector3(0, 0, -1);
         }
@@ -1554,7 +1554,7 @@ public class GameUtils : MonoBehaviour
         UIWidget w = widget.GetComponent<UIWidget>();
         UIPanel p = panel.GetComponent<UIPanel>();
 
-        return ChangeUIPanel(w,p,true);
+        return ChangeUIPanel(w,p,child);
     }
 
     public static UIWidget ChangeUIPanel(GameObject widget, UIPanel panel, bool child = true)
@@ -1566,7 +1566,7 @@ public class GameUtils : MonoBehaviour
 
         UIWidget w = widget.GetComponent<UIWidget>();
 
-        return ChangeUIPanel(w, panel, true);
+        return ChangeUIPanel(w, panel, child);
     }
 
     public static UIWidget ChangeUIPanel(UIWidget widget, GameObject panel, bool child = true)
@@ -1578,7 +1578,7 @@ public class GameUtils : MonoBehaviour
 
         UIPanel p = panel.GetComponent<UIPanel>();
 
-        return ChangeUIPanel(widget, p, true);
+        return ChangeUIPanel(widget, p, child);
     }
 
     public static UIWidget ChangeUIPanel(UIWidget widget, UIPanel panel, bool child = true)

@@ -82,6 +82,21 @@ public class ScreenAndSingletonTests : StandInTest
         Assert.Equal(wide, main.rect.width < 1f);
     }
 
+    [Theory]
+    [InlineData(1363, 169.5f)]
+    [InlineData(2436, 169.5f)]
+    [InlineData(1362, 0f)]
+    [InlineData(1024, 0f)]
+    public void J88_GameShared_gives_the_design_screens_and_shifts_side_widgets_on_a_wide_screen(int width, float offset)
+    {
+        Screen.SetResolution(width, 768);
+
+        Assert.Equal(new Vector4(0f, 0f, 1363f, 768f), GameShared.GetScreenRect());
+        Assert.Equal(new Vector4(0f, 0f, 1024f, 768f), GameShared.GetScreenRect(false));
+        Assert.Equal(-offset, GameShared.GetStandardWidgetOffset(true));
+        Assert.Equal(offset, GameShared.GetStandardWidgetOffset(false));
+    }
+
     [Fact]
     public void J88_PrefabSingleton_finds_the_scene_instance_and_logs_No_Instance_without_one()
     {

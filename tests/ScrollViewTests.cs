@@ -6,7 +6,7 @@ public class ScrollViewTests : StandInTest
 {
     // "UI Root" (768 design pixels high) with the main camera carrying UICamera, as NGUI sets
     // up a 2D UI: orthographic size 1, clip planes on both sides of the widgets.
-    static GameObject UiRoot()
+    internal static GameObject UiRoot()
     {
         GameObject root = new GameObject("UI Root");
         root.AddComponent<UIRoot>();
