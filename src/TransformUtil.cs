@@ -51,7 +51,7 @@ public class TransformUtil : MonoBehaviour
         int _difResult = 0;
         if (transform.localPosition != m_savedPostion)
             _difResult += 1;
-        if (transform.localRotation != m_savedRotation)
+        if (transform.rotation != m_savedRotation)
             _difResult += 3;
         if (transform.localScale != m_savedScale)
             _difResult += 5;
@@ -70,9 +70,9 @@ public class TransformUtil : MonoBehaviour
         else
         {
             Sequence _seq = DOTween.Sequence();
-            _seq.Append(transform.DOLocalMove(GameUtils.VectorMulVector1st(m_savedScale, m_savedPostion), t, false));
-            _seq.Append(transform.DOScale(GameUtils.VectorMulVector1st(m_savedScale, m_savedScale), t));
-            _seq.Append(transform.DOLocalRotate(GameUtils.VectorMulVector1st(m_savedScale, m_savedRotation.eulerAngles), t));
+            _seq.Append(transform.DOLocalMove(m_savedPostion, t, false));
+            _seq.Append(transform.DOScale(m_savedScale, t));
+            _seq.Append(transform.DORotateQuaternion(m_savedRotation, t));
         }
         if (depth)
             RestoreSavedDepth(gameObject);

@@ -124,7 +124,7 @@ public class Tween02 : MonoBehaviour
 
 		if (m_sprite)
 		{
-			DOTween.ToAlpha(() => m_sprite.color, x => m_sprite.color = x, 0, time).SetLoops(loops, m_alphaChangeLoopsType).OnComplete(delegate ()
+			DOTween.ToAlpha(() => m_sprite.color, x => m_sprite.color = x, 0, time).SetLoops(loops, m_alphaChangeLoopsType).SetTarget(gameObject).OnComplete(delegate ()
 			{
 				// Scheduling the next blink here makes the cycle repeat indefinitely. The colour
 				// is then set to opaque white whatever the original tint or alpha was.
@@ -136,7 +136,7 @@ public class Tween02 : MonoBehaviour
 		{
 			// Called through StartTween, this branch is reached only with a texture, because
 			// IsHaveColor is checked first.
-			DOTween.ToAlpha(() => m_texture.color, x => m_texture.color = x, 0, time).SetLoops(loops, m_alphaChangeLoopsType).OnComplete(delegate ()
+			DOTween.ToAlpha(() => m_texture.color, x => m_texture.color = x, 0, time).SetLoops(loops, m_alphaChangeLoopsType).SetTarget(gameObject).OnComplete(delegate ()
 			{
 				StartTween();
 				m_texture.color = new Color(1, 1, 1, 1);
