@@ -168,6 +168,25 @@ public class DragTests : StandInTest
         Assert.Equal(!prevent, toy.IsGoback());
     }
 
+    // With the game paused, the return runs on unscaled time unless both settings are off.
+    [Theory]
+    [InlineData(false, true, true)]
+    [InlineData(true, false, true)]
+    [InlineData(false, false, false)]
+    public void J46_The_return_runs_while_paused_when_either_time_scale_setting_asks(bool independent, bool goBackIndependent, bool returned)
+    {
+        DragObject toy = Toy(UiRoot());
+        toy.TimeScaleIndependentUpdate = independent;
+        toy.GoBackTimeScaleIndependentUpdate = goBackIndependent;
+        Hold(toy);
+        Time.timeScale = 0f;
+
+        Player.EndTouch(0);
+        Player.Frames(30);
+
+        Assert.Equal(returned, toy.IsGoback());
+    }
+
     // Smooth moves add the touch's moves (divided by OnDragDeltaScale2D) to the pose at the drag's
     // start, lifted 20 by the touch effect.
     [Theory]
