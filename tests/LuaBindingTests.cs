@@ -211,4 +211,39 @@ tools.FadeOutChildren(parent, 0.5)");
         Assert.Equal(new[] { 10, 12 }, new[] { star.depth, moon.depth });
         Assert.Equal(new[] { 0f, 0f }, new[] { star.alpha, moon.alpha });
     }
+
+    // Writes a game's asset under Resources, where the default load pattern finds it by its relative path.
+    static void GameAsset(string relativePath, byte[] data)
+    {
+        string file = Application.dataPath + "/Resources/Game001/" + relativePath;
+        Directory.CreateDirectory(Path.GetDirectoryName(file));
+        File.WriteAllBytes(file, data);
+    }
+
+    [Fact]
+    public void J26_Lua_paints_a_CanvasUtil_board_and_reads_its_coverage()
+    {
+        ResourcesManager.LoadPattern = new DefaultLoadPattern();
+        ResourcesManager.SetGameFolderName("Game001");
+        GameAsset("UI/Paint/Brush.png", new Texture2D(4, 4).EncodeToPNG());
+        GameAsset("Shader/LBCoverDest.shader", System.Text.Encoding.UTF8.GetBytes("Shader \"LBShader/CoverDest\" {}"));
+        GameAsset("Shader/WJDrawTexture.shader", System.Text.Encoding.UTF8.GetBytes("Shader \"LBShader/Draw Texture\" {}"));
+        GameObject board = new GameObject("Board");
+        board.transform.localScale = new Vector3(8, 8, 1);
+        board.AddComponent<MeshCollider>();
+        Env.Global.Set("canvas", board.AddComponent<CanvasUtil>());
+        Player.Frame();
+        Env.DoString(@"
+canvas:OnDrawRendererBefore('+', function(sender) asked = sender.FillTileSpace return false end)
+local ray = CS.UnityEngine.Ray(CS.UnityEngine.Vector3(-3.6, -3.6, -10), CS.UnityEngine.Vector3(0, 0, 1))
+drawn = canvas:DrawPoint(ray, CS.UnityEngine.Color.red, CS.UnityEngine.Vector2.one)
+percent = canvas:GetDrawPercentage()
+shader = CS.CanvasUtil.mCanvasDrawColorShader");
+
+        Assert.True(Env.Global.Get<bool>("drawn"));
+        Assert.Equal(50L, Env.Global.Get<long>("asked"));
+        Assert.Equal(1 / 25.0, Env.Global.Get<double>("percent"), 6);
+        Assert.Equal("Custom/CanvasDrawColorEffect", Env.Global.Get<string>("shader"));
+        Assert.Empty(Logs);
+    }
 }
