@@ -246,4 +246,28 @@ shader = CS.CanvasUtil.mCanvasDrawColorShader");
         Assert.Equal("Custom/CanvasDrawColorEffect", Env.Global.Get<string>("shader"));
         Assert.Empty(Logs);
     }
+
+    [Fact]
+    public void J23_Lua_calls_GameUtils_statics_with_their_ref_results_and_fields()
+    {
+        Env.DoString(@"
+local U = CS.GameUtils
+last = U.GetStringLastNumber('lv3_item12')
+first = U.GetStringNumber('lv3_item12', 0)
+parts = U.DisassembleString('a|b', CS.System.Collections.Generic.List(CS.System.String)(), '|')
+v = U.String2Vector3('(1,2,3)')
+color = CS.UnityEngine.Color(255, 51, 0, 1)
+trimmed = U.ColorTrim(color)
+U.isReward = true
+ok, err = pcall(U.DisassembleString, 'a|b')");
+
+        Assert.Equal("12", Env.Global.Get<string>("last"));
+        Assert.Equal("3", Env.Global.Get<string>("first"));
+        Assert.Equal(new[] { "a", "b" }, Env.Global.Get<System.Collections.Generic.List<string>>("parts"));
+        Assert.Equal(new Vector3(1, 2, 3), Env.Global.Get<Vector3>("v"));
+        Assert.Equal(new Color(1f, 0.2f, 0f, 1f), Env.Global.Get<Color>("trimmed"));
+        Assert.Equal(new Color(1f, 0.2f, 0f, 1f), Env.Global.Get<Color>("color"));
+        Assert.True(GameUtils.isReward);
+        Assert.Contains("invalid arguments to GameUtils.DisassembleString!", Env.Global.Get<string>("err"));
+    }
 }
