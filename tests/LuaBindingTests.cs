@@ -270,4 +270,41 @@ ok, err = pcall(U.DisassembleString, 'a|b')");
         Assert.True(GameUtils.isReward);
         Assert.Contains("invalid arguments to GameUtils.DisassembleString!", Env.Global.Get<string>("err"));
     }
+
+    const string ItemPrefab = @"{""name"": ""Item"", ""children"": [
+  {""name"": ""Icon"", ""components"": [{""type"": ""UITexture""}, {""type"": ""BoxCollider""}, {""type"": ""DragObject""}]},
+  {""name"": ""Frame"", ""components"": [{""type"": ""UISprite"", ""color"": [1, 1, 1, 0.8]}]},
+  {""name"": ""limit"", ""components"": [{""type"": ""UIWidget"", ""width"": 100, ""height"": 100}]},
+  {""name"": ""Price"", ""components"": [{""type"": ""UISprite""}]},
+  {""name"": ""Side"", ""children"": [{""name"": ""Top""}, {""name"": ""Bottom""}, {""name"": ""Left""}, {""name"": ""Right""}]}]}";
+
+    [Fact]
+    public void J25_Lua_generates_a_ScrollItem_and_drives_its_frame_and_events()
+    {
+        ResourcesManager.LoadPattern = new DefaultLoadPattern();
+        ResourcesManager.SetGameFolderName("Game001");
+        GameAsset("UI/Item.prefab", System.Text.Encoding.UTF8.GetBytes(ItemPrefab));
+        GameAsset("Icons/star.png", new Texture2D(50, 20).EncodeToPNG());
+        GameObject list = new GameObject("List");
+        list.transform.parent = new GameObject("Panel").transform;
+        Env.Global.Set("list", list);
+        Env.DoString(@"
+item = CS.ScrollItem.Generate('UI/Item.prefab', 'star|Dress|1|0|Icons|star', list.transform, 'Icons', CS.UnityEngine.Vector3(10, 0, 0), CS.UnityEngine.Vector2(10, 10))");
+        Player.Frame();
+        Env.DoString(@"
+texture = item.MainTextureFile
+key = item.Template.key .. ' ' .. item.Template.Icon
+item:SetFrameColor(true)
+touched = item.mFrame.color.a
+item:RestoreFrame()
+restored = item.mFrame.color.a
+ok, err = pcall(item.SetFrameColor, item, 1)");
+
+        Assert.Equal("Icons/star.png", Env.Global.Get<string>("texture"));
+        Assert.Equal("star star", Env.Global.Get<string>("key"));
+        Assert.Equal(0.4, Env.Global.Get<double>("touched"), 5);
+        Assert.Equal(0.8, Env.Global.Get<double>("restored"), 5);
+        Assert.Contains("invalid arguments to ScrollItem.SetFrameColor!", Env.Global.Get<string>("err"));
+        Assert.Empty(Logs);
+    }
 }
