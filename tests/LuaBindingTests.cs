@@ -307,4 +307,20 @@ ok, err = pcall(item.SetFrameColor, item, 1)");
         Assert.Contains("invalid arguments to ScrollItem.SetFrameColor!", Env.Global.Get<string>("err"));
         Assert.Empty(Logs);
     }
+
+    [Fact]
+    public void J24_Lua_is_refused_a_purchase_through_WJUtils_and_reads_the_purchased_flag()
+    {
+        Env.DoString(@"
+local W = CS.WJUtils
+W.InAppPurchase(W._ACTION_VOID_CALLBACK_INAPP_PURCHASE, '{""id"":""gold""}', function(action, result, json) answer = result end)
+before = W.IsInAppPurchased('gold')
+W.SetInAppPurchased('gold', true)
+after = W.IsInAppPurchased('gold')");
+        Player.Frames(5);
+
+        Assert.Equal((long)WJUtils.ACTION_RESULT_NO, Env.Global.Get<long>("answer"));
+        Assert.False(Env.Global.Get<bool>("before"));
+        Assert.True(Env.Global.Get<bool>("after"));
+    }
 }
