@@ -279,7 +279,7 @@ ok, err = pcall(U.DisassembleString, 'a|b')");
   {""name"": ""Side"", ""children"": [{""name"": ""Top""}, {""name"": ""Bottom""}, {""name"": ""Left""}, {""name"": ""Right""}]}]}";
 
     [Fact]
-    public void J25_Lua_generates_a_ScrollItem_and_drives_its_frame_and_events()
+    public void J25_Lua_generates_a_ScrollItem_and_drives_its_frame()
     {
         ResourcesManager.LoadPattern = new DefaultLoadPattern();
         ResourcesManager.SetGameFolderName("Game001");
