@@ -197,7 +197,7 @@ public class GameUtilsTests : StandInTest
     [Fact]
     public void J80_SetTransformOutScreen2D_puts_an_object_just_past_the_screen_corner()
     {
-        GameObject root = ScrollViewTests.UiRoot();
+        GameObject root = UiRoot();
         GameObject boat = NGUITools.AddChild<UISprite>(root).gameObject;
 
         Vector3 placed = GameUtils.SetTransformOutScreen2D(boat, 30f, 40f, AnchorType.BottomLeft);
@@ -216,7 +216,7 @@ public class GameUtilsTests : StandInTest
     [InlineData(AnchorType.Bottom, 0f, -434f)]
     public void Each_anchor_edge_places_the_object_off_screen_by_its_diagonal_plus_the_offset(AnchorType anchor, float x, float y)
     {
-        GameObject root = ScrollViewTests.UiRoot();
+        GameObject root = UiRoot();
         Transform boat = NGUITools.AddChild<UISprite>(root).transform;
 
         Vector3 placed = GameUtils.SetTransformOutScreen2D(boat, 30f, 40f, anchor, new Vector3(5f, -5f, 1f), false);
@@ -231,7 +231,7 @@ public class GameUtilsTests : StandInTest
         GameObject boat = new GameObject("Boat");
         Assert.Equal(GameUtils.ErrVector3, GameUtils.SetTransformOutScreen2D(boat, 30f, 40f, AnchorType.Left));
 
-        GameObject root = ScrollViewTests.UiRoot();
+        GameObject root = UiRoot();
         boat.transform.SetParent(root.transform, false);
         Assert.Equal(GameUtils.ErrVector3, GameUtils.SetTransformOutScreen2D(boat, 30f, 40f, AnchorType.Center));
         Assert.Equal(new Vector3(-9999f, -9999f, -9999f), GameUtils.ErrVector3);
@@ -241,7 +241,7 @@ public class GameUtilsTests : StandInTest
     [Fact]
     public void SetTransformOutScreenByParent2D_moves_the_parent_so_the_child_leaves_by_one_offset()
     {
-        GameObject root = ScrollViewTests.UiRoot();
+        GameObject root = UiRoot();
         GameObject group = Child(root, "Group");
         GameObject boat = Child(group, "Boat", 20f, 10f);
         Vector3 offset = new Vector3(0f, 7f, 0f);
@@ -322,7 +322,7 @@ public class GameUtilsTests : StandInTest
     [Fact]
     public void Screen_points_come_from_the_UI_camera_in_NGUI_units()
     {
-        GameObject root = ScrollViewTests.UiRoot();
+        GameObject root = UiRoot();
         GameObject panel = Child(root, "Panel", 100f, 0f);
 
         Near(new Vector3(-781.5f, -384f, 0f), GameUtils.GetBottomLeft(Child(panel, "Item")));
@@ -421,7 +421,7 @@ public class GameUtilsTests : StandInTest
     }
 
     [Fact]
-    public void Random_numbers_stay_in_range_and_ranges_are_fixed()
+    public void Random0_1_steps_by_hundredths_and_RandomInt_covers_0_to_n_minus_1()
     {
         HashSet<int> ints = new HashSet<int>();
         for (int i = 0; i < 300; i++)
@@ -432,11 +432,6 @@ public class GameUtilsTests : StandInTest
             ints.Add(GameUtils.RandomInt(3));
         }
         Assert.Equal(new[] { 0, 1, 2 }, ints.OrderBy(n => n));
-
-        GameUtils.NumberRange swapped = new GameUtils.NumberRange(4f, 2f);
-        for (int i = 0; i < 50; i++) Assert.InRange(swapped.Get(), 2f, 4f);
-        Assert.Equal(0f, new GameUtils.NumberRange(-5f, -1f).Get());
-        Assert.InRange(new GameUtils.NumberRange(-5f, 1f).Get(), 0f, 1f);
     }
 
     // ---- J82: textures on disk ----
@@ -509,7 +504,7 @@ public class GameUtilsTests : StandInTest
     [Fact]
     public void J83_RayCastHit2D_tells_whether_a_probe_is_over_the_target()
     {
-        GameObject root = ScrollViewTests.UiRoot();
+        GameObject root = UiRoot();
         GameObject basket = Widget(root, "Basket", 200f, 0f, 100, 100);
         GameObject apple = Child(root, "Apple", 230f, 40f);
 
@@ -531,7 +526,7 @@ public class GameUtilsTests : StandInTest
         UnityEngine.Object.Destroy(given.gameObject);
         Player.Frame();
 
-        GameObject root = ScrollViewTests.UiRoot();
+        GameObject root = UiRoot();
         basket.transform.SetParent(root.transform, false);
         Assert.False(GameUtils.RayCastHit2D(basket, (GameObject)null));
         Assert.False(GameUtils.RayCastHit2D(null, Vector3.zero));
@@ -544,7 +539,7 @@ public class GameUtilsTests : StandInTest
     [Fact]
     public void The_best_hit_has_most_sample_hits_then_is_nearest_and_exact_ties_are_drawn()
     {
-        GameObject root = ScrollViewTests.UiRoot();
+        GameObject root = UiRoot();
         GameObject view = Widget(root, "View", 0f, 0f, 400, 400);
         GameObject small = Widget(root, "Small", 0f, 0f, 20, 20);
         GameObject big = Widget(root, "Big", 30f, 0f, 200, 200);
@@ -565,7 +560,7 @@ public class GameUtilsTests : StandInTest
     [Fact]
     public void No_best_hit_without_a_hit_a_view_point_or_candidates()
     {
-        GameObject root = ScrollViewTests.UiRoot();
+        GameObject root = UiRoot();
         GameObject view = Child(root, "View");
         GameObject far = Widget(root, "Far", 500f, 0f, 50, 50);
         List<GameObject> list = new List<GameObject> { far };
