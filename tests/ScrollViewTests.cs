@@ -4,24 +4,6 @@ using Xunit;
 // Scroll views driven by touches given to the stand-in's Input and dispatched by UICamera.
 public class ScrollViewTests : StandInTest
 {
-    // "UI Root" (768 design pixels high) with the main camera carrying UICamera, as NGUI sets
-    // up a 2D UI: orthographic size 1, clip planes on both sides of the widgets.
-    static GameObject UiRoot()
-    {
-        GameObject root = new GameObject("UI Root");
-        root.AddComponent<UIRoot>();
-        GameObject camGo = new GameObject("Camera");
-        camGo.tag = "MainCamera";
-        camGo.transform.SetParent(root.transform, false);
-        Camera cam = camGo.AddComponent<Camera>();
-        cam.orthographic = true;
-        cam.orthographicSize = 1f;
-        cam.nearClipPlane = -10f;
-        cam.farClipPlane = 10f;
-        camGo.AddComponent<UICamera>();
-        return root;
-    }
-
     // An LBScrollview whose grid holds 100x100 items at x = -300, 0 and 300.
     static LBScrollview ItemRow(GameObject root)
     {
