@@ -211,4 +211,116 @@ tools.FadeOutChildren(parent, 0.5)");
         Assert.Equal(new[] { 10, 12 }, new[] { star.depth, moon.depth });
         Assert.Equal(new[] { 0f, 0f }, new[] { star.alpha, moon.alpha });
     }
+
+    // Writes a game's asset under Resources, where the default load pattern finds it by its relative path.
+    static void GameAsset(string relativePath, byte[] data)
+    {
+        string file = Application.dataPath + "/Resources/Game001/" + relativePath;
+        Directory.CreateDirectory(Path.GetDirectoryName(file));
+        File.WriteAllBytes(file, data);
+    }
+
+    [Fact]
+    public void J26_Lua_paints_a_CanvasUtil_board_and_reads_its_coverage()
+    {
+        ResourcesManager.LoadPattern = new DefaultLoadPattern();
+        ResourcesManager.SetGameFolderName("Game001");
+        GameAsset("UI/Paint/Brush.png", new Texture2D(4, 4).EncodeToPNG());
+        GameAsset("Shader/LBCoverDest.shader", System.Text.Encoding.UTF8.GetBytes("Shader \"LBShader/CoverDest\" {}"));
+        GameAsset("Shader/WJDrawTexture.shader", System.Text.Encoding.UTF8.GetBytes("Shader \"LBShader/Draw Texture\" {}"));
+        GameObject board = new GameObject("Board");
+        board.transform.localScale = new Vector3(8, 8, 1);
+        board.AddComponent<MeshCollider>();
+        Env.Global.Set("canvas", board.AddComponent<CanvasUtil>());
+        Player.Frame();
+        Env.DoString(@"
+canvas:OnDrawRendererBefore('+', function(sender) asked = sender.FillTileSpace return false end)
+local ray = CS.UnityEngine.Ray(CS.UnityEngine.Vector3(-3.6, -3.6, -10), CS.UnityEngine.Vector3(0, 0, 1))
+drawn = canvas:DrawPoint(ray, CS.UnityEngine.Color.red, CS.UnityEngine.Vector2.one)
+percent = canvas:GetDrawPercentage()
+shader = CS.CanvasUtil.mCanvasDrawColorShader");
+
+        Assert.True(Env.Global.Get<bool>("drawn"));
+        Assert.Equal(50L, Env.Global.Get<long>("asked"));
+        Assert.Equal(1 / 25.0, Env.Global.Get<double>("percent"), 6);
+        Assert.Equal("Custom/CanvasDrawColorEffect", Env.Global.Get<string>("shader"));
+        Assert.Empty(Logs);
+    }
+
+    [Fact]
+    public void J23_Lua_calls_GameUtils_statics_with_their_ref_results_and_fields()
+    {
+        Env.DoString(@"
+local U = CS.GameUtils
+last = U.GetStringLastNumber('lv3_item12')
+first = U.GetStringNumber('lv3_item12', 0)
+parts = U.DisassembleString('a|b', CS.System.Collections.Generic.List(CS.System.String)(), '|')
+v = U.String2Vector3('(1,2,3)')
+color = CS.UnityEngine.Color(255, 51, 0, 1)
+trimmed = U.ColorTrim(color)
+U.isReward = true
+ok, err = pcall(U.DisassembleString, 'a|b')");
+
+        Assert.Equal("12", Env.Global.Get<string>("last"));
+        Assert.Equal("3", Env.Global.Get<string>("first"));
+        Assert.Equal(new[] { "a", "b" }, Env.Global.Get<System.Collections.Generic.List<string>>("parts"));
+        Assert.Equal(new Vector3(1, 2, 3), Env.Global.Get<Vector3>("v"));
+        Assert.Equal(new Color(1f, 0.2f, 0f, 1f), Env.Global.Get<Color>("trimmed"));
+        Assert.Equal(new Color(1f, 0.2f, 0f, 1f), Env.Global.Get<Color>("color"));
+        Assert.True(GameUtils.isReward);
+        Assert.Contains("invalid arguments to GameUtils.DisassembleString!", Env.Global.Get<string>("err"));
+    }
+
+    const string ItemPrefab = @"{""name"": ""Item"", ""children"": [
+  {""name"": ""Icon"", ""components"": [{""type"": ""UITexture""}, {""type"": ""BoxCollider""}, {""type"": ""DragObject""}]},
+  {""name"": ""Frame"", ""components"": [{""type"": ""UISprite"", ""color"": [1, 1, 1, 0.8]}]},
+  {""name"": ""limit"", ""components"": [{""type"": ""UIWidget"", ""width"": 100, ""height"": 100}]},
+  {""name"": ""Price"", ""components"": [{""type"": ""UISprite""}]},
+  {""name"": ""Side"", ""children"": [{""name"": ""Top""}, {""name"": ""Bottom""}, {""name"": ""Left""}, {""name"": ""Right""}]}]}";
+
+    [Fact]
+    public void J25_Lua_generates_a_ScrollItem_and_drives_its_frame()
+    {
+        ResourcesManager.LoadPattern = new DefaultLoadPattern();
+        ResourcesManager.SetGameFolderName("Game001");
+        GameAsset("UI/Item.prefab", System.Text.Encoding.UTF8.GetBytes(ItemPrefab));
+        GameAsset("Icons/star.png", new Texture2D(50, 20).EncodeToPNG());
+        GameObject list = new GameObject("List");
+        list.transform.parent = new GameObject("Panel").transform;
+        Env.Global.Set("list", list);
+        Env.DoString(@"
+item = CS.ScrollItem.Generate('UI/Item.prefab', 'star|Dress|1|0|Icons|star', list.transform, 'Icons', CS.UnityEngine.Vector3(10, 0, 0), CS.UnityEngine.Vector2(10, 10))");
+        Player.Frame();
+        Env.DoString(@"
+texture = item.MainTextureFile
+key = item.Template.key .. ' ' .. item.Template.Icon
+item:SetFrameColor(true)
+touched = item.mFrame.color.a
+item:RestoreFrame()
+restored = item.mFrame.color.a
+ok, err = pcall(item.SetFrameColor, item, 1)");
+
+        Assert.Equal("Icons/star.png", Env.Global.Get<string>("texture"));
+        Assert.Equal("star star", Env.Global.Get<string>("key"));
+        Assert.Equal(0.4, Env.Global.Get<double>("touched"), 5);
+        Assert.Equal(0.8, Env.Global.Get<double>("restored"), 5);
+        Assert.Contains("invalid arguments to ScrollItem.SetFrameColor!", Env.Global.Get<string>("err"));
+        Assert.Empty(Logs);
+    }
+
+    [Fact]
+    public void J24_Lua_is_refused_a_purchase_through_WJUtils_and_reads_the_purchased_flag()
+    {
+        Env.DoString(@"
+local W = CS.WJUtils
+W.InAppPurchase(W._ACTION_VOID_CALLBACK_INAPP_PURCHASE, '{""id"":""gold""}', function(action, result, json) answer = result end)
+before = W.IsInAppPurchased('gold')
+W.SetInAppPurchased('gold', true)
+after = W.IsInAppPurchased('gold')");
+        Player.Frames(5);
+
+        Assert.Equal((long)WJUtils.ACTION_RESULT_NO, Env.Global.Get<long>("answer"));
+        Assert.False(Env.Global.Get<bool>("before"));
+        Assert.True(Env.Global.Get<bool>("after"));
+    }
 }
