@@ -271,32 +271,13 @@ public class PaintingTests : StandInTest
         return r;
     }
 
-    // "UI Root" (768 design pixels high: one unit a screen pixel) with its orthographic camera
-    // carrying UICamera.
-    static GameObject Ui()
-    {
-        GameObject root = new GameObject("UI Root");
-        root.AddComponent<UIRoot>();
-        GameObject camGo = new GameObject("Camera");
-        camGo.transform.SetParent(root.transform, false);
-        Camera cam = camGo.AddComponent<Camera>();
-        cam.orthographic = true;
-        cam.orthographicSize = 1f;
-        cam.nearClipPlane = -10f;
-        cam.farClipPlane = 10f;
-        camGo.AddComponent<UICamera>();
-        return root;
-    }
-
-    static Vector2 UiPoint(float x, float y) { return new Vector2(Screen.width / 2f + x, Screen.height / 2f + y); }
-
     // A 200x200 canvas at the centre of the UI showing the pack's main texture, and a 100x100
     // sprite tool at (-400, 0) with a child "collision" at collisionAt; the tool's drag events
     // drive the canvas's RendererUtil as a game script wires them.
     static RendererUtil UiCanvas(Vector3 collisionAt)
     {
         PaintPack();
-        GameObject root = Ui();
+        GameObject root = UiRoot();
         RendererUtil r = Canvas(root.transform, Vector3.zero, 200).gameObject.AddComponent<RendererUtil>();
         r.m_settlement = RendererUtil.SettlementType.MainTextureColor;
         r.SetMainTextureFile("UI/SceneTexture/Main.png", true);

@@ -115,13 +115,14 @@ public class UiWidgetTests : StandInTest
 
     // ---- ConsoleLogWindow ----
 
-    // An NGUI camera (the one the window turns off while shown) and the window: a hidden panel
+    // The UI (its camera the one the window turns off while shown) and the window: a hidden panel
     // holding the content, and the clear and close buttons; the text block prefab is in Resources.
     static ConsoleLogWindow LogWindow(out UICamera uiCamera)
     {
         string dir = Directory.CreateDirectory(Application.dataPath + "/Resources/ConsoleLogWindow").FullName;
         File.WriteAllText(dir + "/LogText.prefab", "{\"name\": \"LogText\", \"components\": [{\"type\": \"UnityEngine.UI.Text\"}]}");
-        uiCamera = new GameObject("Camera").AddComponent<UICamera>();
+        UiRoot();
+        uiCamera = UICamera.first;
         GameObject go = new GameObject("ConsoleLogWindow");
         go.SetActive(false);
         ConsoleLogWindow w = go.AddComponent<ConsoleLogWindow>();
