@@ -110,7 +110,7 @@ public class PaintingTests : StandInTest
     // The game pack "Paint" in the editor's Resources, read through ResourcesManager: the shaders
     // CanvasUtil maps its names to, the none texture, a 4x4 brush, the 20x20 main texture (opaque)
     // and the target and clean textures.
-    static string PaintPack(bool brush = true)
+    static void PaintPack(bool brush = true)
     {
         ResourcesManager.LoadPattern = new DefaultLoadPattern();
         ResourcesManager.SetGameFolderName("Paint");
@@ -126,7 +126,6 @@ public class PaintingTests : StandInTest
         Png(pack + "UI/SceneTexture/Main.png", 20, 20, Color.red);
         Png(pack + "UI/SceneTexture/Target.png", 20, 20, Color.blue);
         Png(pack + "UI/SceneTexture/Clean.png", 20, 20, Color.white);
-        return pack;
     }
 
     // A canvas (Unity's Quad, size x size, a 5x5 grid of coverage tiles) whose material has the
