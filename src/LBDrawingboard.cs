@@ -83,10 +83,10 @@ public class LBDrawingboard : MonoBehaviour
 		RenderTexture.active = rtt;
 
 		GL.PushMatrix ();
-		GL.LoadPixelMatrix (0, rtt.width, rtt.height, 0);
+		GL.LoadPixelMatrix (0, rtt.width, rtt.width, 0);
 		Material tempMat = new Material (Shader.Find ("LBShader/CoverDest"));
 		tempMat.color = color;
-		Graphics.DrawTexture (new Rect (0, 0, rtt.width, rtt.height), mNoneTexture, tempMat);
+		Graphics.DrawTexture (new Rect (0, 0, rtt.width, rtt.width), mNoneTexture, tempMat);
 		GL.PopMatrix ();
 
 		RenderTexture.active = preRT;
@@ -106,7 +106,7 @@ public class LBDrawingboard : MonoBehaviour
 
 		//进行渲染
 		GL.PushMatrix ();
-		GL.LoadPixelMatrix (0, dest.width, dest.height, 0);
+		GL.LoadPixelMatrix (0, dest.width, dest.width, 0);
 		Graphics.DrawTexture (new Rect (posInPixel.x - size.x / 2, 
 			posInPixel.y - size.y / 2, size.x, size.y), src, mPaintMat);			
 		GL.PopMatrix ();			
@@ -133,7 +133,7 @@ public class LBDrawingboard : MonoBehaviour
 
 		//进行渲染
 		GL.PushMatrix ();
-		GL.LoadPixelMatrix(0, dest.width, dest.height, 0);
+		GL.LoadPixelMatrix(0, dest.width, dest.width, 0);
 
 		float ss = 0.0f;
 		// Stamps every Linegap pixels, starting at the start point; a zero-length segment still
