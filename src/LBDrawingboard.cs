@@ -163,8 +163,8 @@ public class LBDrawingboard : MonoBehaviour
 		Vector3 v = screenStartPos;
 		for(int i=0; i<=Linegap; ++i)
 		{
-			v += v12;
 			DrawPoint(v, color, scale);
+			v += v12;
 		}
 	}
 

@@ -64,17 +64,7 @@ public class ScrollItemTests : StandInTest
     // UI Root > Box (the box-root panel) > List (a horizontal scroll view clipped to 600x200).
     static Transform List()
     {
-        GameObject root = new GameObject("UI Root");
-        root.AddComponent<UIRoot>();
-        GameObject camGo = new GameObject("Camera");
-        camGo.tag = "MainCamera";
-        camGo.transform.SetParent(root.transform, false);
-        Camera cam = camGo.AddComponent<Camera>();
-        cam.orthographic = true;
-        cam.orthographicSize = 1f;
-        cam.nearClipPlane = -10f;
-        cam.farClipPlane = 10f;
-        camGo.AddComponent<UICamera>();
+        GameObject root = UiRoot();
         UIPanel box = NGUITools.AddChild<UIPanel>(root);
         box.name = "Box";
         UIPanel list = NGUITools.AddChild<UIPanel>(box.gameObject);
@@ -163,7 +153,7 @@ public class ScrollItemTests : StandInTest
         return item;
     }
 
-    static Vector2 IconOnScreen { get { return new Vector2(Screen.width / 2f, Screen.height / 2f + 10f); } }
+    static Vector2 IconOnScreen { get { return UiPoint(0f, 10f); } }
 
     // A finger on the icon moves by the given steps, rests a quarter second, then lifts.
     static void Gesture(params Vector2[] moves)

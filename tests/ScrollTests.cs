@@ -6,24 +6,6 @@ using Xunit;
 // Scroll views driven by touches given to the stand-in's Input and dispatched by UICamera.
 public class ScrollTests : StandInTest
 {
-    // "UI Root" (768 design pixels high) with the main camera carrying UICamera, as NGUI sets
-    // up a 2D UI: orthographic size 1, clip planes on both sides of the widgets.
-    static GameObject UiRoot()
-    {
-        GameObject root = new GameObject("UI Root");
-        root.AddComponent<UIRoot>();
-        GameObject camGo = new GameObject("Camera");
-        camGo.tag = "MainCamera";
-        camGo.transform.SetParent(root.transform, false);
-        Camera cam = camGo.AddComponent<Camera>();
-        cam.orthographic = true;
-        cam.orthographicSize = 1f;
-        cam.nearClipPlane = -10f;
-        cam.farClipPlane = 10f;
-        camGo.AddComponent<UICamera>();
-        return root;
-    }
-
     // An LBScrollview whose grid holds 100x100 items at x = -300, 0 and 300.
     static LBScrollview ItemRow(GameObject root)
     {
@@ -49,7 +31,7 @@ public class ScrollTests : StandInTest
     public void J52_LBScrollview_follows_a_touch_drag_and_springs_back_into_its_container()
     {
         LBScrollview sv = ItemRow(UiRoot());
-        Vector2 center = new Vector2(Screen.width / 2f, Screen.height / 2f);
+        Vector2 center = UiPoint(0f, 0f);
 
         Player.BeginTouch(0, center);
         Player.Frame();
@@ -68,7 +50,7 @@ public class ScrollTests : StandInTest
     public void J52_LBScrollview_tracks_only_the_first_touch()
     {
         LBScrollview sv = ItemRow(UiRoot());
-        Vector2 center = new Vector2(Screen.width / 2f, Screen.height / 2f);
+        Vector2 center = UiPoint(0f, 0f);
 
         Player.BeginTouch(0, center);
         Player.BeginTouch(1, center + new Vector2(300f, 0f));
@@ -110,7 +92,7 @@ public class ScrollTests : StandInTest
         Player.Frames(300);
         Assert.InRange(GridX(sv), -101f, -99f);
 
-        Vector2 center = new Vector2(Screen.width / 2f, Screen.height / 2f);
+        Vector2 center = UiPoint(0f, 0f);
         Swipe(center + new Vector2(0f, 300f), center + new Vector2(300f, 300f));
         Assert.InRange(GridX(sv), -101f, -99f);
 
@@ -189,7 +171,7 @@ public class ScrollTests : StandInTest
 
         // The list's bound widget takes the drag; the view springs back to its last row. The
         // items of the rows gone out of view show the rows come into it.
-        Vector2 center = new Vector2(Screen.width / 2f, Screen.height / 2f);
+        Vector2 center = UiPoint(0f, 0f);
         Swipe(center, center + new Vector2(0f, 400f));
         Assert.Equal(12, Cells(swapper).Length);
         Assert.Equal(new Vector3(300f, -400f, 0f), CellOf(swapper, 19).transform.localPosition);
@@ -217,7 +199,7 @@ public class ScrollTests : StandInTest
         Assert.True(moved.transform.localPosition.x > 0f && moved.transform.localPosition.y > -100f);
 
         // The swipe lands on the mask, not on the list.
-        Vector2 center = new Vector2(Screen.width / 2f, Screen.height / 2f);
+        Vector2 center = UiPoint(0f, 0f);
         Swipe(center, center + new Vector2(0f, 400f));
 
         Assert.True(removed == null);
@@ -301,7 +283,7 @@ public class ScrollTests : StandInTest
         ScrollPositionControl control = Arrows(UiRoot());
         Player.Frame();
         Assert.Equal(0.5f, Bar(control));
-        Vector2 right = new Vector2(Screen.width / 2f + 600f, Screen.height / 2f);
+        Vector2 right = UiPoint(600f, 0f);
 
         // The bar's moves over four quarter seconds: two held, two after the release.
         float[] moves = new float[4];
@@ -340,7 +322,7 @@ public class ScrollTests : StandInTest
         control.OnButtonTouchEnd += (sender, button) => { touched.Add(button.gameObject); return false; };
         Player.Frame();
 
-        Vector2 pos = new Vector2(Screen.width / 2f + (right ? 600f : -600f), Screen.height / 2f);
+        Vector2 pos = UiPoint(right ? 600f : -600f, 0f);
         Player.BeginTouch(0, pos);
         Player.Frame();
         Player.EndTouch(0);
@@ -356,7 +338,7 @@ public class ScrollTests : StandInTest
     {
         ScrollPositionControl control = Arrows(UiRoot(), false);
         Player.Frame();
-        Player.BeginTouch(0, new Vector2(Screen.width / 2f + 600f, Screen.height / 2f));
+        Player.BeginTouch(0, UiPoint(600f, 0f));
         Player.Frames(30);
         Player.EndTouch(0);
         Player.Frames(30);
@@ -400,7 +382,7 @@ public class ScrollTests : StandInTest
         GameObject root = UiRoot();
         ScrollPositionControl control = SpringArrows(root, "", ScrollPositionControl.StartedRollType.None);
         Player.Frame();
-        Vector2 center = new Vector2(Screen.width / 2f, Screen.height / 2f);
+        Vector2 center = UiPoint(0f, 0f);
 
         // Dragged past its left end, the view stops with the left spring marker on the left side.
         Swipe(center, center + new Vector2(600f, 0f));
@@ -436,7 +418,7 @@ public class ScrollTests : StandInTest
         control.OnScrollStopMoving += sender => { heard.Add("stopped"); return true; };
         Player.Frame();
 
-        Vector2 center = new Vector2(Screen.width / 2f, Screen.height / 2f);
+        Vector2 center = UiPoint(0f, 0f);
         Swipe(center, center + new Vector2(600f, 0f));
         Player.Frames(300);
 
