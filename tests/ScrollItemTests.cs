@@ -107,7 +107,7 @@ public class ScrollItemTests : StandInTest
     // template's texture when that file is missing), or from the template's atlas; IconScale
     // scales it instead of fitting it into the limit.
     [Theory]
-    [InlineData(HatTemplate, "hat01.png", false, 80, 40)]
+    [InlineData(HatTemplate, "missing.png", false, 80, 40)]
     [InlineData(HatTemplate, "photo.png", false, 40, 80)]
     [InlineData("hat01|Hat|1|0|Dress/Hat|hat01|||||||0.5,0.5", null, false, 32, 16)]
     [InlineData("hat02|Hat|1|0|Dress/Hats|hat02", null, true, 40, 80)]

@@ -13,16 +13,22 @@ public class ScrollTests : StandInTest
         view.transform.SetParent(root.transform, false);
         GameObject grid = new GameObject("lsv__Grid");
         grid.transform.SetParent(view.transform, false);
-        for (int i = -1; i <= 1; i++)
-        {
-            UISprite item = NGUITools.AddChild<UISprite>(grid);
-            item.transform.localPosition = new Vector3(300f * i, 0f, 0f);
-            NGUITools.AddWidgetCollider(item.gameObject);
-            item.gameObject.AddComponent<LBScrollviewDragItem>();
-        }
+        DragItems(grid, -300f, 0f, 300f);
         LBScrollview sv = view.AddComponent<LBScrollview>();
         sv.ContainerSize = new Vector2(400f, 200f);
         return sv;
+    }
+
+    // 100x100 items that forward touches to a scroll view, at these x.
+    static void DragItems(GameObject parent, params float[] xs)
+    {
+        foreach (float x in xs)
+        {
+            UISprite item = NGUITools.AddChild<UISprite>(parent);
+            item.transform.localPosition = new Vector3(x, 0f, 0f);
+            NGUITools.AddWidgetCollider(item.gameObject);
+            item.gameObject.AddComponent<LBScrollviewDragItem>();
+        }
     }
 
     static float GridX(LBScrollview sv) { return sv.transform.GetChild(0).localPosition.x; }
@@ -70,19 +76,12 @@ public class ScrollTests : StandInTest
         GameObject root = UiRoot();
         LBScrollview sv = NGUITools.AddChild<LBScrollview>(root);
         sv.ContainerSize = new Vector2(400f, 200f);
-        GameObject grid = WJUtils.FindGameObjectByName(sv.gameObject, "lsv__Grid");
-        for (int i = -1; i <= 1; i++)
-        {
-            UISprite item = NGUITools.AddChild<UISprite>(grid);
-            item.transform.localPosition = new Vector3(300f * i, 0f, 0f);
-            NGUITools.AddWidgetCollider(item.gameObject);
-            item.gameObject.AddComponent<LBScrollviewDragItem>();
-        }
+        DragItems(WJUtils.FindGameObjectByName(sv.gameObject, "lsv__Grid"), -300f, 0f, 300f);
         // An item outside any view takes touches and does nothing with them.
-        UISprite stray = NGUITools.AddChild<UISprite>(root);
+        GameObject stray = new GameObject("Stray");
+        stray.transform.SetParent(root.transform, false);
         stray.transform.localPosition = new Vector3(0f, 300f, 0f);
-        NGUITools.AddWidgetCollider(stray.gameObject);
-        stray.gameObject.AddComponent<LBScrollviewDragItem>();
+        DragItems(stray, 0f);
         sv.Refresh();
 
         sv.MoveToTop();
@@ -194,7 +193,6 @@ public class ScrollTests : StandInTest
         swapper.Remove(numbers[0]);
         Player.Frames(6);
         Assert.InRange(removed.GetComponent<UIWidget>().alpha, 0.01f, 0.99f);
-        Assert.Equal("ScrollView-Swapper-Event-Mask", GameObject.Find("UI Root/ScrollView-Swapper-Event-Mask").name);
         Assert.Equal(999, GameObject.Find("UI Root/ScrollView-Swapper-Event-Mask").GetComponent<UIPanel>().depth);
         Assert.True(moved.transform.localPosition.x > 0f && moved.transform.localPosition.y > -100f);
 
