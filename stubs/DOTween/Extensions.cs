@@ -44,7 +44,7 @@ namespace DG.Tweening
 
         public static Tweener DORotateQuaternion(this Transform target, Quaternion endValue, float duration)
         {
-            return DOTween.To(() => target.rotation, x => target.rotation = x, endValue, duration, Slerp).SetTarget(target);
+            return DOTween.To(() => target.rotation, x => target.rotation = x, endValue, duration, Quaternion.SlerpUnclamped).SetTarget(target);
         }
 
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration)
@@ -72,27 +72,6 @@ namespace DG.Tweening
         {
             angle %= 360f;
             return angle > 180f ? angle - 360f : angle < -180f ? angle + 360f : angle;
-        }
-
-        static Quaternion Slerp(Quaternion a, Quaternion b, float t)
-        {
-            double dot = Quaternion.Dot(a, b), sign = 1;
-            if (dot < 0)
-            {
-                dot = -dot;
-                sign = -1;
-            }
-            double wa = 1 - t, wb = t;
-            if (dot < 0.9995)
-            {
-                double angle = Math.Acos(dot), sin = Math.Sin(angle);
-                wa = Math.Sin((1 - t) * angle) / sin;
-                wb = Math.Sin(t * angle) / sin;
-            }
-            wb *= sign;
-            double x = wa * a.x + wb * b.x, y = wa * a.y + wb * b.y, z = wa * a.z + wb * b.z, w = wa * a.w + wb * b.w;
-            double len = Math.Sqrt(x * x + y * y + z * z + w * w);
-            return new Quaternion((float)(x / len), (float)(y / len), (float)(z / len), (float)(w / len));
         }
     }
 

@@ -123,7 +123,7 @@ namespace Holoville.HOTween
             if (start is Quaternion)
             {
                 Quaternion from = (Quaternion)start, to = relative ? from * (Quaternion)end : (Quaternion)end;
-                return t => Slerp(from, to, t);
+                return t => Quaternion.SlerpUnclamped(from, to, t);
             }
             Vector3 a = (Vector3)start, b = relative ? a + (Vector3)end : (Vector3)end;
             return t => a + (b - a) * t;
@@ -155,27 +155,6 @@ namespace Holoville.HOTween
             {
                 return false;
             }
-        }
-
-        static Quaternion Slerp(Quaternion a, Quaternion b, float t)
-        {
-            double dot = Quaternion.Dot(a, b), sign = 1;
-            if (dot < 0)
-            {
-                dot = -dot;
-                sign = -1;
-            }
-            double wa = 1 - t, wb = t;
-            if (dot < 0.9995)
-            {
-                double angle = Math.Acos(dot), sin = Math.Sin(angle);
-                wa = Math.Sin((1 - t) * angle) / sin;
-                wb = Math.Sin(t * angle) / sin;
-            }
-            wb *= sign;
-            double x = wa * a.x + wb * b.x, y = wa * a.y + wb * b.y, z = wa * a.z + wb * b.z, w = wa * a.w + wb * b.w;
-            double len = Math.Sqrt(x * x + y * y + z * z + w * w);
-            return new Quaternion((float)(x / len), (float)(y / len), (float)(z / len), (float)(w / len));
         }
 
         // The standard curves on 0..1: Out and InOut are built from the In curve of each family.

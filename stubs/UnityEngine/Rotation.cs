@@ -61,6 +61,27 @@ namespace UnityEngine
 
         public static float Dot(Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
 
+        public static Quaternion SlerpUnclamped(Quaternion a, Quaternion b, float t)
+        {
+            double dot = Dot(a, b), sign = 1;
+            if (dot < 0)
+            {
+                dot = -dot;
+                sign = -1;
+            }
+            double wa = 1 - t, wb = t;
+            if (dot < 0.9995)
+            {
+                double angle = Math.Acos(dot), sin = Math.Sin(angle);
+                wa = Math.Sin((1 - t) * angle) / sin;
+                wb = Math.Sin(t * angle) / sin;
+            }
+            wb *= sign;
+            double x = wa * a.x + wb * b.x, y = wa * a.y + wb * b.y, z = wa * a.z + wb * b.z, w = wa * a.w + wb * b.w;
+            double len = Math.Sqrt(x * x + y * y + z * z + w * w);
+            return new Quaternion((float)(x / len), (float)(y / len), (float)(z / len), (float)(w / len));
+        }
+
         public static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
 
         public static Quaternion operator *(Quaternion a, Quaternion b)
