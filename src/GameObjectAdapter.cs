@@ -7,8 +7,6 @@ using UnityEngine;
 /// </summary>
 public class GameObjectAdapter : MonoBehaviour
 {
-    public static readonly string s_defaultKey = "Default";
-
     Dictionary<string, Color> m_colorGroups = new Dictionary<string, Color>();
     struct SavedTransform
     {
@@ -18,9 +16,7 @@ public class GameObjectAdapter : MonoBehaviour
     }
 
     Dictionary<string, SavedTransform> m_transforms = new Dictionary<string, SavedTransform>();
-    Dictionary<string, GameObject> m_userObjects = new Dictionary<string, GameObject>();
-    Dictionary<string, string> m_userObjectInfos = new Dictionary<string, string>();
-    string m_followKey = null;
+    bool m_followDefault = false;
 
     public bool m_followUserObject = false;
 
@@ -33,17 +29,9 @@ public class GameObjectAdapter : MonoBehaviour
         }
     }
 
-    public GameObject DefaultUserObject
-    {
-        get { GameObject go; m_userObjects.TryGetValue(s_defaultKey, out go); return go; }
-        set { m_userObjects[s_defaultKey] = value; }
-    }
+    public GameObject DefaultUserObject { get; set; }
 
-    public string DefaultUserObjectInfo
-    {
-        get { string info; m_userObjectInfos.TryGetValue(s_defaultKey, out info); return info; }
-        set { m_userObjectInfos[s_defaultKey] = value; }
-    }
+    public string DefaultUserObjectInfo { get; set; }
 
     public void SaveColorGroup(string key)
     {
@@ -79,13 +67,13 @@ public class GameObjectAdapter : MonoBehaviour
 
     public void SetFollowDefaultKey()
     {
-        m_followKey = s_defaultKey;
+        m_followDefault = true;
     }
 
     void LateUpdate()
     {
-        GameObject userObject;
-        if (!m_followUserObject || m_followKey == null || !m_userObjects.TryGetValue(m_followKey, out userObject) || !userObject)
+        GameObject userObject = DefaultUserObject;
+        if (!m_followUserObject || !m_followDefault || !userObject)
         {
             return;
         }
