@@ -7,7 +7,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Text;
-using System.Text.Json;
 using System.Xml;
 using System.Xml.Linq;
 using UnityEngine;
@@ -164,7 +163,6 @@ public class WJUtils : MonoBehaviour
         public string data = string.Empty;
     }
 
-    static readonly JsonSerializerOptions s_jsonOptions = new JsonSerializerOptions { IncludeFields = true };
     static readonly Queue<string> s_nativeCallbacks = new Queue<string>();
     static readonly float[] s_sinTable = Enumerable.Range(0, 360).Select(i => (float)Math.Sin(i * Math.PI / 180)).ToArray();
 
@@ -290,7 +288,7 @@ public class WJUtils : MonoBehaviour
 
     static void Dispatch(string jsonData)
     {
-        NativeAnswer answer = JsonSerializer.Deserialize<NativeAnswer>(jsonData, s_jsonOptions);
+        NativeAnswer answer = SimpleJson.SimpleJson.DeserializeObject<NativeAnswer>(jsonData);
         switch (answer.action)
         {
             case _ACTION_VOID_CALLBACK_INAPP_PURCHASE:
@@ -304,8 +302,11 @@ public class WJUtils : MonoBehaviour
                 }
                 break;
             case _ACTION_VOID_CHECK_IAP_PURCHASE_FINISH:
-                OnPurchased(answer.data);
-                OnInAppPurchaseRetrySuccess?.Invoke(answer.data);
+                if ((answer.result == ACTION_RESULT_YES || answer.result == ACTION_RESULT_IAP_RESTORE_SUCCESS) && !string.IsNullOrEmpty(answer.data))
+                {
+                    OnPurchased(answer.data);
+                    OnInAppPurchaseRetrySuccess?.Invoke(answer.data);
+                }
                 break;
             case ON_SUBSCRIPTION:
                 OnSubscription?.Invoke(answer.action, answer.result, answer.data);
@@ -384,7 +385,7 @@ public class WJUtils : MonoBehaviour
         {
             json[(string)keyValues[i]] = keyValues[i + 1];
         }
-        return JsonSerializer.Serialize(json);
+        return SimpleJson.SimpleJson.SerializeObject(json);
     }
 
     static bool CallAction_RetBool(int action, string jsonData = "")
@@ -431,7 +432,10 @@ public class WJUtils : MonoBehaviour
 
     public static string Md5(string text)
     {
-        return Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(text))).ToLowerInvariant();
+        using (MD5 md5 = MD5.Create())
+        {
+            return BitConverter.ToString(md5.ComputeHash(Encoding.UTF8.GetBytes(text))).Replace("-", string.Empty).ToLowerInvariant();
+        }
     }
 
     public static void SetTorvilorNativeAndroidVersion()

@@ -1,7 +1,7 @@
 // Stands in for the native platform plugin behind WJUtils (the iOS/Android side: device facts, ads,
 // billing, store, rating, sharing, notifications, dialogs). No device, ad, billing or store service is
 // rebuilt. Every action is recorded in Calls. Billing answers unpaid: a purchase fails and a restore
-// finds nothing (it ends with OK), unless a test has put the product in PaidProducts. Ads never fill.
+// finds nothing (it ends with OK); only a test can play a store's other answer, with Answer. Ads never fill.
 // Share sheets find no service. Device facts come from this machine; other queries answer "".
 // Answers go back through the callback WJUtils registered, as JSON {"action":..,"result":..,"data":".."}.
 // Dialogs wait for a user: a test answers as one with Answer.
@@ -35,18 +35,16 @@ namespace Platform
             IOS_DISPLAY_SCALE = 133, ADD_LOCAL_NOTIFICATION = 137, GAMECENTER_SUBMIT_SCORE = 141, ON_INTERSTITIAL_FAIL = 152,
             ON_MOREGAME_DIALOG_CLICKED = 156, ON_RATE_CLICKED = 157, ON_REWARD_VIDEO_START = 158, ON_REWARD_VIDEO_REWARD = 159,
             ON_REWARD_VIDEO_CLOSE = 160;
-        public const int RESULT_NO = 0, RESULT_YES = 1, RESULT_OK = 2, RESULT_IAP_RESTORE_SUCCESS = 3;
+        public const int RESULT_NO = 0, RESULT_YES = 1, RESULT_OK = 2;
         const int IAP_FLAG_RESTORE = 1;
 
         public static readonly List<Call> Calls = new List<Call>();
-        // Only tests put products here: a purchase of one succeeds and a restore finds it.
-        public static readonly HashSet<string> PaidProducts = new HashSet<string>();
         // The distribution channel this build reports ("" for none, e.g. "HUAWEI").
         public static string Channel = string.Empty;
 
         static Action<string> s_Callback;
 
-        static Native() { Player.OnReset += () => { Calls.Clear(); PaidProducts.Clear(); Channel = string.Empty; s_Callback = null; }; }
+        static Native() { Player.OnReset += () => { Calls.Clear(); Channel = string.Empty; s_Callback = null; }; }
 
         public static void SetCallback(Action<string> callback) { s_Callback = callback; }
 
@@ -69,14 +67,8 @@ namespace Platform
         {
             Calls.Add(new Call { action = action, flag = flag, jsonData = jsonData });
             if (action != INAPP_PURCHASE) return;
-            if (flag == IAP_FLAG_RESTORE)
-            {
-                foreach (string productId in PaidProducts) Answer(action, RESULT_IAP_RESTORE_SUCCESS, productId);
-                Answer(action, RESULT_OK);
-                return;
-            }
-            string id = Read(jsonData, "productId");
-            Answer(action, PaidProducts.Contains(id) ? RESULT_YES : RESULT_NO, id);
+            if (flag == IAP_FLAG_RESTORE) Answer(action, RESULT_OK);
+            else Answer(action, RESULT_NO, Read(jsonData, "productId"));
         }
 
         public static string CallAction_Retstr(int action, string jsonData)
