@@ -91,7 +91,7 @@ public class CircleTip : MonoBehaviour {
         };
 
         m_animation = gameObject.GetComponent<Animation>();
-        AddEvent("CircleTip", "AniFinish");
+        AddEvent(m_aniName, "AniFinish");
         m_scale = transform.localScale;
         m_position = transform.localPosition;
         transform.localScale = Vector3.zero;

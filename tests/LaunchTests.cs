@@ -60,8 +60,11 @@ public class LaunchTests : StandInTest
     }
 
     [Fact]
-    public void J02_SettingReader_reads_the_settings_asset_from_Resources_once()
+    public void J02_SettingReader_reads_the_main_apps_settings_asset_from_Resources_once_or_else_the_sub_games()
     {
+        Directory.CreateDirectory(Path.Combine(Application.dataPath, "Resources"));
+        File.WriteAllText(Path.Combine(Application.dataPath, "Resources", "SubGameSettingAsset.asset"), "{\"m_Script\": \"TORVILOR.SettingAsset\", \"Language\": \"German\"}");
+        Assert.Equal(SystemLanguage.German, SettingReader.ScriptableObject.Language);
         Packs.Settings(true, "ChineseSimplified");
 
         SettingAsset settings = SettingReader.ScriptableObject;

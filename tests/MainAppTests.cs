@@ -401,6 +401,9 @@ public class MainAppTests : StandInTest
             Assert.Equal(fetched, server.Requests.Length);
             Assert.Equal(1, called);
             Assert.Equal("a.png", zoo.adPic[0].filename);
+            RunToEnd(zoo.DownloadAdPic());
+            Assert.Equal(fetched, server.Requests.Length);
+            Assert.Equal(1, called);
         }
     }
 

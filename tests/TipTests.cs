@@ -36,9 +36,10 @@ public class TipTests : StandInTest
         return go;
     }
 
-    CircleTip Circle(GameObject board, string aniName = "CircleTip")
+    // The tip's clip is "Pulse", not the field's default name: the tip finishes whatever clip it plays.
+    CircleTip Circle(GameObject board, string aniName = "Pulse")
     {
-        GameObject go = Prepared(board, "CircleTip");
+        GameObject go = Prepared(board, "Pulse");
         CircleTip tip = go.AddComponent<CircleTip>();
         tip.m_aniName = aniName;
         tip.OnPlayFinish += (sender, clip) => m_Events.Add("Finish " + clip);
@@ -65,7 +66,7 @@ public class TipTests : StandInTest
         Assert.False(Playing(tip));
         Near(Vector3.zero, tip.transform.localScale);
         Near(new Vector3(10f, 10f, 0f), tip.transform.localPosition);
-        Assert.Equal(new[] { "Finish CircleTip" }, m_Events);
+        Assert.Equal(new[] { "Finish Pulse" }, m_Events);
         Player.Frames(12, Quarter);
         Assert.True(Playing(tip));
     }

@@ -178,6 +178,7 @@ namespace MainApp
                         file_download_ = null;
                         localAdPicInfo.version = newVersion;
                         localAdPicInfo.filename = newAdPicInfo.filename;
+                        localAdPicInfo.type = newAdPicInfo.type;
                         Debug.Log("save AdPic :" + gameName);
                         if (OnAdPicDownloadCallback != null)
                         {
