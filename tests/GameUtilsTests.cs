@@ -792,7 +792,6 @@ public class GameUtilsTests : StandInTest
         GameObject fish = new GameObject("Fish");
         ParticleSystem bubbles = Child(Child(fish, "fx"), "bubbles").AddComponent<ParticleSystem>();
         SkeletonAnimation skeleton = fish.AddComponent<SkeletonAnimation>();
-        skeleton.skeleton = new Spine.Skeleton();
         Rigidbody2D body = fish.AddComponent<Rigidbody2D>();
         body.velocity = new Vector2(1f, 1f);
         Assert.True(bubbles.isPlaying);
@@ -830,7 +829,6 @@ public class GameUtilsTests : StandInTest
     public void PlayAnimation_does_not_restart_the_current_animation_and_can_keep_other_tracks()
     {
         SkeletonAnimation skeleton = new GameObject("Bird").AddComponent<SkeletonAnimation>();
-        skeleton.skeleton = new Spine.Skeleton();
         GameUtils.PlayAnimation(skeleton.gameObject, "fly", true);
         Spine.TrackEntry flying = skeleton.state.GetCurrent(0);
         skeleton.state.SetAnimation(1, "blink", false);

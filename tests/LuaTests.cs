@@ -34,6 +34,7 @@ function Box:Awake() _G.calls = 'Awake ' .. self.this.name .. ' ' .. tostring(se
     [Fact]
     public void J18_LuaBehaviourMain_runs_a_class_table_with_its_injections_and_hooks()
     {
+        LuaBehaviourMain lid = AddScript<LuaBehaviourMain>("Lid", "return { New = function() return {} end }");
         LuaBehaviourMain box = AddScript<LuaBehaviourMain>("Box", Recorder + "size = 3\nreturn Box", new Injection { name = "speed", intValue = 7 });
         box.gameObject.SendMessage("OnApplicationFocus", false);
         Player.Frame();
@@ -44,6 +45,12 @@ function Box:Awake() _G.calls = 'Awake ' .. self.this.name .. ' ' .. tostring(se
 
         Assert.Equal("Awake Box 7;OnApplicationFocus false;Start;ApplicationDidEnterBackground;ApplicationWillEnterForeground;Delete;OnDestroy;", MainEnv.Global.Get<string>("calls"));
         Assert.Null(MainEnv.Global.Get<object>("size"));
+        // At quit the manager may go first: a script object's later call into its disposed Lua is an exception, logged.
+        Object.Destroy(XLuaManagerMain.Instance.gameObject);
+        Player.Frame();
+        Object.Destroy(lid.gameObject);
+        Player.Frame();
+        Assert.StartsWith("Exception: ObjectDisposedException", Assert.Single(Logs));
     }
 
     [Fact]

@@ -554,12 +554,14 @@ public class PaintingTests : StandInTest
         AtlasAsset atlas = ScriptableObject.CreateInstance<AtlasAsset>();
         atlas.materials = new[] { page0, page1 };
         atlas.atlas = new Atlas(new List<AtlasPage> { new AtlasPage { name = "page0", rendererObject = page0 }, p1 }, new List<AtlasRegion> { shirt });
-        SkeletonDataAsset data = ScriptableObject.CreateInstance<SkeletonDataAsset>();
+        File.WriteAllText(Application.dataPath + "/Resources/Paint/Girl.asset", "{\"slots\": [{\"name\": \"body\", \"attachment\": \"shirt\"}]}");
+        SkeletonDataAsset data = Resources.Load<SkeletonDataAsset>("Paint/Girl");
         data.atlasAssets = new[] { atlas };
         GameObject go = new GameObject("Girl");
+        go.SetActive(false);
         SkeletonAnimation skeleton = go.AddComponent<SkeletonAnimation>();
         skeleton.skeletonDataAsset = data;
-        skeleton.skeleton = new Skeleton(new Slot("body", new Attachment("shirt")));
+        go.SetActive(true);
 
         go.AddComponent<SpineClothRender>().ChangeTexture("body", new Texture2D(16, 16));
         Player.Frames(5);

@@ -1,7 +1,8 @@
 // Stands in for the Spine runtime and spine-unity (namespaces Spine and Spine.Unity): a renderer,
 // here plain data holders with the members the project calls. Nothing is drawn or animated:
-// a skeleton holds its slots and their attachments, an atlas its pages and regions, and an
-// AnimationState remembers the animation set on each track.
+// a skeleton holds its slots and their attachments (built on Awake from the data asset's slots),
+// an atlas its pages and regions, and an AnimationState remembers the animation set on each track.
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -24,6 +25,12 @@ namespace Spine
             Name = name;
             Attachment = attachment;
         }
+    }
+
+    // A slot of the skeleton data and the name of its setup attachment.
+    public class SlotData
+    {
+        public string name, attachment;
     }
 
     public class Skeleton
@@ -109,6 +116,7 @@ namespace Spine.Unity
     public class SkeletonDataAsset : ScriptableObject
     {
         public AtlasAsset[] atlasAssets = new AtlasAsset[0];
+        public SlotData[] slots = new SlotData[0];
 
         public Atlas[] GetAtlasArray()
         {
@@ -128,6 +136,13 @@ namespace Spine.Unity
         public SkeletonDataAsset SkeletonDataAsset { get { return skeletonDataAsset; } }
         public Skeleton Skeleton { get { return skeleton; } }
         public Dictionary<Material, Material> CustomMaterialOverride { get { return m_CustomMaterialOverride; } }
+
+        // The skeleton in its setup pose, from the data asset set before Awake (empty without one).
+        void Awake()
+        {
+            SlotData[] slots = skeletonDataAsset == null ? new SlotData[0] : skeletonDataAsset.slots;
+            skeleton = new Skeleton(Array.ConvertAll(slots, s => new Slot(s.name, new Attachment(s.attachment))));
+        }
     }
 
     public class SkeletonAnimation : SkeletonRenderer

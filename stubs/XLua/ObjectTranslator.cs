@@ -247,8 +247,11 @@ return M
         }
 
         // The state a call into Lua runs on: the running coroutine while Lua calls C#, else the main one.
+        // Once the env is disposed, a call through a table or function it handed out throws instead.
         internal KLua CurrentState()
         {
+            if (env.state == null)
+                throw new ObjectDisposedException("LuaEnv");
             return runningTranslator == this ? KLua.FromIntPtr(runningL) : state;
         }
 
