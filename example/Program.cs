@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Runtime.CompilerServices;
 using AssetBundleBrowser.AssetBundlePacker;
+using MainApp;
 using UnityEngine;
 
 // The host's part: plays Unity's role as the editor's Play button would. The project's files
@@ -32,6 +33,17 @@ public static class Program
         }
         Console.WriteLine("example: the launch prefab stands (GameLaunch(Clone)) after " + Time.frameCount + " frames, loaded by "
                           + ResourcesManager.LoadPattern.GetType().Name);
+
+        // The prefab's Lua starts the main app: the local record, the summary, the banners.
+        if (!Player.RunUntil(() => SummaryModel.isLoadFinish, 1200))
+        {
+            Console.WriteLine("example: the main app's summary did not finish loading after " + Time.frameCount + " frames");
+            return 1;
+        }
+        SummaryModel summary = GameManager.Instance.SummaryInfo;
+        Console.WriteLine("example: the main app's summary " + (summary == null ? "did not come" : "came (appver " + summary.appver + ")")
+                          + " after " + Time.frameCount + " frames; the local record's games: ["
+                          + string.Join(", ", GameManager.Instance.localGameStateInfo.GetGameList()) + "]");
         return 0;
     }
 

@@ -1,7 +1,9 @@
 using System.IO;
 using AssetBundleBrowser.AssetBundlePacker;
+using MainApp;
 using TORVILOR;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 public class LaunchTests : StandInTest
@@ -11,18 +13,42 @@ public class LaunchTests : StandInTest
 
     static bool StandsFromBundle() { return GameObject.Find("gamelaunch(Clone)") != null; }
 
+    // The shipped launch prefab's Lua starts the main app: the local record on GameManager, the
+    // summary, the banners, then each local game's icon and ad pictures; QuitGame finds LoadingSceneBase.
     [Fact]
-    public void J01_GameLaunch_in_the_editor_loads_the_launch_prefab_from_the_project_files()
+    public void J01_GameLaunch_in_the_editor_stands_the_shipped_launch_prefab_whose_Lua_starts_the_main_app()
     {
-        Packs.Settings();
-        File.WriteAllText(Directory.CreateDirectory(Application.dataPath + "/Resources/UI/GeneralUI/Prefabs").FullName + "/GameLaunch.prefab", "{\"name\": \"GameLaunch\"}");
-        Player.SetEditor(true);
-        new GameObject("GameLaunch").AddComponent<GameLaunch>();
+        using (LocalServer server = new LocalServer())
+        {
+            ShippedAssets();
+            server.Serve("/summary", server.Url + "/summary.json");
+            server.Serve("/summary.json", "{\"appver\":\"1.2\",\"banner\":[{\"version\":1,\"app\":\"Game001\",\"url_prefix\":\"" + server.Url + "\",\"filename\":\"zoo.png\"}],"
+                         + "\"gameconfig\":{\"Game001\":{\"url_prefix\":\"" + server.Url + "\",\"icon\":{\"version\":1,\"filename\":\"zoo.png\"},\"adPic\":[{\"version\":1,\"filename\":\"zoo.png\"}]}}}");
+            foreach (string folder in new[] { "banner", "icon", "image" }) server.Serve("/" + folder + "/zoo.png", new Texture2D(4, 2).EncodeToPNG());
+            LocalGameStateInfo record = new LocalGameStateInfo();
+            record.mLocalGameStateInfo["Game001"] = new GameStateInfo { gameName = "Game001" };
+            record.Save();
+            SummaryModel.isLoadFinish = false;
+            Player.SetEditor(true);
+            new GameObject("GameLaunch").AddComponent<GameLaunch>();
 
-        Assert.True(Player.RunUntil(Stands, 10));
-        Assert.IsType<DefaultLoadPattern>(ResourcesManager.LoadPattern);
-        Assert.IsType<DefaultLoadPattern>(SceneResourcesManager.LoadPattern);
-        Assert.True(SettingReader.ScriptableObject.IsNeedHotFix);
+            Assert.True(Player.RunUntil(() => Stands() && SummaryModel.isLoadFinish, 10));
+            Assert.True(Player.RunUntil(() => Directory.GetFiles(Application.temporaryCachePath, "zoo.png", SearchOption.AllDirectories).Length == 3, 100));
+            // QuitGame unloads a launched pack's bundles (before any launch it has no bundle sets).
+            AssetBundleSubGameManager.Instance.Launch("Game001");
+            GameManager.Instance.QuitGame();
+            Player.Frame();
+
+            Assert.IsType<DefaultLoadPattern>(ResourcesManager.LoadPattern);
+            Assert.IsType<DefaultLoadPattern>(SceneResourcesManager.LoadPattern);
+            Assert.True(SettingReader.ScriptableObject.IsNeedHotFix);
+            Assert.Equal(new[] { "Game001" }, GameManager.Instance.localGameStateInfo.GetGameList());
+            Assert.Equal("1.2", GameManager.Instance.SummaryInfo.appver);
+            Assert.Equal(4, GameManager.Instance.localGameStateInfo.GetBannerTexture("Game001").width);
+            Assert.NotNull(GameManager.Instance.GetGameStateInfo("Game001").GetIcon());
+            Assert.Equal("MainApp_MainScene", SceneManager.GetActiveScene().name);
+            Assert.DoesNotContain(Logs, l => l.Contains("xLua"));
+        }
     }
 
     // A device, or the editor with isLoadFromAssetBundle, loads the prefab from the main app's

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -15,6 +17,13 @@ public abstract class StandInTest
     {
         Player.Reset();
         Application.logMessageReceived += (condition, stackTrace, type) => Logs.Add(type + ": " + condition);
+    }
+
+    // The example's project folder (example/Assets) as Application.dataPath: the shipped assets.
+    protected static void ShippedAssets([CallerFilePath] string file = "")
+    {
+        Player.SetFolders(Path.Combine(Path.GetDirectoryName(file), "..", "example", "Assets"), Application.streamingAssetsPath,
+                          Application.persistentDataPath, Application.temporaryCachePath);
     }
 
     // "UI Root" (768 design pixels high, so one unit is one screen pixel at 1363x768) with the main

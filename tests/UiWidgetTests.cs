@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -116,11 +115,10 @@ public class UiWidgetTests : StandInTest
     // ---- ConsoleLogWindow ----
 
     // The UI (its camera the one the window turns off while shown) and the window: a hidden panel
-    // holding the content, and the clear and close buttons; the text block prefab is in Resources.
+    // holding the content, and the clear and close buttons; the text block prefab is the shipped one.
     static ConsoleLogWindow LogWindow(out UICamera uiCamera)
     {
-        string dir = Directory.CreateDirectory(Application.dataPath + "/Resources/ConsoleLogWindow").FullName;
-        File.WriteAllText(dir + "/LogText.prefab", "{\"name\": \"LogText\", \"components\": [{\"type\": \"UnityEngine.UI.Text\"}]}");
+        ShippedAssets();
         UiRoot();
         uiCamera = UICamera.first;
         GameObject go = new GameObject("ConsoleLogWindow");
