@@ -883,7 +883,7 @@ public class ScrollItem : MonoBehaviour
 
         if (Template.CanDrag && Template.Icon != mIcon.mainTexture.name)
         {
-            if (Template.Icon == mMainTextureFile)
+            if (mMainTextureFile.StartsWith(LuaMainTextureFile))
             {
                 mIcon.mainTexture = AssetBundleBrowser.AssetBundlePacker.ResourcesManager.Load<Texture>(ResourceFilePath + Template.filePath + "/" + Template.Icon);
                 if (!mMainTextureFile.Contains(".png"))
@@ -1408,7 +1408,7 @@ public class ScrollItem : MonoBehaviour
             widget = tt.GetComponent<UIWidget>();
         }
 
-        return widget.gameObject;
+        return widget ? widget.gameObject : null;
     }
 
     #endregion
@@ -1526,12 +1526,12 @@ public class ScrollItem : MonoBehaviour
             {
                 return;
             }
-            DOTween.Kill(mFrame.color);
+            DOTween.Kill(mFrame);
             if (mUseFrameTouchColor)
             {
                 DOTween
                     .To(() => mFrame.color,
-                    (x) => mFrame.color  = x, mFrameTouchColor, sTouchEffectTime / 2);
+                    (x) => mFrame.color  = x, mFrameTouchColor, sTouchEffectTime / 2).SetTarget(mFrame);
             }
             else
             {
@@ -1542,7 +1542,7 @@ public class ScrollItem : MonoBehaviour
                     .ToAlpha(() => mFrame.color,
                     (x) => mFrame.color = x,
                     toAlpha,
-                    sTouchEffectTime / 2);
+                    sTouchEffectTime / 2).SetTarget(mFrame);
             }
         }
     }
@@ -1628,11 +1628,11 @@ public class ScrollItem : MonoBehaviour
         }
         else if (mMovement == UIScrollView.Movement.Vertical)
         {
-            if (mVisibleLB.transform.position.y > mSideLeft.transform.position.y)
+            if (mVisibleLB.transform.position.y > mSideBottom.transform.position.y)
             {
                 return false;
             }
-            else if (mVisibleRT.transform.position.y < mSideRight.transform.position.y)
+            else if (mVisibleRT.transform.position.y < mSideTop.transform.position.y)
             {
                 return false;
             }

@@ -230,7 +230,7 @@ public class ScrollPositionControl : MonoBehaviour {
             if (m_movement == UIScrollView.Movement.Horizontal){
                 m_scrollStartedPos = PlayerPrefs.GetFloat(m_lastPosKey,0f);
                 if(m_firstLoad){
-                    if(m_scrollLastPos >= 0){
+                    if(m_scrollStartedPos >= 0){
                         this.SetScrollPos(m_scrollPosMax,false);
                     }else{
                         this.SetScrollPos(m_scrollPosMin,false);
@@ -264,6 +264,8 @@ public class ScrollPositionControl : MonoBehaviour {
         if (pos > tempPosMax) pos = tempPosMax;
         if(pos < 0){
             return 0.5f + Mathf.Abs(pos / tempPosMin / 2f);
+        }else if(pos == 0){
+            return 0.5f;
         }else{
             return Mathf.Abs((pos - tempPosMax) / tempPosMax / 2f);
         }
@@ -443,7 +445,7 @@ public class ScrollPositionControl : MonoBehaviour {
             () => m_scrollBar.value,
             x => m_scrollBar.value = x,
             tempToEnd, tempTime
-        ).SetEase(m_actionDistanceEase).OnComplete (delegate{
+        ).SetEase(m_actionDistanceEase).SetTarget(m_scrollBar).OnComplete (delegate{
             if(m_springType != SpringType.None){
                 SpringBack();
             }
@@ -465,7 +467,7 @@ public class ScrollPositionControl : MonoBehaviour {
             () => m_scrollBar.value,
             x => m_scrollBar.value = x,
             tempToEnd, m_actionDistanceTime
-        ).SetEase(m_actionDistanceEase).OnComplete (delegate{
+        ).SetEase(m_actionDistanceEase).SetTarget(m_scrollBar).OnComplete (delegate{
             if(m_springType != SpringType.None){
                 SpringBack();
             }
@@ -508,7 +510,7 @@ public class ScrollPositionControl : MonoBehaviour {
                     () => m_scrollBar.value,
                     x => m_scrollBar.value = x,
                     0, m_firstShowTime
-                ).SetEase(Ease.OutSine);
+                ).SetEase(Ease.OutSine).SetTarget(m_scrollBar);
                 return true;
             }
         }else if(m_startedRollType == StartedRollType.LastPosOffet){
@@ -537,7 +539,7 @@ public class ScrollPositionControl : MonoBehaviour {
                     () => m_scrollBar.value,
                     x => m_scrollBar.value = x,
                     tempEnd, m_firstShowTime
-                ).SetEase(Ease.OutSine);
+                ).SetEase(Ease.OutSine).SetTarget(m_scrollBar);
             }
         }
         return false;

@@ -93,6 +93,10 @@ public class ScrollViewSwapper : MonoBehaviour
             // 重置单元格区域
             ResetCellRegion(true, true);
 
+            // 显示可见的数据, 并将没用上的缓冲移出显示区域
+            SwapperUpdate();
+            MoveInvalidItemBufferToOutSide();
+
             // 重置完成,结束脏状态
             IsDirty = false;
         }
@@ -402,7 +406,8 @@ public class ScrollViewSwapper : MonoBehaviour
             mIsRemoving = true;         // 标记删除状态中
             EnableEvent(false);         // 禁止触摸
 
-            // 需要最大延迟时间,确保所有对象动画都执行完毕
+            // 需要最大延迟时间,确保所有对象动画都执行完毕(前一次删除的完成由这次接替)
+            CancelInvoke();
             Invoke("OnMovingCompleted", max_delayTime + 0.05f);
         }
         else

@@ -34,7 +34,7 @@ public class ScrollItemTests : StandInTest
 
     // A list item: a frame, an icon texture and an icon sprite (both draggable out of the
     // list), the 80x80 limit the icon is fitted into, the lock and price tags and side markers
-    // 60 to its left and right.
+    // 60 to its left, right, top and bottom.
     const string ItemPrefab = @"{""name"": ""Item"", ""children"": [
         {""name"": ""Frame"", ""components"": [{""type"": ""UISprite"", ""mWidth"": 120, ""mHeight"": 120}]},
         {""name"": ""Icon"", ""components"": [{""type"": ""UITexture"", ""mDepth"": 2}, {""type"": ""DragObject""}, {""type"": ""UIDragScrollView""}]},
@@ -42,7 +42,9 @@ public class ScrollItemTests : StandInTest
         {""name"": ""limit"", ""components"": [{""type"": ""UIWidget"", ""mWidth"": 80, ""mHeight"": 80}]},
         {""name"": ""Lock"", ""components"": [{""type"": ""UISprite""}]},
         {""name"": ""Price"", ""components"": [{""type"": ""UISprite""}], ""children"": [{""name"": ""Num"", ""components"": [{""type"": ""UILabel""}]}]},
-        {""name"": ""Side"", ""children"": [{""name"": ""Top""}, {""name"": ""Bottom""},
+        {""name"": ""Side"", ""children"": [
+            {""name"": ""Top"", ""components"": [{""type"": ""Transform"", ""localPosition"": [0, 60, 0]}]},
+            {""name"": ""Bottom"", ""components"": [{""type"": ""Transform"", ""localPosition"": [0, -60, 0]}]},
             {""name"": ""Left"", ""components"": [{""type"": ""Transform"", ""localPosition"": [-60, 0, 0]}]},
             {""name"": ""Right"", ""components"": [{""type"": ""Transform"", ""localPosition"": [60, 0, 0]}]}]}]}";
 
@@ -334,6 +336,12 @@ public class ScrollItemTests : StandInTest
         Assert.Equal(new[] { middle }, inView);
         List<ScrollItem> none = new List<ScrollItem>();
         Assert.Null(GameUtils.GetVisibleItem(null, ref none));
+
+        // Moving vertically, the top and bottom sides count: markers 50 above and below stand inside them.
+        middle.mMovement = UIScrollView.Movement.Vertical;
+        lb.transform.localPosition = new Vector3(-300f, -50f, 0f);
+        rt.transform.localPosition = new Vector3(300f, 50f, 0f);
+        Assert.False(middle.InVisibleRange());
     }
 
     [Fact]

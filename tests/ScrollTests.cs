@@ -239,11 +239,12 @@ public class ScrollTests : StandInTest
         Assert.Equal(400, GameObject.Find("Swapper/_BoundWidget").GetComponent<UIWidget>().height);
         Assert.Equal(new[] { 0, 4, 8, 12 }, swapper.Query<int>(n => n % 4 == 0));
 
-        // Cleared data leaves the items where they are; ClearAll takes them too.
+        // Cleared data moves the items out of view; ClearAll takes them too.
         swapper.ClearData();
         Player.Frame();
         Assert.Null(GameObject.Find("Swapper/_BoundWidget"));
         Assert.Equal(12, Cells(swapper).Length);
+        Assert.All(Cells(swapper), c => Assert.Equal(99999f, c.transform.localPosition.x));
         swapper.ClearAll();
         Player.Frame();
         Assert.Empty(Cells(swapper));
@@ -329,6 +330,37 @@ public class ScrollTests : StandInTest
         Assert.InRange(Bar(control), expected - 0.001f, expected + 0.001f);
         GameObject button = right ? control.m_btn2 : control.m_btn1;
         Assert.Equal(new[] { button, button }, touched);
+    }
+
+    [Fact]
+    public void J54_a_drag_stops_the_tween_an_arrow_tap_started()
+    {
+        ScrollPositionControl control = Arrows(UiRoot());
+        control.m_btnContrltype = ScrollPositionControl.ButtonControlType.ActionToEnd;
+        control.m_toEndTime = 4f;
+        Player.Frame();
+        Player.BeginTouch(0, UiPoint(600f, 0f));
+        Player.Frame();
+        Player.EndTouch(0);
+        Player.Frames(10);
+
+        Vector2 center = UiPoint(0f, 0f);
+        Swipe(center, center + new Vector2(200f, 0f));
+        Player.Frames(60);
+        Assert.True(Bar(control) < 0.5f, Bar(control).ToString());
+    }
+
+    [Fact]
+    public void J54_a_view_no_wider_than_its_clip_rolls_in_to_the_middle()
+    {
+        ScrollPositionControl control = Arrows(UiRoot());
+        control.GetComponentInChildren<UIDragScrollView>().GetComponent<UIWidget>().SetDimensions(300, 100);
+        control.m_startedRollType = ScrollPositionControl.StartedRollType.SpringMin2Max;
+        Player.Frame();
+
+        control.FristRoll();
+        Player.Frames(60);
+        Assert.Equal(0.5f, Bar(control));
     }
 
     [Fact]
