@@ -127,6 +127,7 @@ public class CanvasUtil : MonoBehaviour {
     {
         mRenderTexture.Release();
         Destroy(mRenderTexture);
+        Destroy(mPaintMat);
 
         mNoneTexture = null;
         mRenderTexture = null;
@@ -174,6 +175,7 @@ public class CanvasUtil : MonoBehaviour {
         Graphics.DrawTexture(new Rect(0, 0, rtt.width, rtt.height), mNoneTexture, mat);
         GL.PopMatrix();
         RenderTexture.active = backupActive;
+        Destroy(mat);
     }
 
     protected void RenderToTexture(RenderTexture dest, Texture src, Vector2 posInPixel, Color color, Vector2 scale)
@@ -240,8 +242,8 @@ public class CanvasUtil : MonoBehaviour {
                     var textureCoord = retHits[i].textureCoord;
                     RenderToTexture(mRenderTexture, PaintBrush, new Vector2(textureCoord.x * TextureWith, (1 - textureCoord.y) * TextureHeigth), color, scale);
 
-                    var u = (int)(textureCoord.x / mTileLocationSize.x);
-                    var v = (int)(textureCoord.y / mTileLocationSize.y);
+                    var u = Mathf.Clamp((int)(textureCoord.x / mTileLocationSize.x), 0, mFillNumU - 1);
+                    var v = Mathf.Clamp((int)(textureCoord.y / mTileLocationSize.y), 0, mFillNumV - 1);
                     var idx = v * mFillNumU + u;
                     if (!mFillSign[idx])
                     {

@@ -88,6 +88,7 @@ public class LBDrawingboard : MonoBehaviour
 		tempMat.color = color;
 		Graphics.DrawTexture (new Rect (0, 0, rtt.width, rtt.width), mNoneTexture, tempMat);
 		GL.PopMatrix ();
+		Object.Destroy(tempMat);
 
 		RenderTexture.active = preRT;
 	}
@@ -106,7 +107,7 @@ public class LBDrawingboard : MonoBehaviour
 
 		//进行渲染
 		GL.PushMatrix ();
-		GL.LoadPixelMatrix (0, dest.width, dest.width, 0);
+		GL.LoadPixelMatrix (0, dest.width, dest.height, 0);
 		Graphics.DrawTexture (new Rect (posInPixel.x - size.x / 2, 
 			posInPixel.y - size.y / 2, size.x, size.y), src, mPaintMat);			
 		GL.PopMatrix ();			
@@ -133,7 +134,7 @@ public class LBDrawingboard : MonoBehaviour
 
 		//进行渲染
 		GL.PushMatrix ();
-		GL.LoadPixelMatrix(0, dest.width, dest.width, 0);
+		GL.LoadPixelMatrix(0, dest.width, dest.height, 0);
 
 		float ss = 0.0f;
 		// Stamps every Linegap pixels, starting at the start point; a zero-length segment still
@@ -237,8 +238,8 @@ public class LBDrawingboard : MonoBehaviour
 				}
 
 				//累计填充占比
-				int offsetX = (int)(points.x / mTileLocationSize.x);
-				int offsetY = (int)(points.y / mTileLocationSize.y);
+				int offsetX = Mathf.Clamp((int)(points.x / mTileLocationSize.x), 0, FillTileNum - 1);
+				int offsetY = Mathf.Clamp((int)(points.y / mTileLocationSize.y), 0, FillTileNum - 1);
 				int offset = offsetY * FillTileNum + offsetX;
 				// Each tile counts once, however often it is painted.
 				if(!mFillSign[offset])

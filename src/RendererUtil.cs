@@ -526,6 +526,10 @@ public class RendererUtil : MonoBehaviour {
             {
                 return m_fillLastPercentage;
             }
+            if (m_fillStartPercentage <= 0)
+            {
+                return 0f;
+            }
             float percentage = ((m_fillStartPercentage - m_fillLastPercentage < 0) ? 0 : (m_fillStartPercentage - m_fillLastPercentage)) / m_fillStartPercentage;
             if (percentage > 1f)
             {
@@ -933,8 +937,9 @@ public class RendererUtil : MonoBehaviour {
             return;
         }
         m_isDoMaterialAlpha = true;
-        DOTween.Kill(CanvasMaterial.color);
+        DOTween.Kill(CanvasMaterial);
         DOTween.ToAlpha(() => { return CanvasMaterial.color; }, x => { CanvasMaterial.color = x; }, end, t)
+            .SetTarget(CanvasMaterial)
             .SetEase(ease)
             .OnComplete(() =>
             {

@@ -53,7 +53,6 @@ public class SpineClothRender : MonoBehaviour
             float[] uvs = new float[] { 0, 1, 1, 0 };
             RenderToRenderTexture(ref rt, tex, uvs, false);
             m_RenderTextures.Add(rt);
-            Resources.UnloadAsset(tex);
             tex = null;
             System.GC.Collect();
             yield return new WaitForEndOfFrame();
@@ -117,6 +116,7 @@ public class SpineClothRender : MonoBehaviour
         GL.End();
         GL.PopMatrix();
         RenderTexture.active = _rt;
+        Destroy(material);
     }
 
     int GetRenderTextureIndex(string regionName)
@@ -165,12 +165,14 @@ public class SpineClothRender : MonoBehaviour
     {
         Prepare();
         Slot slot = skeleton.FindSlot(slotName);
+        if (slot.Attachment == null) return;
         StartCoroutine(CoCover(slot.Attachment.Name, texture));
     }
     public void ChangeTexture(string slotName, Texture2D texture)
     {
         Prepare();
         Slot slot = skeleton.FindSlot(slotName);
+        if (slot.Attachment == null) return;
         StartCoroutine(CoCover(slot.Attachment.Name, texture));
     }
 

@@ -181,6 +181,18 @@ public class PaintingTests : StandInTest
         Assert.Equal(0, canvas.FillCount);
     }
 
+    // A hit on the canvas's top right corner (texture coordinate 1, 1) counts in the corner tile.
+    [Fact]
+    public void CanvasUtil_counts_a_hit_on_the_texture_edge_in_the_edge_tile()
+    {
+        CanvasUtil canvas = Canvas(Vector3.zero);
+
+        Assert.True(canvas.DrawPoint(new Ray(new Vector3(2.5f, 2.5f, -10), Vector3.forward), Color.red, Vector2.one));
+        Assert.True(canvas.DrawPoint(Tile(canvas, 24), Color.red, Vector2.one));
+
+        Assert.Equal(1, canvas.FillCount);
+    }
+
     // A listener of OnDrawRendererBefore answering true keeps the hit from being stamped.
     [Theory]
     [InlineData(false, 1)]
@@ -548,7 +560,8 @@ public class PaintingTests : StandInTest
     {
         PaintPack();
         Material page0 = new Material((Shader)null) { name = "page0", mainTexture = new Texture2D(64, 32) };
-        Material page1 = new Material((Shader)null) { name = "page1", mainTexture = new Texture2D(32, 32) };
+        Texture2D atlasTexture = Resources.Load<Texture2D>("Paint/UI/SceneTexture/Main");
+        Material page1 = new Material((Shader)null) { name = "page1", mainTexture = atlasTexture };
         AtlasPage p1 = new AtlasPage { name = "page1", rendererObject = page1 };
         AtlasRegion shirt = new AtlasRegion { name = "shirt", page = p1, u = 0, v = 0.5f, u2 = 0.5f, v2 = 1, rotate = true };
         AtlasAsset atlas = ScriptableObject.CreateInstance<AtlasAsset>();
@@ -567,9 +580,10 @@ public class PaintingTests : StandInTest
         Player.Frames(5);
 
         RenderTexture rt = (RenderTexture)skeleton.CustomMaterialOverride[page1].mainTexture;
-        Assert.Equal(32, rt.width);
+        Assert.Equal(20, rt.width);
         Assert.Equal(64, skeleton.CustomMaterialOverride[page0].mainTexture.width);
-        Assert.IsType<Texture2D>(page1.mainTexture);
+        // The atlas page the skeleton data's material shares stays loaded.
+        Assert.Same(page1.mainTexture, Resources.Load<Texture2D>("Paint/UI/SceneTexture/Main"));
         Assert.DoesNotContain(Logs, l => l.StartsWith("Exception"));
     }
 }
