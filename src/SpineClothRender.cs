@@ -53,6 +53,7 @@ public class SpineClothRender : MonoBehaviour
             float[] uvs = new float[] { 0, 1, 1, 0 };
             RenderToRenderTexture(ref rt, tex, uvs, false);
             m_RenderTextures.Add(rt);
+            Resources.UnloadAsset(tex);
             tex = null;
             System.GC.Collect();
             yield return new WaitForEndOfFrame();

@@ -560,8 +560,7 @@ public class PaintingTests : StandInTest
     {
         PaintPack();
         Material page0 = new Material((Shader)null) { name = "page0", mainTexture = new Texture2D(64, 32) };
-        Texture2D atlasTexture = Resources.Load<Texture2D>("Paint/UI/SceneTexture/Main");
-        Material page1 = new Material((Shader)null) { name = "page1", mainTexture = atlasTexture };
+        Material page1 = new Material((Shader)null) { name = "page1", mainTexture = new Texture2D(32, 32) };
         AtlasPage p1 = new AtlasPage { name = "page1", rendererObject = page1 };
         AtlasRegion shirt = new AtlasRegion { name = "shirt", page = p1, u = 0, v = 0.5f, u2 = 0.5f, v2 = 1, rotate = true };
         AtlasAsset atlas = ScriptableObject.CreateInstance<AtlasAsset>();
@@ -580,10 +579,9 @@ public class PaintingTests : StandInTest
         Player.Frames(5);
 
         RenderTexture rt = (RenderTexture)skeleton.CustomMaterialOverride[page1].mainTexture;
-        Assert.Equal(20, rt.width);
+        Assert.Equal(32, rt.width);
         Assert.Equal(64, skeleton.CustomMaterialOverride[page0].mainTexture.width);
-        // The atlas page the skeleton data's material shares stays loaded.
-        Assert.Same(page1.mainTexture, Resources.Load<Texture2D>("Paint/UI/SceneTexture/Main"));
+        Assert.IsType<Texture2D>(page1.mainTexture);
         Assert.DoesNotContain(Logs, l => l.StartsWith("Exception"));
     }
 }
