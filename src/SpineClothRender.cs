@@ -117,6 +117,7 @@ public class SpineClothRender : MonoBehaviour
         GL.End();
         GL.PopMatrix();
         RenderTexture.active = _rt;
+        Destroy(material);
     }
 
     int GetRenderTextureIndex(string regionName)
@@ -165,12 +166,14 @@ public class SpineClothRender : MonoBehaviour
     {
         Prepare();
         Slot slot = skeleton.FindSlot(slotName);
+        if (slot.Attachment == null) return;
         StartCoroutine(CoCover(slot.Attachment.Name, texture));
     }
     public void ChangeTexture(string slotName, Texture2D texture)
     {
         Prepare();
         Slot slot = skeleton.FindSlot(slotName);
+        if (slot.Attachment == null) return;
         StartCoroutine(CoCover(slot.Attachment.Name, texture));
     }
 

@@ -181,6 +181,18 @@ public class PaintingTests : StandInTest
         Assert.Equal(0, canvas.FillCount);
     }
 
+    // A hit on the canvas's top right corner (texture coordinate 1, 1) counts in the corner tile.
+    [Fact]
+    public void CanvasUtil_counts_a_hit_on_the_texture_edge_in_the_edge_tile()
+    {
+        CanvasUtil canvas = Canvas(Vector3.zero);
+
+        Assert.True(canvas.DrawPoint(new Ray(new Vector3(2.5f, 2.5f, -10), Vector3.forward), Color.red, Vector2.one));
+        Assert.True(canvas.DrawPoint(Tile(canvas, 24), Color.red, Vector2.one));
+
+        Assert.Equal(1, canvas.FillCount);
+    }
+
     // A listener of OnDrawRendererBefore answering true keeps the hit from being stamped.
     [Theory]
     [InlineData(false, 1)]
