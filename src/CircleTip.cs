@@ -66,7 +66,7 @@ public class CircleTip : MonoBehaviour {
     
 
 
-    protected Vector2 m_position = (Vector2)Vector3.zero;
+    protected Vector3 m_position = Vector3.zero;
     protected Vector3 m_scale = Vector3.one;
 
     private void Awake()
@@ -82,6 +82,7 @@ public class CircleTip : MonoBehaviour {
             {
                 return false;
             }
+            if (Array.Exists(clip.events, e => e.functionName == funName && e.stringParameter == strClip)) return true;
             AnimationEvent aniEvent = new AnimationEvent();
             aniEvent.functionName = funName;
             aniEvent.time = clip.length;

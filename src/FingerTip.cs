@@ -94,7 +94,7 @@ public class FingerTip : MonoBehaviour
     protected Vector3 m_handsPosition = Vector3.zero;
     protected Vector3 m_handsAngles = Vector3.zero;
 
-    public Vector2 m_position = Vector3.zero;
+    public Vector3 m_position = Vector3.zero;
     public Vector3 m_scale = Vector3.one;
 
     void Awake()
@@ -116,6 +116,7 @@ public class FingerTip : MonoBehaviour
                 return false;
             }
             //只添加一个事件
+            if (Array.Exists(clip.events, e => e.functionName == funName && e.stringParameter == strClip)) return true;
             AnimationEvent te = new AnimationEvent();
             te.functionName = funName;
             te.time = clip.length;
@@ -284,12 +285,13 @@ public class FingerTip : MonoBehaviour
                     break;
                 }
             case GrounpType.SequeneGroup:
+            case GrounpType.RandomGroup:
                 {
                     //判断动画组是否存在,并存在动画名
                     if ((m_nameList != null) && (m_nameList.Count >= 1))
                     {
-                        //取出第一个动画的名字
-                        string aniName = m_nameList[0];
+                        //取出第一个动画的名字 (RandomGroup: a random one)
+                        string aniName = m_nameList[m_grounpType == GrounpType.RandomGroup ? WJUtils.RandomInt(m_nameList.Count) : 0];
                         if (!string.IsNullOrEmpty(aniName))
                         {
                             if (m_autoMoveSavePosition)
@@ -362,6 +364,7 @@ public class FingerTip : MonoBehaviour
         switch(m_grounpType)
         {
             case GrounpType.Single:
+            case GrounpType.RandomGroup:
                 {
                     AniFinishSingle(clipName);
                     break;
@@ -575,7 +578,7 @@ public class FingerTip : MonoBehaviour
                     if (go.fadeOutHandTime >= 0 && hand != null)
                     {
                         hand.DOKill();
-                        Tweener tw2 = DOTween.ToAlpha(() => hand.color, x => hand.color = x, 0, go.fadeOutHandTime);
+                        Tweener tw2 = DOTween.ToAlpha(() => hand.color, x => hand.color = x, 0, go.fadeOutHandTime).SetTarget(hand);
                         tw2.OnComplete(() =>
                         {
                             playNext();
@@ -593,7 +596,7 @@ public class FingerTip : MonoBehaviour
                 if (go.fadeOutHandTime >= 0 && hand != null)
                 {
                     hand.DOKill();
-                    Tweener tw2 = DOTween.ToAlpha(() => hand.color, x => hand.color = x, 0, go.fadeOutHandTime);
+                    Tweener tw2 = DOTween.ToAlpha(() => hand.color, x => hand.color = x, 0, go.fadeOutHandTime).SetTarget(hand);
                     tw2.OnComplete(() =>
                     {
                         playNext();
@@ -610,7 +613,7 @@ public class FingerTip : MonoBehaviour
             if (go.fadeOutHandTime >= 0 && hand != null)
             {
                 hand.DOKill();
-                Tweener tw2 = DOTween.ToAlpha(() => hand.color, x => hand.color = x, 0, go.fadeOutHandTime);
+                Tweener tw2 = DOTween.ToAlpha(() => hand.color, x => hand.color = x, 0, go.fadeOutHandTime).SetTarget(hand);
                 tw2.OnComplete(() =>
                 {
                     playNext();
@@ -626,6 +629,11 @@ public class FingerTip : MonoBehaviour
     public virtual void Stop(bool resetTime = true, bool closeUpdate = true)
     {
         transform.DOKill();
+        UISprite hand = GameUtils.GetComponent<UISprite>(gameObject, "Hand", "/");
+        if (hand != null)
+        {
+            hand.DOKill();
+        }
         if (m_animation)
         {
             m_animation.Stop();

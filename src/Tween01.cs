@@ -68,8 +68,8 @@ public class Tween01 : MonoBehaviour
             var _tween2 = transform.DOLocalMoveX(_x2, m_XTime, false).SetEase(m_XEase);
 
             Sequence _seq = DOTween.Sequence();
-            _seq.Append(transform.DOLocalMoveX(_x1, m_XTime, false).SetEase(m_XEase));
-            _seq.Append(transform.DOLocalMoveX(_x2, m_XTime, false).SetEase(m_XEase));
+            _seq.Append(_tween1);
+            _seq.Append(_tween2);
             _seq.SetLoops(-1);
             _seq.SetTarget(gameObject);
         }

@@ -126,10 +126,10 @@ public class Tween02 : MonoBehaviour
 		{
 			DOTween.ToAlpha(() => m_sprite.color, x => m_sprite.color = x, 0, time).SetLoops(loops, m_alphaChangeLoopsType).SetTarget(gameObject).OnComplete(delegate ()
 			{
-				// Scheduling the next blink here makes the cycle repeat indefinitely. The colour
-				// is then set to opaque white whatever the original tint or alpha was.
+				// Scheduling the next blink here makes the cycle repeat indefinitely. The alpha
+				// then goes back to the one read on Awake; the tint is kept.
 				StartTween();
-				m_sprite.color = new Color(1, 1, 1, 1);
+				m_sprite.alpha = m_oldAlpha;
 			});
 		}
 		else
@@ -139,7 +139,7 @@ public class Tween02 : MonoBehaviour
 			DOTween.ToAlpha(() => m_texture.color, x => m_texture.color = x, 0, time).SetLoops(loops, m_alphaChangeLoopsType).SetTarget(gameObject).OnComplete(delegate ()
 			{
 				StartTween();
-				m_texture.color = new Color(1, 1, 1, 1);
+				m_texture.alpha = m_oldAlpha;
 			});
 		}
 	}
@@ -147,6 +147,7 @@ public class Tween02 : MonoBehaviour
 	public void StopAllTween()
 	{
 		DOTween.Kill(gameObject);
+		CancelInvoke("PlayTween");
 	}
 	#endregion
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using DG.Tweening;
 
@@ -98,9 +99,9 @@ public class UI_CoinBox : MonoBehaviour
 
 	protected void SuperUpdate()
 	{
-		// This strips the group commas written by {0:N0}. The text must parse as an int even with
-		// no listener, because this runs before the null check.
-		int		curCoin	= int.Parse(m_num.text.Replace(",",string.Empty));
+		// This reads the group separators written by {0:N0} in the current culture. The text must
+		// parse as an int even with no listener, because this runs before the null check.
+		int		curCoin	= int.Parse(m_num.text, NumberStyles.Number);
 
 		if (OnGetCoinNumber == null)
 		{
@@ -148,6 +149,7 @@ public class UI_CoinBox : MonoBehaviour
 			s2.Append(m_coinTransform.DOScale(m_coinDefaultScale * CoinScale, CoinScaleTime / 2).SetUpdate(true).SetEase(CoinEase1));
 			s2.Append(m_coinTransform.DOScale(m_coinDefaultScale, CoinScaleTime / 2).SetUpdate(true).SetEase(CoinEase2));
 			s2.SetUpdate(true);
+			s2.SetTarget(m_coinTransform);
 		
 			if (OnCoinAdd != null)
 			{

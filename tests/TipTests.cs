@@ -231,17 +231,37 @@ public class TipTests : StandInTest
     }
 
     [Theory]
-    [InlineData(FingerTip.GrounpType.RandomGroup, "HandClick", 10)]
-    [InlineData(FingerTip.GrounpType.SequeneGroup, "", 0)]
-    public void J51_RandomGroup_plays_nothing_and_a_group_without_names_stops_its_loop(FingerTip.GrounpType type, string name, int settings)
+    [InlineData(FingerTip.GrounpType.RandomGroup, "HandClick")]
+    [InlineData(FingerTip.GrounpType.SequeneGroup, "")]
+    public void J51_RandomGroup_plays_a_clip_of_its_list_and_a_group_without_names_stops_its_loop(FingerTip.GrounpType type, string name)
     {
         FingerTip tip = Finger(new GameObject("board"), type, t => t.m_nameList = name == "" ? new List<string>() : new List<string> { name });
 
-        Player.Frames(40, Quarter);
+        Player.Frames(4, Quarter);
+        Assert.Equal(name != "", Playing(tip));
+        Player.Frame(Quarter);
 
-        Assert.False(Playing(tip));
-        Assert.Equal(settings, m_Events.Count);
-        Assert.DoesNotContain(m_Events, e => e != "Setting");
+        Assert.Equal(name == "" ? new string[0] : new[] { "Setting", "Play HandClick", "Finish HandClick" }, m_Events);
+        Near(Vector3.zero, tip.transform.localScale);
+    }
+
+    // Each tip adds its finish event to the shared clips once only, so a clip's end finishes once.
+    [Fact]
+    public void J50_J51_Tips_sharing_their_clips_finish_each_clip_end_once()
+    {
+        GameObject board = new GameObject("board");
+        CircleTip circle = Circle(board);
+        Circle(board);
+        Assert.Single(circle.GetComponent<Animation>().GetClip("Pulse").events);
+        Finger(board, FingerTip.GrounpType.Single, t => t.m_aniName = "");
+        Finger(board, FingerTip.GrounpType.PlayList, t => t.m_moveList = new List<FingerTip.MoveToGameObject>
+        {
+            new FingerTip.MoveToGameObject { clipName = "HandClick", finishGo = Target(board, 200f, 0f), finishTime = 0.5f },
+        });
+
+        Player.Frames(8, Quarter);
+
+        Assert.Single(m_Events, "Finish HandClick");
     }
 
     [Fact]

@@ -48,15 +48,14 @@ public class TweenEffectTests : StandInTest
     }
 
     [Fact]
-    public void J41_StopAllTween_leaves_the_two_stray_X_tweens_running_to_their_end()
+    public void J41_StopAllTween_stops_the_X_jitter_too()
     {
         Tween01 jitter = Jitter(true, true, false);
         Player.Frames(2, Step);
         jitter.StopAllTween();
         Player.Frames(4, Step);
 
-        // The stray tween to the second X end (the rest x) is set last each frame.
-        AssertPose(jitter.transform, 10f, 20.25f, 0f);
+        AssertPose(jitter.transform, 10.75f, 20.25f, 0f);
     }
 
     [Theory]
@@ -162,7 +161,7 @@ public class TweenEffectTests : StandInTest
     }
 
     [Fact]
-    public void J42_Tween02_fades_its_sprite_out_and_back_after_its_interval_then_again_in_white()
+    public void J42_Tween02_fades_its_sprite_out_and_back_after_its_interval_then_again_in_its_tint()
     {
         UISprite star = Sprite(1f);
         star.color = new Color(1f, 0f, 0f, 1f);
@@ -171,22 +170,27 @@ public class TweenEffectTests : StandInTest
         Player.Frames(11, Eighth);
         Assert.Equal(new Color(1f, 0f, 0f, 0f), star.color);
         Player.Frames(2, Eighth);
-        Assert.Equal(Color.white, star.color);
+        Assert.Equal(new Color(1f, 0f, 0f, 1f), star.color);
         Player.Frames(10, Eighth);
-        Assert.Equal(new Color(1f, 1f, 1f, 0f), star.color);
+        Assert.Equal(new Color(1f, 0f, 0f, 0f), star.color);
     }
 
-    [Fact]
-    public void J42_StopAllTween_ends_a_running_fade_for_good()
+    // Stopped during a fade (frame 10) or while the next one waits (frame 4).
+    [Theory]
+    [InlineData(10, 0.25f)]
+    [InlineData(4, 1f)]
+    public void J42_StopAllTween_ends_the_blinking_for_good(int frames, float alpha)
     {
         UISprite star = Sprite(1f);
         Tween02 flicker = Flicker(star);
-        Player.Frames(10, Eighth);
+        Player.Frames(frames, Eighth);
 
         flicker.StopAllTween();
-        Player.Frames(40, Eighth);
-
-        Assert.Equal(0.25f, star.alpha, 3);
+        for (int i = 0; i < 40; i++)
+        {
+            Player.Frame(Eighth);
+            Assert.Equal(alpha, star.alpha, 3);
+        }
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -97,6 +98,33 @@ public class UiWidgetTests : StandInTest
         Assert.True(loss == null);
         Assert.Equal("1,270", box.m_num.text);
         Assert.Equal(0, added);
+    }
+
+    [Fact]
+    public void UI_CoinBox_reads_back_a_total_grouped_with_dots()
+    {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo dots = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        dots.NumberFormat.NumberGroupSeparator = ".";
+        dots.NumberFormat.NumberDecimalSeparator = ",";
+        CultureInfo.CurrentCulture = dots;
+        try
+        {
+            UI_CoinBox box = CoinBox();
+            int coins = 1250;
+            box.OnGetCoinNumber += () => coins;
+            Player.Frames(2);
+            coins = 1300;
+            Player.Frame();
+
+            Assert.Equal("1.300", box.m_num.text);
+            Assert.Equal("50", Clone(box.m_add).text);
+            Assert.Empty(Logs);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     // No listener: the label keeps its text and nothing floats. No coin sprite: no coin position.
