@@ -401,7 +401,7 @@ public class DragObject : TransformUtil
                     if (IsSmoothMove)
                     {
                         mRealPosition += new Vector3(delta.x, delta.y, 0);
-                        HOTween.Kill(transform.localPosition);
+                        HOTween.Kill(transform);
                         HOTween.To(transform, 0.15f, "localPosition", mRealPosition);
                     }
                     else
@@ -421,7 +421,7 @@ public class DragObject : TransformUtil
                     {
                         mRealPosition += ((pointInWorld - mDrag3DObjectLastPosInWorld) * mScaleFactor);
                         mDrag3DObjectLastPosInWorld = pointInWorld;
-                        HOTween.Kill(transform.position);
+                        HOTween.Kill(transform);
                         HOTween.To(transform, 0.15f, "position", mRealPosition);
                     }
                     else
@@ -566,8 +566,9 @@ public class DragObject : TransformUtil
     public void DelayPressFlase()
     {
         Debug.Log("SetPressFalse");
+        bool refused = enabled == false || (PreventTouchWhenGoBack && mIsGobackEnd == false);
         OnPress(false);
-        if (OnTouchEnd != null)
+        if (OnTouchEnd != null && refused)
             OnTouchEnd(this);
     }
 

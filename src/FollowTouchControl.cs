@@ -25,7 +25,7 @@ public class FollowTouchControl : MonoBehaviour
         {
             for (int i = m_followArray.Count - 1; i >= 0; i--)
             {
-                FollowTouch follow = m_followArray[i].GetComponent<FollowTouch>();
+                FollowTouch follow = m_followArray[i] != null ? m_followArray[i].GetComponent<FollowTouch>() : null;
                 if (follow == null)
                 {
                     m_followArray.Remove(m_followArray[i]);

@@ -59,7 +59,8 @@ public class Schedule : MonoBehaviour {
     private void Start()
     {
         //设置执行状态
-        interval = Time.fixedDeltaTime;
+        if (interval == 0f)
+            interval = Time.fixedDeltaTime;
         PrefabSingleton<Scheduler>.Instance.Add(this);
     }
 
@@ -94,7 +95,7 @@ public class Schedule : MonoBehaviour {
         }
     }
     /// <summary>
-    /// 根据脚本名称来停止执行方法
+    /// 根据调度方法的名称来停止执行方法
     /// </summary>
     /// <param name="target"></param>
     /// <param name="scheduleName"></param>
@@ -103,7 +104,7 @@ public class Schedule : MonoBehaviour {
         Schedule[] schules = target.GetComponents<Schedule>();
         for (int i = 0; i < schules.Length; i++)
         {
-            if (schules[i].name == scheduleName)
+            if (schules[i].step != null && schules[i].step.Method.Name == scheduleName)
                 schules[i].Run = false;
         }
     }

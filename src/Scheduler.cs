@@ -84,6 +84,8 @@ public sealed class Scheduler : PrefabSingleton<Scheduler>
 
     void Update()
     {
+        scheduleList.RemoveAll(item => item.schedule == null);
+        actionList.RemoveAll(item => item.action == null);
         foreach (var item in scheduleList)
         {
             item.time = item.schedule.time;

@@ -69,13 +69,16 @@ public class TransformUtil : MonoBehaviour
         }
         else
         {
-            Sequence _seq = DOTween.Sequence();
+            Sequence _seq = DOTween.Sequence().SetTarget(gameObject);
             _seq.Append(transform.DOLocalMove(m_savedPostion, t, false));
             _seq.Append(transform.DOScale(m_savedScale, t));
             _seq.Append(transform.DORotateQuaternion(m_savedRotation, t));
+            _seq.OnComplete(() => { if (call != null) call(); });
         }
         if (depth)
             RestoreSavedDepth(gameObject);
+        if (t <= 0 && call != null)
+            call();
     }
 
     #region 保存和回复Position,Roation,Scale的单项函数
@@ -159,7 +162,7 @@ public class TransformUtil : MonoBehaviour
     {
         if (stopAll)
             DOTween.Kill(gameObject, false);
-        Sequence _seq = DOTween.Sequence();
+        Sequence _seq = DOTween.Sequence().SetTarget(gameObject);
         _seq.Append(transform.DOScale(GameUtils.VectorMulVector1st(m_savedScale, scaleFromSave1), t1));
         _seq.Append(transform.DOScale(GameUtils.VectorMulVector1st(m_savedScale, scaleFromSave2), t2));
     }

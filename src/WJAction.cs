@@ -94,7 +94,7 @@ public class WJAction : MonoBehaviour {
         WJAction[] actions = target.GetComponents<WJAction>();
         for (int i = 0; i < actions.Length; i++)
         {
-            if (actions[i].name == actionName)
+            if (actions[i].step != null && actions[i].step.Method.Name == actionName)
                 //调用调度器的关闭方法
                 actions[i].Run = false;
         }

@@ -423,7 +423,7 @@ public class DragTests : StandInTest
         toy.DelayPressFlase();
 
         Assert.Contains("Log: SetPressFalse", Logs);
-        Assert.Equal(2, ends);
+        Assert.Equal(1, ends);
     }
 
     [Fact]

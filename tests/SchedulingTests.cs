@@ -69,21 +69,38 @@ public class SchedulingTests : StandInTest
         Assert.Contains(Logs, l => l.StartsWith("Warning: you resume all shcedule target"));
     }
 
-    [Theory]
-    [InlineData("target", true)]
-    [InlineData("Schedule", false)]
-    public void J36_StopScheduleByName_compares_the_GameObject_name(string name, bool stops)
+    int ticks, tocks;
+    void Tick(float t) { ticks++; }
+    void Tock(float t) { tocks++; }
+
+    [Fact]
+    public void J36_StopScheduleByName_stops_only_the_schedule_of_the_named_method()
     {
         GameObject target = SceneWithScheduler();
-        int calls = 0;
-        Schedule.schedule(target, t => calls++);
+        Schedule.schedule(target, Tick);
+        Schedule tock = Schedule.schedule(target, Tock);
         Player.Frames(2, Step);
 
-        Schedule.stopScheduleByName(target, name);
+        Schedule.stopScheduleByName(target, "Tick");
         Player.Frames(3, Step);
 
-        Assert.Equal(stops ? 1 : 4, calls);
-        Assert.Equal(stops, target.GetComponent<Schedule>().IsNull());
+        Assert.Equal(1, ticks);
+        Assert.Equal(4, tocks);
+        Assert.Same(tock, target.GetComponent<Schedule>());
+    }
+
+    [Fact]
+    public void J36_A_schedule_keeps_the_interval_set_before_it_starts()
+    {
+        GameObject target = SceneWithScheduler();
+        Schedule schedule = target.AddComponent<Schedule>();
+        schedule.interval = 0.1f;
+        schedule.step += Tick;
+        schedule.Run = true;
+
+        Player.Frames(21, Step);
+
+        Assert.InRange(ticks, 3, 4);
     }
 
     [Fact]
@@ -145,9 +162,14 @@ public class SchedulingTests : StandInTest
         second.overCall += () => over++;
         Player.Frames(2, Step);
 
+        WJAction third = WJAction.runAction(target, Tick, 1f);
         WJAction.stopActionByName(target, "other");
         Player.Frame(Step);
+        Assert.Equal(3, target.GetComponents<WJAction>().Length);
+        WJAction.stopActionByName(target, "Tick");
+        Player.Frame(Step);
         Assert.Equal(2, target.GetComponents<WJAction>().Length);
+        Assert.True(third.IsNull());
 
         WJAction.stopAllAction(target);
         Player.Frame(Step);

@@ -341,7 +341,9 @@ public class TweenEffectTests : StandInTest
         body.depth = 9;
         eye.depth = 10;
         Assert.Equal(9, util.IsTransformDifferent2Saved());
-        util.RestoreSavedTransform();
+        int done = 0;
+        util.RestoreSavedTransform(0, true, true, () => done++);
+        Assert.Equal(1, done);
 
         AssertSavedPose(util.transform);
         Assert.Equal(3, body.depth);
@@ -356,13 +358,16 @@ public class TweenEffectTests : StandInTest
         TransformUtil util = Piece(out body, out eye);
         Disturb(util.transform);
 
-        util.RestoreSavedTransform(0.25f);
+        int done = 0;
+        util.RestoreSavedTransform(0.25f, true, true, () => done++);
         Player.Frames(2, Eighth);
         Assert.Equal(3 + 5, util.IsTransformDifferent2Saved());
         Player.Frames(2, Eighth);
         Assert.Equal(3, util.IsTransformDifferent2Saved());
+        Assert.Equal(0, done);
         Player.Frames(2, Eighth);
         AssertSavedPose(util.transform);
+        Assert.Equal(1, done);
     }
 
     [Fact]
