@@ -8,7 +8,7 @@ public class ActivatorSingleton<T> : MonoBehaviour where T : ActivatorSingleton<
 	public static T Instance{
 		get{
 			if (sInstance == null) {
-				sInstance = Activator.CreateInstance<T>();
+				sInstance = new GameObject(typeof(T).Name).AddComponent<T>();
 			}
 			return sInstance;
 		}

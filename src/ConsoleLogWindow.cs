@@ -192,34 +192,34 @@ public class ConsoleLogWindow : MonoBehaviour
     }
 
     /// <summary>
-    /// Drains the queue each frame and recurses through a nested yield instead of looping. It ends
-    /// only through StopCoroutine on hide.
+    /// Drains the queue each frame in a loop. It ends only through StopCoroutine on hide.
     /// </summary>
     private IEnumerator AddLogToWindow()
     {
-        if (m_logTypeEntries == null || m_logTypeEntries.Count == 0)
+        while (true)
         {
-            yield return new WaitUntil(() =>
+            if (m_logTypeEntries == null || m_logTypeEntries.Count == 0)
             {
-                return m_logTypeEntries.Count > 0;
-            });
+                yield return new WaitUntil(() =>
+                {
+                    return m_logTypeEntries.Count > 0;
+                });
+            }
+
+            var tempTxt = string.Empty;
+            for (int i = 0; i < m_logTypeEntries.Count; i++)
+            {
+                CreateText();
+                tempTxt = currentLogText.text;
+                // Each message is prepended, so the newest entry is always at the top.
+                currentLogText.text = GetFormatLog(m_logTypeEntries[i], m_logEntries[i]) + tempTxt;
+            }
+
+            m_logTypeEntries.Clear();
+            m_logEntries.Clear();
+
+            yield return new WaitForEndOfFrame();
         }
-
-        var tempTxt = string.Empty;
-        for (int i = 0; i < m_logTypeEntries.Count; i++)
-        {
-            CreateText();
-            tempTxt = currentLogText.text;
-            // Each message is prepended, so the newest entry is always at the top.
-            currentLogText.text = GetFormatLog(m_logTypeEntries[i], m_logEntries[i]) + tempTxt;
-        }
-
-        m_logTypeEntries.Clear();
-        m_logEntries.Clear();
-
-        yield return new WaitForEndOfFrame();
-
-        yield return AddLogToWindow();
     }
 
 }

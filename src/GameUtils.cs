@@ -3,6 +3,7 @@ using System.IO;
 using System.Text;
 using System.Security.Cryptography;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.Events;
 using DG.Tweening;
@@ -959,6 +960,11 @@ public class GameUtils : MonoBehaviour
         del(z, old.z);
         del(w, old.w);
 
+        if (min == 0)
+        {
+            return old;
+        }
+
         return old / min;
     }
 
@@ -998,6 +1004,11 @@ public class GameUtils : MonoBehaviour
         del(y, old.y);
         del(z, old.z);
         del(w, old.w);
+
+        if (max == 0)
+        {
+            return old;
+        }
 
         return old / max;
     }
@@ -2050,7 +2061,7 @@ public class GameUtils : MonoBehaviour
 
         string[] vectorArray = vector3Str.Split(',');
 
-        return new Vector3(float.Parse(vectorArray[0]), float.Parse(vectorArray[1]), float.Parse(vectorArray[2]));
+        return new Vector3(float.Parse(vectorArray[0], CultureInfo.InvariantCulture), float.Parse(vectorArray[1], CultureInfo.InvariantCulture), float.Parse(vectorArray[2], CultureInfo.InvariantCulture));
     }
 
     public static Vector2 String2Vector2(string vector2Str)
@@ -2062,7 +2073,7 @@ public class GameUtils : MonoBehaviour
 
         string[] vectorArray = vector2Str.Split(',');
 
-        return new Vector2(float.Parse(vectorArray[0]), float.Parse(vectorArray[1]));
+        return new Vector2(float.Parse(vectorArray[0], CultureInfo.InvariantCulture), float.Parse(vectorArray[1], CultureInfo.InvariantCulture));
     }
 
     #endregion
@@ -2121,7 +2132,7 @@ public class GameUtils : MonoBehaviour
     public static SpringPanel SpringPanelBegin(GameObject go, Vector3 pos, float strength, bool DestroyOld = true )
     {
         SpringPanel sp = go.GetComponent<SpringPanel>();
-        if (sp)
+        if (sp && DestroyOld)
         {
             GameObject.Destroy(sp);
             sp = null;

@@ -58,7 +58,7 @@ public class LuaBehaviourMain : MonoBehaviour
         // replaces returnScriptEnv, so "this", the injections and the hooks are taken from the
         // instance.
         object[] res = luaEnv.DoString(luaScript.text, luaScript.name, scriptEnv);
-        if (res.Length > 0)
+        if (res != null && res.Length > 0)
         {
             returnScriptEnv = res[0] as LuaTable;
             //如果使用了Mvc 则执行该类的New 方法
@@ -126,6 +126,15 @@ public class LuaBehaviourMain : MonoBehaviour
         luaOnDestroy = null;        
         luaUpdate = null;
         luaStart = null;
+        luaAwake = null;
+        luaApplicationFoucs = null;
+        luaEnterBackground = null;
+        luaEnterForeground = null;
+
+        if (returnScriptEnv != null)
+        {
+            returnScriptEnv.Dispose();
+        }
 
         if (scriptEnv != null)
         {

@@ -103,15 +103,17 @@ public class AssetBundleTests : StandInTest
     }
 
     // An installed pack is unpacked again when it is older than the shipped one, or when an
-    // earlier unpack did not finish; the shipped manifest's scratch copy is deleted.
+    // earlier unpack did not finish; the shipped manifest's scratch copy is deleted. Shipped 0:
+    // the pack is not shipped, so the installed one is kept.
     [Theory]
     [InlineData(1u, 2u, -1, true)]
     [InlineData(2u, 2u, -1, false)]
     [InlineData(2u, 2u, 0, true)]
     [InlineData(3u, 2u, -1, false)]
+    [InlineData(2u, 0u, -1, false)]
     public void J07_Launch_unpacks_again_only_for_a_newer_shipped_version_or_an_unfinished_unpack(uint installed, uint shipped, int finished, bool unpacks)
     {
-        Packs.Game001(Common.INITIAL_PATH + "/Game001", shipped);
+        if (shipped > 0) Packs.Game001(Common.INITIAL_PATH + "/Game001", shipped);
         Packs.Game001(Installed, installed, "old level");
         if (finished >= 0) PlayerPrefs.SetInt("CopyAllInitialFiles_IsFinish", finished);
 
@@ -179,7 +181,7 @@ public class AssetBundleTests : StandInTest
         Assert.False(m.IsExist("remote.ab"));
         Assert.False(m.IsExist(""));
         Assert.True(m.IsAssetExist(Packs.Level));
-        Assert.False(m.IsAssetExist("Assets/Game001/Text/Level.txt"));
+        Assert.True(m.IsAssetExist("Assets/Game001/Text/Level.txt"));
         Assert.False(m.IsAssetExist("assets/game001/text/remote.txt"));
         Assert.True(m.IsSceneExist("Game001_TestScene"));
         Assert.Equal(new[] { Packs.Level }, m.FindAllAssetNames("level.ab"));

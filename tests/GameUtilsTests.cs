@@ -369,6 +369,8 @@ public class GameUtilsTests : StandInTest
         Assert.Equal(v, GameUtils.VectorTrim2(v, false, false));
         Assert.Equal(v, GameUtils.VectorTrim3(v, false, false));
         Assert.Equal(new Vector4(0.5f, -0.5f, 2f, 1f), GameUtils.VectorTrim2(v, false, false, false, true));
+        Assert.Equal(new Vector4(0f, 4f, 1f, 0f), GameUtils.VectorTrim2(new Vector4(0f, 4f, 1f, 0f)));
+        Assert.Equal(new Vector4(0f, 0f, 1f, 0f), GameUtils.VectorTrim3(new Vector4(0f, 0f, 1f, 0f)));
         Assert.Equal(new Vector4(0.25f, -0.25f, 1f, 0.5f), GameUtils.VectorTrim3(v, true, true, true, true));
 
         Assert.Equal(new Vector4(2f, -3f, 8f, 0f), GameUtils.VectorMulVector1st(v, new Vector4(2f, 3f, 2f, 0f)));
@@ -761,11 +763,20 @@ public class GameUtilsTests : StandInTest
     }
 
     [Fact]
-    public void Vectors_parse_with_plain_or_full_width_brackets()
+    public void Vectors_parse_with_plain_or_full_width_brackets_on_a_comma_decimal_device()
     {
-        Assert.Equal(new Vector3(1f, -2.5f, 3f), GameUtils.String2Vector3("(1,-2.5,3)"));
-        Assert.Equal(new Vector3(4f, 5f, 6f), GameUtils.String2Vector3("（4,5,6）"));
-        Assert.Equal(new Vector2(0.5f, 2f), GameUtils.String2Vector2("0.5,2"));
+        System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal(new Vector3(1f, -2.5f, 3f), GameUtils.String2Vector3("(1,-2.5,3)"));
+            Assert.Equal(new Vector3(4f, 5f, 6f), GameUtils.String2Vector3("（4,5,6）"));
+            Assert.Equal(new Vector2(0.5f, 2f), GameUtils.String2Vector2("0.5,2"));
+        }
+        finally
+        {
+            System.Globalization.CultureInfo.CurrentCulture = culture;
+        }
     }
 
     [Fact]

@@ -112,13 +112,13 @@ public class ScreenAndSingletonTests : StandInTest
     }
 
     [Fact]
-    public void J88_ActivatorSingleton_builds_one_unattached_instance()
+    public void J88_ActivatorSingleton_builds_one_instance_on_its_own_object()
     {
         Settings settings = Settings.Instance;
 
         Assert.NotNull(settings);
         Assert.Same(settings, Settings.Instance);
-        Assert.Null(settings.gameObject);
+        Assert.Equal("Settings", settings.gameObject.name);
     }
 
     [Fact]

@@ -30,7 +30,11 @@ namespace MainApp {
         public static LocalGameStateInfo Load() { 
             if (File.Exists(localGameStateInfoFileName)) {
                 string jsonStr = WJUtils.ReadFileAllText(localGameStateInfoFileName);
-                LocalGameStateInfo gameStateInfo = SimpleJson.SimpleJson.DeserializeObject<LocalGameStateInfo>(jsonStr);
+                LocalGameStateInfo gameStateInfo = null;
+                try {
+                    gameStateInfo = SimpleJson.SimpleJson.DeserializeObject<LocalGameStateInfo>(jsonStr);
+                } catch (System.Exception) {
+                }
                 if (gameStateInfo == null) {
                     return new LocalGameStateInfo();
                 }
@@ -47,7 +51,7 @@ namespace MainApp {
             var dtStart = System.DateTime.Now;
             string jsonData = SimpleJson.SimpleJson.SerializeObject(this);
             File.WriteAllText(localGameStateInfoFileName,jsonData);
-            Debug.Log(string.Format("LocalGameStateInfo Save use {0}ms", (System.DateTime.Now - dtStart).Milliseconds));
+            Debug.Log(string.Format("LocalGameStateInfo Save use {0}ms", (int)(System.DateTime.Now - dtStart).TotalMilliseconds));
         }
 
         public List<string> GetGameList() {

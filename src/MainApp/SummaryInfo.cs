@@ -135,6 +135,7 @@ namespace MainApp
                 {
                     resultJson = www.downloadHandler.text;
                 }
+                www.Dispose();
 
                 // The first response is not the summary. Its body is used as a second URL, whose
                 // body is the summary JSON. A failure at either step falls through to the cached
@@ -155,6 +156,7 @@ namespace MainApp
                     {
                         resultJson = www.downloadHandler.text;
                     }
+                    www.Dispose();
                 }
 
                 if (!string.IsNullOrEmpty(resultJson))

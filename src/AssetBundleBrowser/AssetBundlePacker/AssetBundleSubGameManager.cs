@@ -298,8 +298,8 @@ namespace AssetBundleBrowser.AssetBundlePacker
                 return false;
             }
 
-            // Unlike LoadAsset, this does not lower the name before the manifest lookup.
-            string[] assetbundlename = FindAllAssetBundleNameByAsset(asset);
+            // Like LoadAsset, this lowers the name before the manifest lookup.
+            string[] assetbundlename = FindAllAssetBundleNameByAsset(asset == null ? null : asset.ToLower());
             if (assetbundlename != null)
             {
                 for (int i = 0; i < assetbundlename.Length; ++i)
@@ -526,10 +526,14 @@ namespace AssetBundleBrowser.AssetBundlePacker
                 // Otherwise they are read straight from Common.INITIAL_PATH, which is why
                 // CopyAllInitialFiles skips bundles in that mode.
                 string path = (IScriptableObjectReader<SettingReader, SettingAsset>.ScriptableObject.IsNeedHotFix ? Common.PATH : Common.INITIAL_PATH) + '/' + GamePackName + '/' + assetbundlename;
-                // A missing file returns null, and nothing is registered.
+                // A missing or unreadable file returns null, and nothing is registered.
                 if (File.Exists(path))
                 {
                     assetbundle = AssetBundle.LoadFromFile(path);
+                    if (assetbundle == null)
+                    {
+                        return null;
+                    }
                     // Permanent bundles stay loaded until UnloadAllAssetBundle or ShutDown. The
                     // rest go to the temporary set.
                     bool is_permanent = ResourcesManifest.IsPermanent(assetbundlename);
@@ -688,7 +692,8 @@ namespace AssetBundleBrowser.AssetBundlePacker
                 string cache_full_name = Common.GetCacheFileFullNameBySubGame("ResourcesManifest.cfg", GamePackName);
 
                 // The bundled manifest is first copied to the cache path so both versions are read
-                // the same way by path. The copy is deleted once the versions are compared.
+                // the same way by path. The copy is deleted once the versions are compared. Without
+                // a readable bundled copy, the unpacked files are kept.
                 yield return Common.StartCopyFile(initial_full_name, cache_full_name);
 
                 ResourcesManifest initial = Common.LoadResourcesManifestByPath(cache_full_name);
@@ -697,11 +702,11 @@ namespace AssetBundleBrowser.AssetBundlePacker
                 {
                     do_initial_copy = true;
                 }
-                else if (current.Data.Version < initial.Data.Version)
+                else if (initial != null && current.Data.Version < initial.Data.Version)
                 {
                     do_initial_copy = true;
                 }
-                else if(current.Data.Version == initial.Data.Version)
+                else if(initial != null && current.Data.Version == initial.Data.Version)
                 {
                     // A missing key reads as 1, so a device that never ran the unpack is not
                     // forced to copy on equal versions. The key is not qualified by GamePackName,
