@@ -42,7 +42,7 @@ public class LuaBehaviour : MonoBehaviour
         }
 
         object[] res = luaEnv.DoString(luaScript.text, luaScript.name, scriptEnv);
-        if (res.Length > 0)
+        if (res != null && res.Length > 0)
         {
             returnScriptEnv = res[0] as LuaTable;
             LuaFunction luaNew = returnScriptEnv.Get<LuaFunction>("New");

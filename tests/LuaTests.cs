@@ -35,6 +35,7 @@ function Box:Awake() _G.calls = 'Awake ' .. self.this.name .. ' ' .. tostring(se
     public void J18_LuaBehaviourMain_runs_a_class_table_with_its_injections_and_hooks()
     {
         LuaBehaviourMain lid = AddScript<LuaBehaviourMain>("Lid", "return { New = function() return {} end }");
+        AddScript<LuaBehaviourMain>("Plain", "plain = true");
         LuaBehaviourMain box = AddScript<LuaBehaviourMain>("Box", Recorder + "size = 3\nreturn Box", new Injection { name = "speed", intValue = 7 });
         box.gameObject.SendMessage("OnApplicationFocus", false);
         Player.Frame();

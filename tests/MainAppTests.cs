@@ -188,7 +188,8 @@ public class MainAppTests : StandInTest
     [Theory]
     [InlineData("null")]
     [InlineData(null)]
-    public void J13_A_missing_or_empty_record_file_loads_as_a_fresh_record(string json)
+    [InlineData("{\"mLocalGameStateInfo\": {")]
+    public void J13_A_missing_empty_or_cut_record_file_loads_as_a_fresh_record(string json)
     {
         if (json != null) File.WriteAllText(Path.Combine(Application.persistentDataPath, "localgamestateinfo.json"), json);
 

@@ -161,7 +161,14 @@ namespace MainApp
 
                 if (!string.IsNullOrEmpty(resultJson))
                 {
-                    SummaryModel summary = SimpleJson.SimpleJson.DeserializeObject<SummaryModel>(resultJson);
+                    SummaryModel summary = null;
+                    try
+                    {
+                        summary = SimpleJson.SimpleJson.DeserializeObject<SummaryModel>(resultJson);
+                    }
+                    catch (System.Exception)
+                    {
+                    }
                     if (summary != null)
                     {
                         // Only a body that deserializes is cached, so a bad response never

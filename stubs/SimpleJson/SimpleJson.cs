@@ -12,7 +12,7 @@ namespace SimpleJson
             return JsonConvert.SerializeObject(json);
         }
 
-        // Text that doesn't deserialize gives default(T): the callers test the result for null.
+        // Text that isn't JSON throws, as SimpleJson does; JSON of another shape gives default(T).
         public static T DeserializeObject<T>(string json)
         {
             try
@@ -21,6 +21,14 @@ namespace SimpleJson
             }
             catch (JsonException)
             {
+                try
+                {
+                    Newtonsoft.Json.Linq.JToken.Parse(json);
+                }
+                catch (JsonReaderException)
+                {
+                    throw new System.Runtime.Serialization.SerializationException("Invalid JSON string");
+                }
                 return default(T);
             }
         }

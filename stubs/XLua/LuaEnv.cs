@@ -65,7 +65,9 @@ namespace XLua
                 translator.PushRef(s, env.reference);
                 s.SetUpValue(-2, 1);
             }
-            return translator.PCall(s, top, 0, null);
+            // Like xLua, a chunk that returns nothing gives null, not an empty array.
+            object[] res = translator.PCall(s, top, 0, null);
+            return res.Length == 0 ? null : res;
         }
 
         public void Tick()
