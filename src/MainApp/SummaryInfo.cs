@@ -135,6 +135,7 @@ namespace MainApp
                 {
                     resultJson = www.downloadHandler.text;
                 }
+                www.Dispose();
 
                 // The first response is not the summary. Its body is used as a second URL, whose
                 // body is the summary JSON. A failure at either step falls through to the cached
@@ -155,11 +156,19 @@ namespace MainApp
                     {
                         resultJson = www.downloadHandler.text;
                     }
+                    www.Dispose();
                 }
 
                 if (!string.IsNullOrEmpty(resultJson))
                 {
-                    SummaryModel summary = SimpleJson.SimpleJson.DeserializeObject<SummaryModel>(resultJson);
+                    SummaryModel summary = null;
+                    try
+                    {
+                        summary = SimpleJson.SimpleJson.DeserializeObject<SummaryModel>(resultJson);
+                    }
+                    catch (System.Exception)
+                    {
+                    }
                     if (summary != null)
                     {
                         // Only a body that deserializes is cached, so a bad response never
