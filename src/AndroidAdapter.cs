@@ -37,8 +37,8 @@ public class AndroidAdapter : MonoBehaviour {
 	public static float GetScreenWidthFit() {
 		float h = Screen.height;
 		float w = Screen.width;
-		float screenMaxWidth = w * 768f / h;
-		return screenMaxWidth / 1363;
+		float screenMaxWidth = w * GameShared.s_standardScreenHeight / h;
+		return screenMaxWidth / GameShared.s_standardScreenWidth;
 	}
 
 	public static void ResetMainCameraRect() {
