@@ -428,10 +428,7 @@ public class GameUtils : MonoBehaviour
 
         if (tf.parent)
         {
-            var v = tf.localPosition;
-            var j = tf.parent.localToWorldMatrix.MultiplyPoint(v);
-
-            return j;
+            return tf.parent.localToWorldMatrix.MultiplyPoint(tf.localPosition);
         }
         else
         {
