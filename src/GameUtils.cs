@@ -2205,8 +2205,8 @@ public class GameUtils : MonoBehaviour
         // 注意此处 参数
         System.Security.Cryptography.RNGCryptoServiceProvider rng = new System.Security.Cryptography.RNGCryptoServiceProvider();
         rng.GetBytes(bytes);
-        int seed1 = BitConverter.ToInt32(bytes, 0);
-        System.Random rand = new System.Random(seed1);
+        int seed = BitConverter.ToInt32(bytes, 0);
+        System.Random rand = new System.Random(seed);
         return rand.Next(101) / 100.0f;
     }
 
@@ -2288,10 +2288,10 @@ public class GameUtils : MonoBehaviour
 
         Vector2 v2 = v - temp;
 
-        float ang1 = Vector2.Angle(v2, Vector2.right);
+        float angle = Vector2.Angle(v2, Vector2.right);
         Vector3 cross = Vector3.Cross(v2, Vector2.right);
 
-        float rad = ang1 * Mathf.Deg2Rad;
+        float rad = angle * Mathf.Deg2Rad;
         float xx = Mathf.Cos(rad);
         float yy = Mathf.Sin(rad);
 
