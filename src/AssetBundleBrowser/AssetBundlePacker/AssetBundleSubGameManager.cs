@@ -138,7 +138,7 @@ namespace AssetBundleBrowser.AssetBundlePacker
 
                 asset = asset.ToLower();
 
-                UnityEngine.Object n = null;
+                UnityEngine.Object obj = null;
                 string[] assetbundlename = FindAllAssetBundleNameByAsset(asset);
                 if (assetbundlename != null)
                 {
@@ -147,14 +147,14 @@ namespace AssetBundleBrowser.AssetBundlePacker
                         AssetBundle assetbundle = LoadAssetBundleAndDependencies(assetbundlename[i]);
                         if (assetbundle != null)
                         {
-                            n = assetbundle.LoadAsset(asset, type);
+                            obj = assetbundle.LoadAsset(asset, type);
                             break;
                         }
                     }
 
                     DisposeAssetBundleTemporary(unload_assetbundle, unload_all_loaded_objects);
                 }
-                return n;
+                return obj;
             }
             catch (Exception e)
             {
@@ -174,7 +174,7 @@ namespace AssetBundleBrowser.AssetBundlePacker
                 }
 
                 asset = asset.ToLower();
-                AssetBundleRequest n = null;
+                AssetBundleRequest request = null;
               
                 string[] assetbundlename = FindAllAssetBundleNameByAsset(asset);
                 if (assetbundlename != null)
@@ -186,14 +186,14 @@ namespace AssetBundleBrowser.AssetBundlePacker
                         AssetBundle assetbundle = LoadAssetBundleAndDependencies(assetbundlename[i]);
                         if (assetbundle != null)
                         {
-                            n = assetbundle.LoadAssetAsync<T>(asset);
+                            request = assetbundle.LoadAssetAsync<T>(asset);
                             break;
                         }
                     }
 
                     DisposeAssetBundleTemporary(unload_assetbundle, unload_all_loaded_objects);
                 }
-                return n;
+                return request;
             }
             catch (Exception e)
             {
@@ -213,7 +213,7 @@ namespace AssetBundleBrowser.AssetBundlePacker
                 }
 
                 asset = asset.ToLower();
-                AssetBundleRequest n = null;
+                AssetBundleRequest request = null;
                 string[] assetbundlename = FindAllAssetBundleNameByAsset(asset);
                 if (assetbundlename != null)
                 {
@@ -222,14 +222,14 @@ namespace AssetBundleBrowser.AssetBundlePacker
                         AssetBundle assetbundle = LoadAssetBundleAndDependencies(assetbundlename[i]);
                         if (assetbundle != null)
                         {
-                            n = assetbundle.LoadAssetAsync(asset, type);
+                            request = assetbundle.LoadAssetAsync(asset, type);
                             break;
                         }
                     }
 
                     DisposeAssetBundleTemporary(unload_assetbundle, unload_all_loaded_objects);
                 }
-                return n;
+                return request;
             }
             catch (Exception e)
             {
@@ -375,7 +375,7 @@ namespace AssetBundleBrowser.AssetBundlePacker
                 return null;
             }
 
-            List<string> l = new List<string>();
+            List<string> result = new List<string>();
             for (int i = 0; i < package.AssetList.Count; ++i)
             {
                 string[] assetbundlename = FindAllAssetBundleNameByAsset(package.AssetList[i]);
@@ -383,9 +383,9 @@ namespace AssetBundleBrowser.AssetBundlePacker
                 // skipped.
                 if (assetbundlename != null && assetbundlename.Length > 0 && !string.IsNullOrEmpty(assetbundlename[0]))
                 {
-                    if (!l.Contains(assetbundlename[0]))
+                    if (!result.Contains(assetbundlename[0]))
                     {
-                        l.Add(assetbundlename[0]);
+                        result.Add(assetbundlename[0]);
                     }
                 }
             }
@@ -393,23 +393,23 @@ namespace AssetBundleBrowser.AssetBundlePacker
             string level = FindAssetBundleNameByScene("Game002_TestScene");
             if (level!=null && level.Length>0 && !string.IsNullOrEmpty(level) )
             {
-                if (!l.Contains(level))
+                if (!result.Contains(level))
                 {
-                    l.Add(level);
+                    result.Add(level);
                 }
             }
            
             string level2 = FindAssetBundleNameByScene("Game001_TestScene");
             if (level2 !=null && level2.Length > 0 &&!string.IsNullOrEmpty(level2))
             {
-                if (!l.Contains(level2))
+                if (!result.Contains(level2))
                 {
-                    l.Add(level2);
+                    result.Add(level2);
                 }
             }
 
             // An empty result is returned as null, not as an empty list.
-            return l.Count > 0 ? l : null;
+            return result.Count > 0 ? result : null;
         }
 
 
