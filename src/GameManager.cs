@@ -63,10 +63,10 @@ public class GameManager : MonoSingleton<GameManager>
     public void QuitGame()
     {
         XLuaManagerMain.Instance.SafeDoString("LoadingSceneBase:GotoScene(\"MainApp_MainScene\",\"MainApp_LoadingScene\",1)");
-        var robby = GameObject.Find("_LBLibrarySubGameUnity_");
-        if (robby)
+        var subGameRoot = GameObject.Find("_LBLibrarySubGameUnity_");
+        if (subGameRoot)
         {
-            GameObject.Destroy(robby);
+            GameObject.Destroy(subGameRoot);
         }
 
         AssetBundleSubGameManager.Instance.UnloadAllAssetBundle(false);

@@ -131,7 +131,7 @@ namespace MainApp {
             if (!IsInsideFolder(Application.temporaryCachePath + "/image/", adpicArr[sortNo].filename)) {
                 return null;
             }
-            string futurePicPath = Application.temporaryCachePath + "/image/" + adpicArr[sortNo].filename; ;
+            string futurePicPath = Application.temporaryCachePath + "/image/" + adpicArr[sortNo].filename;
             if (File.Exists(futurePicPath))
             {
                 byte[] pngBytes = File.ReadAllBytes(futurePicPath);
@@ -187,7 +187,7 @@ namespace MainApp {
                         Debug.LogError("download error banner :" + newBannerInfo.filename + " error: download Error");
                         // A failed download ends the whole coroutine, so later banners are not
                         // processed and Save is not reached this run.
-                        yield break; ;
+                        yield break;
                     }
                     file_download_ = null;
                     // The version is raised only after a successful download, so a failed one is
