@@ -126,10 +126,10 @@ public class FollowTouch : MonoBehaviour
             return 0;
         }
 
-        int sigh = 1;
+        int sign = 1;
         if (bais < 0)
         {
-            sigh = -1;
+            sign = -1;
         }
         bais = Mathf.Abs(bais);
 
@@ -176,7 +176,7 @@ public class FollowTouch : MonoBehaviour
             cur = cur > m_yLength ? m_yLength : cur;
         }
 
-        return cur * sigh;
+        return cur * sign;
     }
 
     protected virtual void TouchEnd(Vector3 world)

@@ -46,15 +46,15 @@ public class FollowTouchControl : MonoBehaviour
     {
         if(go != null)
         {
-            FollowTouch flat = go.GetComponent<FollowTouch>();
-            if(flat != null)
+            FollowTouch follow = go.GetComponent<FollowTouch>();
+            if(follow != null)
             {
                 if (m_followArray == null)
                 {
                     m_followArray = new List<GameObject>();
                 }
                 m_followArray.Add(go);
-                flat.BeforeDestroy += new FollowTouch.EventBeforeDestroy(BeforeFollowDestroy);
+                follow.BeforeDestroy += new FollowTouch.EventBeforeDestroy(BeforeFollowDestroy);
             }
         }
     }
@@ -86,13 +86,13 @@ public class FollowTouchControl : MonoBehaviour
                     {
                         continue;
                     }
-                    FollowTouch flat = go.GetComponent<FollowTouch>();
-                    if (flat != null)
+                    FollowTouch follow = go.GetComponent<FollowTouch>();
+                    if (follow != null)
                     {
-                        if (flat.gameObject.activeSelf && flat.gameObject.activeInHierarchy)
+                        if (follow.gameObject.activeSelf && follow.gameObject.activeInHierarchy)
                         {
                             Vector3 pos = UICamera.mainCamera.ScreenToWorldPoint(mt.pos);
-                            flat.DoTouch(pos, t);
+                            follow.DoTouch(pos, t);
                         }
                     }
                 }
@@ -108,13 +108,13 @@ public class FollowTouchControl : MonoBehaviour
                 {
                     continue;
                 }
-                FollowTouch flat = go.GetComponent<FollowTouch>();
-                if (flat != null)
+                FollowTouch follow = go.GetComponent<FollowTouch>();
+                if (follow != null)
                 {
-                    if (flat.gameObject.activeSelf && flat.gameObject.activeInHierarchy)
+                    if (follow.gameObject.activeSelf && follow.gameObject.activeInHierarchy)
                     {
                         Vector3 pos = UICamera.mainCamera.ScreenToWorldPoint(mt.pos);
-                        flat.DoTouch(pos, t);
+                        follow.DoTouch(pos, t);
                     }
                 }
             }
@@ -130,13 +130,13 @@ public class FollowTouchControl : MonoBehaviour
                 {
                     continue;
                 }
-                FollowTouch flat = go.GetComponent<FollowTouch>();
-                if(flat != null)
+                FollowTouch follow = go.GetComponent<FollowTouch>();
+                if(follow != null)
                 {
-                    if (flat.gameObject.activeSelf && flat.gameObject.activeInHierarchy)
+                    if (follow.gameObject.activeSelf && follow.gameObject.activeInHierarchy)
                     {
                         Vector3 pos = UICamera.mainCamera.ScreenToWorldPoint(mt.pos);
-                        flat.DoTouch(pos, t);
+                        follow.DoTouch(pos, t);
                     }
                 }
             }
