@@ -117,11 +117,11 @@ public class FingerTip : MonoBehaviour
             }
             //只添加一个事件
             if (Array.Exists(clip.events, e => e.functionName == funName && e.stringParameter == strClip)) return true;
-            AnimationEvent te = new AnimationEvent();
-            te.functionName = funName;
-            te.time = clip.length;
-            te.stringParameter = strClip;
-            clip.AddEvent(te);
+            AnimationEvent aniEvent = new AnimationEvent();
+            aniEvent.functionName = funName;
+            aniEvent.time = clip.length;
+            aniEvent.stringParameter = strClip;
+            clip.AddEvent(aniEvent);
             return true;
         };
 
@@ -238,10 +238,10 @@ public class FingerTip : MonoBehaviour
             }
 
             //下一次播放时候 透明度设置为1 针对动画中有将透明度变成0 的不在显示
-            UIPanel mp = gameObject.GetComponent<UIPanel>();
-            if (mp != null && m_antoResetPanelAlpha)
+            UIPanel panel = gameObject.GetComponent<UIPanel>();
+            if (panel != null && m_antoResetPanelAlpha)
             {
-                mp.alpha = 1;
+                panel.alpha = 1;
             }
         }
 
@@ -318,15 +318,15 @@ public class FingerTip : MonoBehaviour
                     if ((m_moveList != null) && (m_moveList.Count >= 1))
                     {
                         //取出第一个动画的名字
-                        MoveToGameObject go = m_moveList[0];
-                        if (go != null)
+                        MoveToGameObject move = m_moveList[0];
+                        if (move != null)
                         {
-                            string aniName = go.clipName;
+                            string aniName = move.clipName;
                             if (!string.IsNullOrEmpty(aniName))
                             {
-                                if (go.go != null)
+                                if (move.go != null)
                                 {
-                                    transform.localPosition = GameUtils.World2Location(gameObject, go.go.transform.position);
+                                    transform.localPosition = GameUtils.World2Location(gameObject, move.go.transform.position);
                                 }
                                 transform.localScale = m_scale;
                                 PlayAnimation(aniName);
@@ -397,11 +397,11 @@ public class FingerTip : MonoBehaviour
     public virtual void AniFinishSequene(string clipName)
     {
         MoveToGameObject move = null;
-        foreach (MoveToGameObject go in m_moveList)
+        foreach (MoveToGameObject entry in m_moveList)
         {
-            if (go.clipName == clipName)
+            if (entry.clipName == clipName)
             {
-                move = go;
+                move = entry;
                 break;
             }
         }
@@ -474,13 +474,13 @@ public class FingerTip : MonoBehaviour
 
     public virtual void AniFinishPlayList(string clipName)
     {
-        MoveToGameObject go = null;
+        MoveToGameObject current = null;
         MoveToGameObject next = null;
         for (int i = 0; i < m_moveList.Count; i++)
         {
             if (m_moveList[i].clipName == clipName)
             {
-                go = m_moveList[i];
+                current = m_moveList[i];
                 if (i + 1 < m_moveList.Count)
                 {
                     next = m_moveList[i + 1];
@@ -515,7 +515,7 @@ public class FingerTip : MonoBehaviour
             return true;
         };
 
-        if (go == null)
+        if (current == null)
         {
             stop();
             return;
@@ -567,18 +567,18 @@ public class FingerTip : MonoBehaviour
         };
 
         UISprite hand = GameUtils.GetComponent<UISprite>(gameObject,"Hand","/");
-        if (go.finishGo != null)
+        if (current.finishGo != null)
         {
             transform.DOKill();
-            if (go.finishTime > 0)
+            if (current.finishTime > 0)
             {
-                Tweener tw = transform.DOLocalMove(GameUtils.World2Location(gameObject, go.finishGo.transform.position), go.finishTime).SetEase(go.finishEase);
+                Tweener tw = transform.DOLocalMove(GameUtils.World2Location(gameObject, current.finishGo.transform.position), current.finishTime).SetEase(current.finishEase);
                 tw.OnComplete(() =>
                 {
-                    if (go.fadeOutHandTime >= 0 && hand != null)
+                    if (current.fadeOutHandTime >= 0 && hand != null)
                     {
                         hand.DOKill();
-                        Tweener tw2 = DOTween.ToAlpha(() => hand.color, x => hand.color = x, 0, go.fadeOutHandTime).SetTarget(hand);
+                        Tweener tw2 = DOTween.ToAlpha(() => hand.color, x => hand.color = x, 0, current.fadeOutHandTime).SetTarget(hand);
                         tw2.OnComplete(() =>
                         {
                             playNext();
@@ -592,11 +592,11 @@ public class FingerTip : MonoBehaviour
             }
             else
             {
-                transform.localPosition = GameUtils.World2Location(gameObject, go.finishGo.transform.position);
-                if (go.fadeOutHandTime >= 0 && hand != null)
+                transform.localPosition = GameUtils.World2Location(gameObject, current.finishGo.transform.position);
+                if (current.fadeOutHandTime >= 0 && hand != null)
                 {
                     hand.DOKill();
-                    Tweener tw2 = DOTween.ToAlpha(() => hand.color, x => hand.color = x, 0, go.fadeOutHandTime).SetTarget(hand);
+                    Tweener tw2 = DOTween.ToAlpha(() => hand.color, x => hand.color = x, 0, current.fadeOutHandTime).SetTarget(hand);
                     tw2.OnComplete(() =>
                     {
                         playNext();
@@ -610,10 +610,10 @@ public class FingerTip : MonoBehaviour
         }
         else
         {
-            if (go.fadeOutHandTime >= 0 && hand != null)
+            if (current.fadeOutHandTime >= 0 && hand != null)
             {
                 hand.DOKill();
-                Tweener tw2 = DOTween.ToAlpha(() => hand.color, x => hand.color = x, 0, go.fadeOutHandTime).SetTarget(hand);
+                Tweener tw2 = DOTween.ToAlpha(() => hand.color, x => hand.color = x, 0, current.fadeOutHandTime).SetTarget(hand);
                 tw2.OnComplete(() =>
                 {
                     playNext();
