@@ -189,7 +189,7 @@ public class DragObject : TransformUtil
         {
             if (gameObject.GetComponent<Collider>() == null)
             {
-                MeshCollider collider = gameObject.AddComponent<MeshCollider>() as MeshCollider;
+                MeshCollider collider = gameObject.AddComponent<MeshCollider>();
                 collider.isTrigger = true;
             }
         }
@@ -395,7 +395,7 @@ public class DragObject : TransformUtil
 
             if (is2D)
             {
-                delta = (Vector2)GameUtils.VectorDivVector1st(delta, m_onDragDeltaScale2D);
+                delta = GameUtils.VectorDivVector1st(delta, m_onDragDeltaScale2D);
                 if (Vector2.zero != delta)
                 {
                     if (IsSmoothMove)

@@ -122,7 +122,7 @@ public class UI_CoinBox : MonoBehaviour
 		int		delta	= newCoin - curCoin;
 		if (delta > 0)
 		{
-			GameObject	clone		= GameObject.Instantiate(m_add.gameObject, m_add.transform.parent) as GameObject;
+			GameObject	clone		= GameObject.Instantiate(m_add.gameObject, m_add.transform.parent);
 			UILabel		cloneLabel	= clone.GetComponent<UILabel>();
 			cloneLabel.color		= AddLabelColor;
 			cloneLabel.text			= delta.ToString();
@@ -158,7 +158,7 @@ public class UI_CoinBox : MonoBehaviour
 		}
 		else if (delta < 0)
 		{
-			GameObject	clone		= GameObject.Instantiate(m_reduce.gameObject, m_reduce.transform.parent) as GameObject;
+			GameObject	clone		= GameObject.Instantiate(m_reduce.gameObject, m_reduce.transform.parent);
 			UILabel		cloneLabel	= clone.GetComponent<UILabel>();
 			cloneLabel.color		= ReduceLabelColor;
 			cloneLabel.text			= delta.ToString();
