@@ -64,8 +64,6 @@ public class UI_CoinBox : MonoBehaviour
 
 	protected void SuperAwake()
 	{
-		UIPanel		p		= gameObject.GetComponent<UIPanel>();
-
 		m_frame				= GameUtils.GetComponent<UISprite>(gameObject, "frame");
 		m_coin				= GameUtils.GetComponent<UISprite>(gameObject, "coin");
 		m_num				= GameUtils.GetComponent<UILabel>(gameObject, "num");
