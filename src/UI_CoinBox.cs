@@ -64,8 +64,6 @@ public class UI_CoinBox : MonoBehaviour
 
 	protected void SuperAwake()
 	{
-		UIPanel		p		= gameObject.GetComponent<UIPanel>();
-
 		m_frame				= GameUtils.GetComponent<UISprite>(gameObject, "frame");
 		m_coin				= GameUtils.GetComponent<UISprite>(gameObject, "coin");
 		m_num				= GameUtils.GetComponent<UILabel>(gameObject, "num");
@@ -122,7 +120,7 @@ public class UI_CoinBox : MonoBehaviour
 		int		delta	= newCoin - curCoin;
 		if (delta > 0)
 		{
-			GameObject	clone		= GameObject.Instantiate(m_add.gameObject, m_add.transform.parent) as GameObject;
+			GameObject	clone		= GameObject.Instantiate(m_add.gameObject, m_add.transform.parent);
 			UILabel		cloneLabel	= clone.GetComponent<UILabel>();
 			cloneLabel.color		= AddLabelColor;
 			cloneLabel.text			= delta.ToString();
@@ -158,7 +156,7 @@ public class UI_CoinBox : MonoBehaviour
 		}
 		else if (delta < 0)
 		{
-			GameObject	clone		= GameObject.Instantiate(m_reduce.gameObject, m_reduce.transform.parent) as GameObject;
+			GameObject	clone		= GameObject.Instantiate(m_reduce.gameObject, m_reduce.transform.parent);
 			UILabel		cloneLabel	= clone.GetComponent<UILabel>();
 			cloneLabel.color		= ReduceLabelColor;
 			cloneLabel.text			= delta.ToString();
