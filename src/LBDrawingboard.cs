@@ -256,13 +256,13 @@ public class LBDrawingboard : MonoBehaviour
 	public bool IsFinishDraw(float passingRate)
 	{
 		// passingRate is a fraction, e.g. 60 of 100 tiles painted meets 0.6.
-		return (float)mCurFillCount / (float)mFillSign.Length >= passingRate;
+		return (float)mCurFillCount / mFillSign.Length >= passingRate;
 	}
 
 	public void Clear()
 	{
 		//清除画板的填充
-		if ((bool)mRenderTexture)
+		if (mRenderTexture)
 		{
 			ClearTexture(mRenderTexture, ClearColor);
 		}

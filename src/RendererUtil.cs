@@ -448,7 +448,7 @@ public class RendererUtil : MonoBehaviour {
             }
         }
         //占用数量除以面积
-        return (float)nFill / (float)(m_fillArray.GetLength(0) * m_fillArray.GetLength(1));        
+        return (float)nFill / (m_fillArray.GetLength(0) * m_fillArray.GetLength(1));        
     }
 
     /// <summary>
@@ -481,8 +481,8 @@ public class RendererUtil : MonoBehaviour {
         tempLoc.x = tempLoc.x + 0.5f;
         tempLoc.y = tempLoc.y + 0.5f;
         //得到像素点
-        tempLoc.x = tempLoc.x * (float)m_fillArray.GetLength(0);
-        tempLoc.y = tempLoc.y * (float)m_fillArray.GetLength(1);
+        tempLoc.x = tempLoc.x * m_fillArray.GetLength(0);
+        tempLoc.y = tempLoc.y * m_fillArray.GetLength(1);
         //获得笔刷数据
         float tempDrawWidth = m_paintBrushSize.x * m_drawScale.x * m_pixelDrawFix.x;
         float tempDrawHeight = m_paintBrushSize.y * m_drawScale.y * m_pixelDrawFix.y;
@@ -850,7 +850,7 @@ public class RendererUtil : MonoBehaviour {
     {
         Canvas.PaintBrush = Resources.Load(texture) as Texture;
         LoadPaintBrushSize();
-        if ((m_paintMaterial as Material) != null)
+        if (m_paintMaterial != null)
         {
             Canvas.PaintShader = shader;
             Canvas.SetPaintBrushShader(shader);
