@@ -38,7 +38,7 @@ public class CanvasUtil : MonoBehaviour {
 
     protected Vector2 mTileLocationSize = new Vector2(0, 0);
 
-    protected string mSaveTextureShader = "Custom/CanvasCleanEffectSave";
+    protected string mSaveTextureShader = mCanvasCleanEffectSaveShader;
 
     public const string mCanvasCleanEffectSaveShader = "Custom/CanvasCleanEffectSave";
 
@@ -455,7 +455,7 @@ public class CanvasUtil : MonoBehaviour {
             }
             if (null != shader)
             {
-                return new Material(shader); ;
+                return new Material(shader);
             }
 
         switch (shaderName)

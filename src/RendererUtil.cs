@@ -42,7 +42,7 @@ public class RendererUtil : MonoBehaviour {
                 m_clearColor = Color.white;
                 Canvas.ClearColor = m_clearColor;
                 ClearRender(false);
-                Canvas.SaveTextureShader = "Custom/CanvasDrawColorEffect";
+                Canvas.SaveTextureShader = CanvasUtil.mCanvasDrawColorShader;
             }
         }
     }
