@@ -136,15 +136,15 @@ public class LBDrawingboard : MonoBehaviour
 		GL.PushMatrix ();
 		GL.LoadPixelMatrix(0, dest.width, dest.height, 0);
 
-		float ss = 0.0f;
+		float travelled = 0.0f;
 		// Stamps every Linegap pixels, starting at the start point; a zero-length segment still
 		// draws one stamp. Linegap must be positive for the loop to end.
-		while(ss <= v12Distance)
+		while(travelled <= v12Distance)
 		{
-			Vector2 v3 = posInPixelStart + v12Dir * ss;
-			Graphics.DrawTexture (new Rect (v3.x - size.x / 2,
-				v3.y - size.y / 2, size.x, size.y), src, mPaintMat);		
-			ss += Linegap;
+			Vector2 stampPos = posInPixelStart + v12Dir * travelled;
+			Graphics.DrawTexture (new Rect (stampPos.x - size.x / 2,
+				stampPos.y - size.y / 2, size.x, size.y), src, mPaintMat);		
+			travelled += Linegap;
 		}
 		GL.PopMatrix ();		
 
@@ -160,12 +160,12 @@ public class LBDrawingboard : MonoBehaviour
 	public void DrawLine(Vector3 screenStartPos, Vector3 screenEndPos, Color color, Vector2 scale)
 	{
 		// Here Linegap is used as a step count, not a pixel gap.
-		Vector3 v12 = (screenEndPos - screenStartPos) / Linegap;
+		Vector3 step = (screenEndPos - screenStartPos) / Linegap;
 		Vector3 v = screenStartPos;
 		for(int i=0; i<=Linegap; ++i)
 		{
 			DrawPoint(v, color, scale);
-			v += v12;
+			v += step;
 		}
 	}
 
