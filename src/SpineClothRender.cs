@@ -65,13 +65,12 @@ public class SpineClothRender : MonoBehaviour
     void RenderToRenderTexture(ref RenderTexture rt, Texture tex, AtlasRegion region)
     {
         float[] uvs = new float[] { region.u, region.v, region.u2, region.v2 };
-        bool rotate = region.rotate;
-        RenderToRenderTexture(ref rt, tex, uvs, rotate);
+        RenderToRenderTexture(ref rt, tex, uvs, region.rotate);
     }
 
     void RenderToRenderTexture(ref RenderTexture rt, Texture tex, float[] uvs, bool rotate)
     {
-        RenderTexture _rt = RenderTexture.active;
+        RenderTexture backupActive = RenderTexture.active;
         RenderTexture.active = rt;
         GL.PushMatrix();
         GL.LoadOrtho();
@@ -116,7 +115,7 @@ public class SpineClothRender : MonoBehaviour
         }
         GL.End();
         GL.PopMatrix();
-        RenderTexture.active = _rt;
+        RenderTexture.active = backupActive;
         Destroy(material);
     }
 
