@@ -59,18 +59,17 @@ public class LBScrollview : MonoBehaviour
 		// finite.
 		LBScrollviewDragItem[] children = mSubGrid.GetComponentsInChildren<LBScrollviewDragItem>();
 
-		// ss collects maxima, es minima.
-		Vector2 ss = (Vector2.one * float.MinValue);
-		Vector2 es = (Vector2.one * float.MaxValue);
+		Vector2 maxPos = (Vector2.one * float.MinValue);
+		Vector2 minPos = (Vector2.one * float.MaxValue);
 		for(int i=0; i<children.Length; ++i)
 		{
 			Vector2 pos = children[i].transform.localPosition;
-			es = Vector2.Min(es, pos);
-			ss = Vector2.Max(ss, pos);
+			minPos = Vector2.Min(minPos, pos);
+			maxPos = Vector2.Max(maxPos, pos);
 		}
 
-		mSubGridOffset = (es + ss) / 2.0f;
-		mSubGridSize = (ss - es);
+		mSubGridOffset = (minPos + maxPos) / 2.0f;
+		mSubGridSize = (maxPos - minPos);
 		// Targets the content centre with the grid at local zero.
 		mPullPoint = mSubGridOffset;
 	}
@@ -96,52 +95,52 @@ public class LBScrollview : MonoBehaviour
 	protected void RestrictPullPointInContainerRect()
 	{
 		//地图内容的左右边距
-		float totalWidth = mPullPoint.x - mSubGridSize.x / 2.0f;
-		float totalWidth2 = mPullPoint.x + mSubGridSize.x / 2.0f;
+		float contentLeft = mPullPoint.x - mSubGridSize.x / 2.0f;
+		float contentRight = mPullPoint.x + mSubGridSize.x / 2.0f;
 		float containerLeft = - ContainerSize.x / 2.0f;
 		float containerRight = -containerLeft;
 
-		float deltX;
+		float delta;
 		if(mPullPoint.x < 0)
 		{
 			//内容右端限制
-			if(totalWidth < containerLeft && totalWidth2 < containerRight)
+			if(contentLeft < containerLeft && contentRight < containerRight)
 			{
-				deltX = Mathf.Min((containerLeft - totalWidth), (containerRight - totalWidth2));
-				mPullPoint.x += deltX;
+				delta = Mathf.Min((containerLeft - contentLeft), (containerRight - contentRight));
+				mPullPoint.x += delta;
 			}
 		}
 		else
 		{
 			//内容左端限制
-			if(totalWidth > containerLeft && totalWidth2 > containerRight)
+			if(contentLeft > containerLeft && contentRight > containerRight)
 			{
-				deltX = Mathf.Min((totalWidth - containerLeft), (totalWidth2 - containerRight));
-				mPullPoint.x -= deltX;
+				delta = Mathf.Min((contentLeft - containerLeft), (contentRight - containerRight));
+				mPullPoint.x -= delta;
 			}
 		}
 
 		//地图内容的上下边距
-		float totalHeight = mPullPoint.y + mSubGridSize.y / 2.0f;
-		float totalHeight2 = mPullPoint.y - mSubGridSize.y / 2.0f;
+		float contentTop = mPullPoint.y + mSubGridSize.y / 2.0f;
+		float contentBottom = mPullPoint.y - mSubGridSize.y / 2.0f;
 		float containerTop = ContainerSize.y / 2.0f;
 		float containerBottom = -containerTop;
 		if(mPullPoint.y < 0)
 		{
 			//内容上端限制
-			if(totalHeight < containerTop && totalHeight2 < containerBottom)
+			if(contentTop < containerTop && contentBottom < containerBottom)
 			{
-				deltX = Mathf.Min((containerTop - totalHeight), (containerBottom - totalHeight2));
-				mPullPoint.y += deltX;
+				delta = Mathf.Min((containerTop - contentTop), (containerBottom - contentBottom));
+				mPullPoint.y += delta;
 			}
 		}
 		else
 		{
 			//内容下端限制
-			if(totalHeight > containerTop && totalHeight2 > containerBottom)
+			if(contentTop > containerTop && contentBottom > containerBottom)
 			{
-				deltX = Mathf.Min((totalHeight - containerTop), (totalHeight2 - containerBottom));
-				mPullPoint.y -= deltX;
+				delta = Mathf.Min((contentTop - containerTop), (contentBottom - containerBottom));
+				mPullPoint.y -= delta;
 			}
 		}	
 	}
@@ -156,17 +155,16 @@ public class LBScrollview : MonoBehaviour
 		Vector3 v = screenPos;
 		v.z = Camera.main.nearClipPlane;
 
-		Ray rayMy;
+		Ray ray;
 		// A plane through the scroll view keeps drag positions in its local plane, whatever the
 		// camera depth.
 		Plane tempPlane = new Plane(gameObject.transform.forward, gameObject.transform.position);
-		rayMy = Camera.main.ScreenPointToRay(v);
+		ray = Camera.main.ScreenPointToRay(v);
 
 		float rayDistance;
-		tempPlane.Raycast(rayMy, out rayDistance);
+		tempPlane.Raycast(ray, out rayDistance);
 
-		Vector2 hitPos = transform.worldToLocalMatrix.MultiplyPoint (rayMy.GetPoint(rayDistance));
-		return hitPos;
+		return transform.worldToLocalMatrix.MultiplyPoint (ray.GetPoint(rayDistance));
 	}
 	
 	public void Refresh() 
