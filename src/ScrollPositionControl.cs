@@ -143,7 +143,7 @@ public class ScrollPositionControl : MonoBehaviour {
         m_scrollView.onDragFinished += DragFinished;
         m_scrollView.onStoppedMoving += StopMoving;
 
-        System.Func<GameObject, bool> f = (GameObject obj)=>{
+        System.Func<GameObject, bool> addButtonDrag = (GameObject obj)=>{
             if(obj){
                 DragObject tempDrag = GameUtils.AddBehaviour<DragObject>(obj);
                 tempDrag.OnTouchBegin += OnBtnTouchAble;
@@ -155,8 +155,8 @@ public class ScrollPositionControl : MonoBehaviour {
             }
             return true;
         };
-        f (m_btn1);
-        f (m_btn2);
+        addButtonDrag (m_btn1);
+        addButtonDrag (m_btn2);
         return;
     }
     protected virtual void InitPostionAttribute(){
@@ -363,7 +363,6 @@ public class ScrollPositionControl : MonoBehaviour {
         if(!HaveViewAndBar()){ return; }
         float tempValue = m_scrollBar.value;
         float tempTime = Time.deltaTime;
-        UIScrollView.Movement tempMovement = m_scrollView.movement;
         m_speed += m_increase * tempTime;
         tempValue += m_speed * tempTime;
         tempValue = tempValue > 1 ? 1 : tempValue < 0 ? 0 : tempValue;
@@ -374,7 +373,6 @@ public class ScrollPositionControl : MonoBehaviour {
         if(!HaveViewAndBar()){ return; }
         float tempValue = m_scrollBar.value;
         float tempTime = Time.deltaTime;
-        UIScrollView.Movement tempMovement = m_scrollView.movement;
         if(m_beginSpeed > 0){ //初始速度为正 右方
             if(m_speed > 0){
                 m_speed -= Mathf.Abs(m_reduce) * tempTime;
@@ -499,7 +497,7 @@ public class ScrollPositionControl : MonoBehaviour {
     public void SetDefaultSpeed(){
         m_beginSpeed = m_defaultBeginSpeed;
         m_increase = m_defaultIncrease;
-        m_reduce   = 1f;
+        m_reduce   = m_defaultReduce;
     }
     public bool FristRoll(){
         if(!HaveViewAndBar()){ return false; }
