@@ -260,8 +260,7 @@ public class ScrollViewSwapper : MonoBehaviour
             if (!mBoundWidget)
             {
                 // 创建拖动边界指示器
-                string name = "_BoundWidget";
-                GameObject obj = new GameObject(name);
+                GameObject obj = new GameObject("_BoundWidget");
                 obj.transform.parent = transform;
                 obj.layer = gameObject.layer;
                 mBoundWidget = obj.AddComponent<UIWidget>();
@@ -452,13 +451,13 @@ public class ScrollViewSwapper : MonoBehaviour
     /// </summary>
     private void MoveInvalidItemBufferToOutSide()
     {
-        Vector3 mPos = ((mScrollView.movement == UIScrollView.Movement.Horizontal) ? Vector3.up : Vector3.right) * 99999;
+        Vector3 outsidePos = ((mScrollView.movement == UIScrollView.Movement.Horizontal) ? Vector3.up : Vector3.right) * 99999;
         foreach (BufferInfo bInfo in mItemBuffer)
         {
             // 隐藏被删除的项
             if (bInfo.DataRef == null)
             {
-                bInfo.Trans.localPosition = mPos;
+                bInfo.Trans.localPosition = outsidePos;
             }
         }
     }
