@@ -285,13 +285,13 @@ public class ScrollItem : MonoBehaviour
     public static ScrollItem Generate(string prefabPath, string dressKey, Transform parent, string resourcePath, Vector3 localPos, Vector2 dragValue)
     {
         GameObject item = null;
-        UnityEngine.Object tmp = AssetBundleBrowser.AssetBundlePacker.ResourcesManager.LoadByRelativePath(prefabPath);
-        if (!tmp)
+        UnityEngine.Object prefab = AssetBundleBrowser.AssetBundlePacker.ResourcesManager.LoadByRelativePath(prefabPath);
+        if (!prefab)
         {
             return null;
         }
 
-        item = UnityEngine.Object.Instantiate(tmp, parent) as GameObject;
+        item = UnityEngine.Object.Instantiate(prefab, parent) as GameObject;
         if (!item)
         {
             return null;
@@ -324,11 +324,11 @@ public class ScrollItem : MonoBehaviour
         mPrice = WJUtils.FindComponent<UISprite>(gameObject, "Price");
         mNumLab = WJUtils.FindComponent<UILabel>(gameObject, "Num");
         mLimit = WJUtils.FindComponent<UIWidget>(gameObject, "limit");
-        GameObject mItemLimit = WJUtils.FindGameObjectByName(gameObject, "Side");
-        mSideTop = WJUtils.FindGameObjectByName(mItemLimit, "Top");
-        mSideBottom = WJUtils.FindGameObjectByName(mItemLimit, "Bottom");
-        mSideLeft = WJUtils.FindGameObjectByName(mItemLimit, "Left");
-        mSideRight = WJUtils.FindGameObjectByName(mItemLimit, "Right");
+        GameObject sideRoot = WJUtils.FindGameObjectByName(gameObject, "Side");
+        mSideTop = WJUtils.FindGameObjectByName(sideRoot, "Top");
+        mSideBottom = WJUtils.FindGameObjectByName(sideRoot, "Bottom");
+        mSideLeft = WJUtils.FindGameObjectByName(sideRoot, "Left");
+        mSideRight = WJUtils.FindGameObjectByName(sideRoot, "Right");
 
         // ICON事件
         if (mIcon)
@@ -645,14 +645,12 @@ public class ScrollItem : MonoBehaviour
 
     protected UnityEngine.Vector3 GetOffsetPos()
     {
-        Vector3 offsetPos = Vector3.zero;
-        return offsetPos;
+        return Vector3.zero;
     }
 
     protected Vector3 GetCollisionPos()
     {
-        Vector3 pos = mIcon.gameObject.transform.position;
-        return pos;
+        return mIcon.gameObject.transform.position;
     }
 
     #region Icon的拖拽
@@ -795,8 +793,7 @@ public class ScrollItem : MonoBehaviour
         {
             if (OnMoving != null)
             {
-                Vector3 pos = GetCollisionPos();
-                OnMoving(this, pos, sender);
+                OnMoving(this, GetCollisionPos(), sender);
             }
         }
 
@@ -832,10 +829,10 @@ public class ScrollItem : MonoBehaviour
 
             if (OnMoveEnd != null)
             {
-                bool isTrue = OnMoveEnd(this, GetCollisionPos(), sender);
+                bool moved = OnMoveEnd(this, GetCollisionPos(), sender);
                 if (!mAfterOnMoveEndDoNothing)
                 {
-                    if (!isTrue)
+                    if (!moved)
                     {
                         // 变回自身的物体
                         sender.transform.parent = transform;
@@ -861,7 +858,7 @@ public class ScrollItem : MonoBehaviour
                     }
                 }
 
-                return isTrue;
+                return moved;
             }
         }
 
@@ -1165,8 +1162,7 @@ public class ScrollItem : MonoBehaviour
         {
             if (OnMoving != null)
             {
-                Vector3 pos = GetCollisionPos();
-                OnMoving(this, pos, sender);
+                OnMoving(this, GetCollisionPos(), sender);
             }
         }
 
@@ -1202,10 +1198,10 @@ public class ScrollItem : MonoBehaviour
 
             if (OnMoveEnd != null)
             {
-                bool isTrue = OnMoveEnd(this, GetCollisionPos(), sender);
+                bool moved = OnMoveEnd(this, GetCollisionPos(), sender);
                 if (!mAfterOnMoveEndDoNothing)
                 {
-                    if (!isTrue)
+                    if (!moved)
                     {
                         // 变回自身的物体
                         sender.transform.parent = transform;
@@ -1230,7 +1226,7 @@ public class ScrollItem : MonoBehaviour
                         }
                     }
                 }
-                return isTrue;
+                return moved;
             }
         }
 
@@ -1376,17 +1372,15 @@ public class ScrollItem : MonoBehaviour
 
         if (!IsSprite && mIcon.gameObject.activeSelf)
         {
-            UITexture texture = mIcon;
             UITexture tt = NGUITools.AddChild<UITexture>(go.gameObject);
-            tt.mainTexture = texture.mainTexture;
+            tt.mainTexture = mIcon.mainTexture;
             tt.name = widgetName;
             tt.MakePixelPerfect();
             tt.autoResizeBoxCollider = true;
-            string sS = GameUtils.GetStringLastNumber(tt.mainTexture.name);
-            if (!string.IsNullOrEmpty(sS))
+            string lastNumber = GameUtils.GetStringLastNumber(tt.mainTexture.name);
+            if (!string.IsNullOrEmpty(lastNumber))
             {
-                int num = int.Parse(sS);
-                tt.depth = num;
+                tt.depth = int.Parse(lastNumber);
             }
             widget = tt.GetComponent<UIWidget>();
         }
@@ -1399,11 +1393,10 @@ public class ScrollItem : MonoBehaviour
             tt.name = widgetName;
             tt.MakePixelPerfect();
             tt.autoResizeBoxCollider = true;
-            string sS = GameUtils.GetStringLastNumber(tt.mainTexture.name);
-            if (!string.IsNullOrEmpty(sS))
+            string lastNumber = GameUtils.GetStringLastNumber(tt.mainTexture.name);
+            if (!string.IsNullOrEmpty(lastNumber))
             {
-                int num = int.Parse(sS);
-                tt.depth = num;
+                tt.depth = int.Parse(lastNumber);
             }
             widget = tt.GetComponent<UIWidget>();
         }
@@ -1459,13 +1452,13 @@ public class ScrollItem : MonoBehaviour
         {
             return;
         }
-        GameObject temp = WJUtils.FindGameObjectByName(gameObject, DragItemName);
-        if (!temp)
+        GameObject dragItem = WJUtils.FindGameObjectByName(gameObject, DragItemName);
+        if (!dragItem)
         {
             return;
         }
-        GameUtils.ChangeUIPanel(temp,mBoxsRoot.gameObject);
-        temp.transform.parent = mBoxsRoot;
+        GameUtils.ChangeUIPanel(dragItem,mBoxsRoot.gameObject);
+        dragItem.transform.parent = mBoxsRoot;
     }
 
     public void PlayDragOutEffect()
@@ -1587,7 +1580,7 @@ public class ScrollItem : MonoBehaviour
             it = this;
         }
 
-        Transform parent = (it.transform.parent);
+        Transform parent = it.transform.parent;
         if (!parent.GetComponent<UIScrollView>())
         {
             return;
