@@ -192,35 +192,35 @@ public class ScrollPositionControl : MonoBehaviour {
         if (m_movement == UIScrollView.Movement.Horizontal){
             float tempHalfW = tempClipRegion.z / 2f;
             float tempSizeHalfW = m_scrollSize.x / 2f;
-            float tempCompareTime = tempHalfW;
+            float tempSpringHalfW = tempHalfW;
             if(m_spring1){
                 Vector3 tempPos = m_spring1.transform.localPosition;
-                if(tempPos.x < 0f && Mathf.Abs(tempPos.x) > tempCompareTime){
-                    tempCompareTime = Mathf.Abs(tempPos.x);
+                if(tempPos.x < 0f && Mathf.Abs(tempPos.x) > tempSpringHalfW){
+                    tempSpringHalfW = Mathf.Abs(tempPos.x);
                 }
             }
-            if(tempCompareTime > tempSizeHalfW){ tempCompareTime = tempSizeHalfW; }
-            if(tempCompareTime < tempHalfW){
+            if(tempSpringHalfW > tempSizeHalfW){ tempSpringHalfW = tempSizeHalfW; }
+            if(tempSpringHalfW < tempHalfW){
                 m_scrollPosMax       = 0;
                 m_scrollPosMaxLimit  = 0;
             }else{
-                m_scrollPosMax       = tempCompareTime - tempHalfW;
+                m_scrollPosMax       = tempSpringHalfW - tempHalfW;
                 m_scrollPosMaxLimit  = tempSizeHalfW - tempHalfW;
             }
 
-            tempCompareTime = tempHalfW;
+            tempSpringHalfW = tempHalfW;
             if(m_spring2){
                 Vector3 tempPos = m_spring2.transform.localPosition;
-                if(tempPos.x > 0f && tempPos.x > tempCompareTime){
-                    tempCompareTime = tempPos.x;
+                if(tempPos.x > 0f && tempPos.x > tempSpringHalfW){
+                    tempSpringHalfW = tempPos.x;
                 }
             }
-            if(tempCompareTime > tempSizeHalfW){ tempCompareTime = tempSizeHalfW; }
-            if(tempCompareTime < tempHalfW){
+            if(tempSpringHalfW > tempSizeHalfW){ tempSpringHalfW = tempSizeHalfW; }
+            if(tempSpringHalfW < tempHalfW){
                 m_scrollPosMin       = 0;
                 m_scrollPosMinLimit  = 0;
             }else{
-                m_scrollPosMin       = -(tempCompareTime - tempHalfW);
+                m_scrollPosMin       = -(tempSpringHalfW - tempHalfW);
                 m_scrollPosMinLimit  = -(tempSizeHalfW - tempHalfW);
             }   
         }else {
