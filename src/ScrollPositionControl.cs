@@ -143,7 +143,7 @@ public class ScrollPositionControl : MonoBehaviour {
         m_scrollView.onDragFinished += DragFinished;
         m_scrollView.onStoppedMoving += StopMoving;
 
-        System.Func<GameObject, bool> f = (GameObject obj)=>{
+        System.Func<GameObject, bool> addButtonDrag = (GameObject obj)=>{
             if(obj){
                 DragObject tempDrag = GameUtils.AddBehaviour<DragObject>(obj);
                 tempDrag.OnTouchBegin += OnBtnTouchAble;
@@ -155,8 +155,8 @@ public class ScrollPositionControl : MonoBehaviour {
             }
             return true;
         };
-        f (m_btn1);
-        f (m_btn2);
+        addButtonDrag (m_btn1);
+        addButtonDrag (m_btn2);
         return;
     }
     protected virtual void InitPostionAttribute(){
@@ -192,35 +192,35 @@ public class ScrollPositionControl : MonoBehaviour {
         if (m_movement == UIScrollView.Movement.Horizontal){
             float tempHalfW = tempClipRegion.z / 2f;
             float tempSizeHalfW = m_scrollSize.x / 2f;
-            float tempCompareTime = tempHalfW;
+            float tempSpringHalfW = tempHalfW;
             if(m_spring1){
                 Vector3 tempPos = m_spring1.transform.localPosition;
-                if(tempPos.x < 0f && Mathf.Abs(tempPos.x) > tempCompareTime){
-                    tempCompareTime = Mathf.Abs(tempPos.x);
+                if(tempPos.x < 0f && Mathf.Abs(tempPos.x) > tempSpringHalfW){
+                    tempSpringHalfW = Mathf.Abs(tempPos.x);
                 }
             }
-            if(tempCompareTime > tempSizeHalfW){ tempCompareTime = tempSizeHalfW; }
-            if(tempCompareTime < tempHalfW){
+            if(tempSpringHalfW > tempSizeHalfW){ tempSpringHalfW = tempSizeHalfW; }
+            if(tempSpringHalfW < tempHalfW){
                 m_scrollPosMax       = 0;
                 m_scrollPosMaxLimit  = 0;
             }else{
-                m_scrollPosMax       = tempCompareTime - tempHalfW;
+                m_scrollPosMax       = tempSpringHalfW - tempHalfW;
                 m_scrollPosMaxLimit  = tempSizeHalfW - tempHalfW;
             }
 
-            tempCompareTime = tempHalfW;
+            tempSpringHalfW = tempHalfW;
             if(m_spring2){
                 Vector3 tempPos = m_spring2.transform.localPosition;
-                if(tempPos.x > 0f && tempPos.x > tempCompareTime){
-                    tempCompareTime = tempPos.x;
+                if(tempPos.x > 0f && tempPos.x > tempSpringHalfW){
+                    tempSpringHalfW = tempPos.x;
                 }
             }
-            if(tempCompareTime > tempSizeHalfW){ tempCompareTime = tempSizeHalfW; }
-            if(tempCompareTime < tempHalfW){
+            if(tempSpringHalfW > tempSizeHalfW){ tempSpringHalfW = tempSizeHalfW; }
+            if(tempSpringHalfW < tempHalfW){
                 m_scrollPosMin       = 0;
                 m_scrollPosMinLimit  = 0;
             }else{
-                m_scrollPosMin       = -(tempCompareTime - tempHalfW);
+                m_scrollPosMin       = -(tempSpringHalfW - tempHalfW);
                 m_scrollPosMinLimit  = -(tempSizeHalfW - tempHalfW);
             }   
         }else {
@@ -363,7 +363,6 @@ public class ScrollPositionControl : MonoBehaviour {
         if(!HaveViewAndBar()){ return; }
         float tempValue = m_scrollBar.value;
         float tempTime = Time.deltaTime;
-        UIScrollView.Movement tempMovement = m_scrollView.movement;
         m_speed += m_increase * tempTime;
         tempValue += m_speed * tempTime;
         tempValue = tempValue > 1 ? 1 : tempValue < 0 ? 0 : tempValue;
@@ -374,7 +373,6 @@ public class ScrollPositionControl : MonoBehaviour {
         if(!HaveViewAndBar()){ return; }
         float tempValue = m_scrollBar.value;
         float tempTime = Time.deltaTime;
-        UIScrollView.Movement tempMovement = m_scrollView.movement;
         if(m_beginSpeed > 0){ //初始速度为正 右方
             if(m_speed > 0){
                 m_speed -= Mathf.Abs(m_reduce) * tempTime;
@@ -499,7 +497,7 @@ public class ScrollPositionControl : MonoBehaviour {
     public void SetDefaultSpeed(){
         m_beginSpeed = m_defaultBeginSpeed;
         m_increase = m_defaultIncrease;
-        m_reduce   = 1f;
+        m_reduce   = m_defaultReduce;
     }
     public bool FristRoll(){
         if(!HaveViewAndBar()){ return false; }
