@@ -7,10 +7,6 @@ namespace XLua.CSObjectWrap
 
     public class UISliderWrap
     {
-        private static LuaCSFunction cachedFunction1;
-        private static LuaCSFunction cachedFunction2;
-        private static LuaCSFunction cachedFunction3;
-
         public UISliderWrap() { }
 
         public static void __Register(IntPtr L)
@@ -59,9 +55,9 @@ namespace XLua.CSObjectWrap
                 // Slot 1 is the receiver; a non-UISlider value fails the cast and surfaces as a
                 // Lua error.
                 UISlider obj = (UISlider)translator.FastGetCSObj(L, 1);
-                UnityEngine.Vector2 arg0;
-                translator.Get(L, 2, out arg0);
-                obj.OnPan(arg0);
+                UnityEngine.Vector2 delta;
+                translator.Get(L, 2, out delta);
+                obj.OnPan(delta);
                 return 0;
             }
             catch (Exception e)
