@@ -12,37 +12,37 @@ namespace XLua.CSObjectWrap
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             Type type = typeof(MoveInOutScreenAdapter);
             Utils.BeginObjectRegister(type, L, translator, 0, 5, 12, 12, -1);
-            Utils.RegisterFunc(L, -3, "GetOutScreenPoint", (lua_CSFunction)_m_GetOutScreenPoint);
-            Utils.RegisterFunc(L, -3, "SetOutScreen", (lua_CSFunction)_m_SetOutScreen);
-            Utils.RegisterFunc(L, -3, "SetOutScreenAndMoveIn", (lua_CSFunction)_m_SetOutScreenAndMoveIn);
-            Utils.RegisterFunc(L, -3, "MoveOut", (lua_CSFunction)_m_MoveOut);
-            Utils.RegisterFunc(L, -3, "ResetOldPos", (lua_CSFunction)_m_ResetOldPos);
-            Utils.RegisterFunc(L, -2, "OldPos", (lua_CSFunction)_g_get_OldPos);
-            Utils.RegisterFunc(L, -2, "Anchor", (lua_CSFunction)_g_get_Anchor);
-            Utils.RegisterFunc(L, -2, "InDelay", (lua_CSFunction)_g_get_InDelay);
-            Utils.RegisterFunc(L, -2, "InTime", (lua_CSFunction)_g_get_InTime);
-            Utils.RegisterFunc(L, -2, "InEase", (lua_CSFunction)_g_get_InEase);
-            Utils.RegisterFunc(L, -2, "OutDelay", (lua_CSFunction)_g_get_OutDelay);
-            Utils.RegisterFunc(L, -2, "OutTime", (lua_CSFunction)_g_get_OutTime);
-            Utils.RegisterFunc(L, -2, "OutEase", (lua_CSFunction)_g_get_OutEase);
-            Utils.RegisterFunc(L, -2, "SizeObject", (lua_CSFunction)_g_get_SizeObject);
-            Utils.RegisterFunc(L, -2, "Type", (lua_CSFunction)_g_get_Type);
-            Utils.RegisterFunc(L, -2, "Size", (lua_CSFunction)_g_get_Size);
-            Utils.RegisterFunc(L, -2, "SizeScale", (lua_CSFunction)_g_get_SizeScale);
-            Utils.RegisterFunc(L, -1, "OldPos", (lua_CSFunction)_s_set_OldPos);
-            Utils.RegisterFunc(L, -1, "Anchor", (lua_CSFunction)_s_set_Anchor);
-            Utils.RegisterFunc(L, -1, "InDelay", (lua_CSFunction)_s_set_InDelay);
-            Utils.RegisterFunc(L, -1, "InTime", (lua_CSFunction)_s_set_InTime);
-            Utils.RegisterFunc(L, -1, "InEase", (lua_CSFunction)_s_set_InEase);
-            Utils.RegisterFunc(L, -1, "OutDelay", (lua_CSFunction)_s_set_OutDelay);
-            Utils.RegisterFunc(L, -1, "OutTime", (lua_CSFunction)_s_set_OutTime);
-            Utils.RegisterFunc(L, -1, "OutEase", (lua_CSFunction)_s_set_OutEase);
-            Utils.RegisterFunc(L, -1, "SizeObject", (lua_CSFunction)_s_set_SizeObject);
-            Utils.RegisterFunc(L, -1, "Type", (lua_CSFunction)_s_set_Type);
-            Utils.RegisterFunc(L, -1, "Size", (lua_CSFunction)_s_set_Size);
-            Utils.RegisterFunc(L, -1, "SizeScale", (lua_CSFunction)_s_set_SizeScale);
-            Utils.EndObjectRegister(type, L, translator, (lua_CSFunction)null, (lua_CSFunction)null, (Type[])null, (Type[])null, (lua_CSFunction)null);
-            Utils.BeginClassRegister(type, L, (lua_CSFunction)__CreateInstance, 1, 0, 0);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "GetOutScreenPoint", _m_GetOutScreenPoint);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "SetOutScreen", _m_SetOutScreen);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "SetOutScreenAndMoveIn", _m_SetOutScreenAndMoveIn);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "MoveOut", _m_MoveOut);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "ResetOldPos", _m_ResetOldPos);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "OldPos", _g_get_OldPos);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "Anchor", _g_get_Anchor);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "InDelay", _g_get_InDelay);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "InTime", _g_get_InTime);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "InEase", _g_get_InEase);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "OutDelay", _g_get_OutDelay);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "OutTime", _g_get_OutTime);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "OutEase", _g_get_OutEase);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "SizeObject", _g_get_SizeObject);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "Type", _g_get_Type);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "Size", _g_get_Size);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "SizeScale", _g_get_SizeScale);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "OldPos", _s_set_OldPos);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "Anchor", _s_set_Anchor);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "InDelay", _s_set_InDelay);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "InTime", _s_set_InTime);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "InEase", _s_set_InEase);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "OutDelay", _s_set_OutDelay);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "OutTime", _s_set_OutTime);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "OutEase", _s_set_OutEase);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "SizeObject", _s_set_SizeObject);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "Type", _s_set_Type);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "Size", _s_set_Size);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "SizeScale", _s_set_SizeScale);
+            Utils.EndObjectRegister(type, L, translator, null, null, null, null, null);
+            Utils.BeginClassRegister(type, L, __CreateInstance, 1, 0, 0);
             Utils.EndClassRegister(type, L, translator);
         }
         [MonoPInvokeCallback(typeof(lua_CSFunction))]
@@ -53,14 +53,14 @@ namespace XLua.CSObjectWrap
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 if (LuaDLL.Lua.lua_gettop(L) == 1)
                 {
-                    MoveInOutScreenAdapter cs = new MoveInOutScreenAdapter();
-                    translator.Push(L, (object)cs);
+                    MoveInOutScreenAdapter gen_ret = new MoveInOutScreenAdapter();
+                    translator.Push(L, gen_ret);
                     return 1;
                 }
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return LuaDLL.Lua.luaL_error(L, "invalid arguments to MoveInOutScreenAdapter constructor!");
         }
@@ -88,7 +88,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return LuaDLL.Lua.luaL_error(L, "invalid arguments to MoveInOutScreenAdapter.GetOutScreenPoint!");
         }
@@ -114,7 +114,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return LuaDLL.Lua.luaL_error(L, "invalid arguments to MoveInOutScreenAdapter.SetOutScreen!");
         }
@@ -141,13 +141,13 @@ namespace XLua.CSObjectWrap
                 }
                 if (gen_param_count == 1)
                 {
-                    gen_to_be_invoked.SetOutScreenAndMoveIn((MoveInOutScreenAdapter.MoveFinish)null, true);
+                    gen_to_be_invoked.SetOutScreenAndMoveIn(null, true);
                     return 0;
                 }
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return LuaDLL.Lua.luaL_error(L, "invalid arguments to MoveInOutScreenAdapter.SetOutScreenAndMoveIn!");
         }
@@ -174,13 +174,13 @@ namespace XLua.CSObjectWrap
                 }
                 if (gen_param_count == 1)
                 {
-                    gen_to_be_invoked.MoveOut((MoveInOutScreenAdapter.MoveFinish)null, true);
+                    gen_to_be_invoked.MoveOut(null, true);
                     return 0;
                 }
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return LuaDLL.Lua.luaL_error(L, "invalid arguments to MoveInOutScreenAdapter.MoveOut!");
         }
@@ -196,7 +196,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         [MonoPInvokeCallback(typeof(lua_CSFunction))]
@@ -210,7 +210,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -221,11 +221,11 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
-                translator.Push(L, (object)gen_to_be_invoked.Anchor);
+                translator.Push(L, gen_to_be_invoked.Anchor);
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -236,11 +236,11 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
-                LuaDLL.Lua.lua_pushnumber(L, (double)gen_to_be_invoked.InDelay);
+                LuaDLL.Lua.lua_pushnumber(L, gen_to_be_invoked.InDelay);
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -251,11 +251,11 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
-                LuaDLL.Lua.lua_pushnumber(L, (double)gen_to_be_invoked.InTime);
+                LuaDLL.Lua.lua_pushnumber(L, gen_to_be_invoked.InTime);
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -270,7 +270,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -281,11 +281,11 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
-                LuaDLL.Lua.lua_pushnumber(L, (double)gen_to_be_invoked.OutDelay);
+                LuaDLL.Lua.lua_pushnumber(L, gen_to_be_invoked.OutDelay);
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -296,11 +296,11 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
-                LuaDLL.Lua.lua_pushnumber(L, (double)gen_to_be_invoked.OutTime);
+                LuaDLL.Lua.lua_pushnumber(L, gen_to_be_invoked.OutTime);
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -315,7 +315,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -326,11 +326,11 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
-                translator.Push(L, (object)gen_to_be_invoked.SizeObject);
+                translator.Push(L, gen_to_be_invoked.SizeObject);
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -341,11 +341,11 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
-                translator.Push(L, (object)gen_to_be_invoked.Type);
+                translator.Push(L, gen_to_be_invoked.Type);
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -360,7 +360,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -375,7 +375,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -392,7 +392,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }
@@ -404,12 +404,12 @@ namespace XLua.CSObjectWrap
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
                 AnchorType arg2;
-                translator.Get<AnchorType>(L, 2, out arg2);
+                translator.Get(L, 2, out arg2);
                 gen_to_be_invoked.Anchor = arg2;
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }
@@ -424,7 +424,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }
@@ -439,7 +439,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }
@@ -456,7 +456,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }
@@ -471,7 +471,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }
@@ -486,7 +486,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }
@@ -503,7 +503,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }
@@ -518,7 +518,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }
@@ -530,12 +530,12 @@ namespace XLua.CSObjectWrap
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
                 MoveInOutScreenAdapter.SizeType arg2;
-                translator.Get<MoveInOutScreenAdapter.SizeType>(L, 2, out arg2);
+                translator.Get(L, 2, out arg2);
                 gen_to_be_invoked.Type = arg2;
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }
@@ -552,7 +552,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }
@@ -569,7 +569,7 @@ namespace XLua.CSObjectWrap
             }
             catch (Exception gen_e)
             {
-                return LuaDLL.Lua.luaL_error(L, "c# exception:" + (object)gen_e);
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }
