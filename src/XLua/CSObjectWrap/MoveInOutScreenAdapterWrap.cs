@@ -74,8 +74,8 @@ namespace XLua.CSObjectWrap
                 int gen_param_count = LuaDLL.Lua.lua_gettop(L);
                 if (gen_param_count == 2 && LuaDLL.Lua.lua_type(L, 2) == LuaTypes.LUA_TBOOLEAN)
                 {
-                    bool arg2 = LuaDLL.Lua.lua_toboolean(L, 2);
-                    Vector3 gen_ret = gen_to_be_invoked.GetOutScreenPoint(arg2);
+                    bool is2D = LuaDLL.Lua.lua_toboolean(L, 2);
+                    Vector3 gen_ret = gen_to_be_invoked.GetOutScreenPoint(is2D);
                     translator.PushUnityEngineVector3(L, gen_ret);
                     return 1;
                 }
@@ -102,8 +102,8 @@ namespace XLua.CSObjectWrap
                 int gen_param_count = LuaDLL.Lua.lua_gettop(L);
                 if (gen_param_count == 2 && LuaDLL.Lua.lua_type(L, 2) == LuaTypes.LUA_TBOOLEAN)
                 {
-                    bool arg2 = LuaDLL.Lua.lua_toboolean(L, 2);
-                    gen_to_be_invoked.SetOutScreen(arg2);
+                    bool is2D = LuaDLL.Lua.lua_toboolean(L, 2);
+                    gen_to_be_invoked.SetOutScreen(is2D);
                     return 0;
                 }
                 if (gen_param_count == 1)
@@ -128,15 +128,15 @@ namespace XLua.CSObjectWrap
                 int gen_param_count = LuaDLL.Lua.lua_gettop(L);
                 if (gen_param_count == 3 && translator.Assignable<MoveInOutScreenAdapter.MoveFinish>(L, 2) && LuaDLL.Lua.lua_type(L, 3) == LuaTypes.LUA_TBOOLEAN)
                 {
-                    MoveInOutScreenAdapter.MoveFinish arg2 = translator.GetDelegate<MoveInOutScreenAdapter.MoveFinish>(L, 2);
-                    bool arg3 = LuaDLL.Lua.lua_toboolean(L, 3);
-                    gen_to_be_invoked.SetOutScreenAndMoveIn(arg2, arg3);
+                    MoveInOutScreenAdapter.MoveFinish cb = translator.GetDelegate<MoveInOutScreenAdapter.MoveFinish>(L, 2);
+                    bool is2D = LuaDLL.Lua.lua_toboolean(L, 3);
+                    gen_to_be_invoked.SetOutScreenAndMoveIn(cb, is2D);
                     return 0;
                 }
                 if (gen_param_count == 2 && translator.Assignable<MoveInOutScreenAdapter.MoveFinish>(L, 2))
                 {
-                    MoveInOutScreenAdapter.MoveFinish arg2 = translator.GetDelegate<MoveInOutScreenAdapter.MoveFinish>(L, 2);
-                    gen_to_be_invoked.SetOutScreenAndMoveIn(arg2, true);
+                    MoveInOutScreenAdapter.MoveFinish cb = translator.GetDelegate<MoveInOutScreenAdapter.MoveFinish>(L, 2);
+                    gen_to_be_invoked.SetOutScreenAndMoveIn(cb, true);
                     return 0;
                 }
                 if (gen_param_count == 1)
@@ -161,15 +161,15 @@ namespace XLua.CSObjectWrap
                 int gen_param_count = LuaDLL.Lua.lua_gettop(L);
                 if (gen_param_count == 3 && translator.Assignable<MoveInOutScreenAdapter.MoveFinish>(L, 2) && LuaDLL.Lua.lua_type(L, 3) == LuaTypes.LUA_TBOOLEAN)
                 {
-                    MoveInOutScreenAdapter.MoveFinish arg2 = translator.GetDelegate<MoveInOutScreenAdapter.MoveFinish>(L, 2);
-                    bool arg3 = LuaDLL.Lua.lua_toboolean(L, 3);
-                    gen_to_be_invoked.MoveOut(arg2, arg3);
+                    MoveInOutScreenAdapter.MoveFinish cb = translator.GetDelegate<MoveInOutScreenAdapter.MoveFinish>(L, 2);
+                    bool is2D = LuaDLL.Lua.lua_toboolean(L, 3);
+                    gen_to_be_invoked.MoveOut(cb, is2D);
                     return 0;
                 }
                 if (gen_param_count == 2 && translator.Assignable<MoveInOutScreenAdapter.MoveFinish>(L, 2))
                 {
-                    MoveInOutScreenAdapter.MoveFinish arg2 = translator.GetDelegate<MoveInOutScreenAdapter.MoveFinish>(L, 2);
-                    gen_to_be_invoked.MoveOut(arg2, true);
+                    MoveInOutScreenAdapter.MoveFinish cb = translator.GetDelegate<MoveInOutScreenAdapter.MoveFinish>(L, 2);
+                    gen_to_be_invoked.MoveOut(cb, true);
                     return 0;
                 }
                 if (gen_param_count == 1)
@@ -386,9 +386,9 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
-                Vector3 arg2;
-                translator.Get(L, 2, out arg2);
-                gen_to_be_invoked.OldPos = arg2;
+                Vector3 gen_value;
+                translator.Get(L, 2, out gen_value);
+                gen_to_be_invoked.OldPos = gen_value;
             }
             catch (Exception gen_e)
             {
@@ -403,9 +403,9 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
-                AnchorType arg2;
-                translator.Get(L, 2, out arg2);
-                gen_to_be_invoked.Anchor = arg2;
+                AnchorType gen_value;
+                translator.Get(L, 2, out gen_value);
+                gen_to_be_invoked.Anchor = gen_value;
             }
             catch (Exception gen_e)
             {
@@ -450,9 +450,9 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
-                DG.Tweening.Ease arg2;
-                translator.Get(L, 2, out arg2);
-                gen_to_be_invoked.InEase = arg2;
+                DG.Tweening.Ease gen_value;
+                translator.Get(L, 2, out gen_value);
+                gen_to_be_invoked.InEase = gen_value;
             }
             catch (Exception gen_e)
             {
@@ -497,9 +497,9 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
-                DG.Tweening.Ease arg2;
-                translator.Get(L, 2, out arg2);
-                gen_to_be_invoked.OutEase = arg2;
+                DG.Tweening.Ease gen_value;
+                translator.Get(L, 2, out gen_value);
+                gen_to_be_invoked.OutEase = gen_value;
             }
             catch (Exception gen_e)
             {
@@ -529,9 +529,9 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
-                MoveInOutScreenAdapter.SizeType arg2;
-                translator.Get(L, 2, out arg2);
-                gen_to_be_invoked.Type = arg2;
+                MoveInOutScreenAdapter.SizeType gen_value;
+                translator.Get(L, 2, out gen_value);
+                gen_to_be_invoked.Type = gen_value;
             }
             catch (Exception gen_e)
             {
@@ -546,9 +546,9 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
-                Vector2 arg2;
-                translator.Get(L, 2, out arg2);
-                gen_to_be_invoked.Size = arg2;
+                Vector2 gen_value;
+                translator.Get(L, 2, out gen_value);
+                gen_to_be_invoked.Size = gen_value;
             }
             catch (Exception gen_e)
             {
@@ -563,9 +563,9 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 MoveInOutScreenAdapter gen_to_be_invoked = (MoveInOutScreenAdapter)translator.FastGetCSObj(L, 1);
-                Vector2 arg2;
-                translator.Get(L, 2, out arg2);
-                gen_to_be_invoked.SizeScale = arg2;
+                Vector2 gen_value;
+                translator.Get(L, 2, out gen_value);
+                gen_to_be_invoked.SizeScale = gen_value;
             }
             catch (Exception gen_e)
             {
