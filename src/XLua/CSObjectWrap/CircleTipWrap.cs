@@ -14,37 +14,37 @@ namespace XLua.CSObjectWrap
             Type type = typeof(CircleTip);
             Utils.BeginObjectRegister(type, L, translator, 0, 9, 10, 10, -1);
 
-            Utils.RegisterFunc(L, -3, "PlayAnimation", _m_PlayAnimation);
-            Utils.RegisterFunc(L, -3, "ActiveUpdate", _m_ActiveUpdate);
-            Utils.RegisterFunc(L, -3, "Play", _m_Play);
-            Utils.RegisterFunc(L, -3, "CanPlay", _m_CanPlay);
-            Utils.RegisterFunc(L, -3, "AniFinish", _m_AniFinish);
-            Utils.RegisterFunc(L, -3, "Stop", _m_Stop);
-            Utils.RegisterFunc(L, -3, "StopAnimation", _m_StopAnimation);
-            Utils.RegisterFunc(L, -3, "RemoveTipsObject", _m_RemoveTipsObject);
-            Utils.RegisterFunc(L, -3, "OnPlayFinish", _e_OnPlayFinish);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "PlayAnimation", _m_PlayAnimation);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "ActiveUpdate", _m_ActiveUpdate);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "Play", _m_Play);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "CanPlay", _m_CanPlay);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "AniFinish", _m_AniFinish);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "Stop", _m_Stop);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "StopAnimation", _m_StopAnimation);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "RemoveTipsObject", _m_RemoveTipsObject);
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnPlayFinish", _e_OnPlayFinish);
 
-            Utils.RegisterFunc(L, -2, "m_animation", _g_get_m_animation);
-            Utils.RegisterFunc(L, -2, "m_updateOpen", _g_get_m_updateOpen);
-            Utils.RegisterFunc(L, -2, "m_interval", _g_get_m_interval);
-            Utils.RegisterFunc(L, -2, "m_aniName", _g_get_m_aniName);
-            Utils.RegisterFunc(L, -2, "m_fromList", _g_get_m_fromList);
-            Utils.RegisterFunc(L, -2, "m_moveList", _g_get_m_moveList);
-            Utils.RegisterFunc(L, -2, "m_autoMoveSavePosition", _g_get_m_autoMoveSavePosition);
-            Utils.RegisterFunc(L, -2, "m_useTipsObject", _g_get_m_useTipsObject);
-            Utils.RegisterFunc(L, -2, "m_moveToTipsObjectPlay", _g_get_m_moveToTipsObjectPlay);
-            Utils.RegisterFunc(L, -2, "m_tipsObjectList", _g_get_m_tipsObjectList);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "m_animation", _g_get_m_animation);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "m_updateOpen", _g_get_m_updateOpen);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "m_interval", _g_get_m_interval);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "m_aniName", _g_get_m_aniName);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "m_fromList", _g_get_m_fromList);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "m_moveList", _g_get_m_moveList);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "m_autoMoveSavePosition", _g_get_m_autoMoveSavePosition);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "m_useTipsObject", _g_get_m_useTipsObject);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "m_moveToTipsObjectPlay", _g_get_m_moveToTipsObjectPlay);
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "m_tipsObjectList", _g_get_m_tipsObjectList);
 
-            Utils.RegisterFunc(L, -1, "m_animation", _s_set_m_animation);
-            Utils.RegisterFunc(L, -1, "m_updateOpen", _s_set_m_updateOpen);
-            Utils.RegisterFunc(L, -1, "m_interval", _s_set_m_interval);
-            Utils.RegisterFunc(L, -1, "m_aniName", _s_set_m_aniName);
-            Utils.RegisterFunc(L, -1, "m_fromList", _s_set_m_fromList);
-            Utils.RegisterFunc(L, -1, "m_moveList", _s_set_m_moveList);
-            Utils.RegisterFunc(L, -1, "m_autoMoveSavePosition", _s_set_m_autoMoveSavePosition);
-            Utils.RegisterFunc(L, -1, "m_useTipsObject", _s_set_m_useTipsObject);
-            Utils.RegisterFunc(L, -1, "m_moveToTipsObjectPlay", _s_set_m_moveToTipsObjectPlay);
-            Utils.RegisterFunc(L, -1, "m_tipsObjectList", _s_set_m_tipsObjectList);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "m_animation", _s_set_m_animation);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "m_updateOpen", _s_set_m_updateOpen);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "m_interval", _s_set_m_interval);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "m_aniName", _s_set_m_aniName);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "m_fromList", _s_set_m_fromList);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "m_moveList", _s_set_m_moveList);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "m_autoMoveSavePosition", _s_set_m_autoMoveSavePosition);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "m_useTipsObject", _s_set_m_useTipsObject);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "m_moveToTipsObjectPlay", _s_set_m_moveToTipsObjectPlay);
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "m_tipsObjectList", _s_set_m_tipsObjectList);
 
             Utils.EndObjectRegister(type, L, translator, null, null, null, null, null);
 
