@@ -728,7 +728,7 @@ namespace XLua.CSObjectWrap
             try {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 CanvasUtil gen_to_be_invoked = (CanvasUtil)translator.FastGetCSObj(L, 1);
-                gen_to_be_invoked.TextureWith = (int)LuaAPI.xlua_tointeger(L, 2);
+                gen_to_be_invoked.TextureWith = LuaAPI.xlua_tointeger(L, 2);
             } catch(System.Exception gen_e) {
                 return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
@@ -741,7 +741,7 @@ namespace XLua.CSObjectWrap
             try {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 CanvasUtil gen_to_be_invoked = (CanvasUtil)translator.FastGetCSObj(L, 1);
-                gen_to_be_invoked.TextureHeigth = (int)LuaAPI.xlua_tointeger(L, 2);
+                gen_to_be_invoked.TextureHeigth = LuaAPI.xlua_tointeger(L, 2);
             } catch(System.Exception gen_e) {
                 return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
@@ -754,7 +754,7 @@ namespace XLua.CSObjectWrap
             try {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 CanvasUtil gen_to_be_invoked = (CanvasUtil)translator.FastGetCSObj(L, 1);
-                gen_to_be_invoked.FillTileSpace = (int)LuaAPI.xlua_tointeger(L, 2);
+                gen_to_be_invoked.FillTileSpace = LuaAPI.xlua_tointeger(L, 2);
             } catch(System.Exception gen_e) {
                 return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }

@@ -714,7 +714,7 @@ namespace XLua.CSObjectWrap
             
             
             {
-                object _dict = (object)translator.GetObject(L, 1, typeof(object));
+                object _dict = translator.GetObject(L, 1, typeof(object));
                 string[] _strAPIKeyPath = translator.GetParams<string>(L, 2);
                 
                 object __cl_gen_ret = WJUtils.ReadDictObjectByKeys( _dict, _strAPIKeyPath );
@@ -743,7 +743,7 @@ namespace XLua.CSObjectWrap
             
             
             {
-                object _dict = (object)translator.GetObject(L, 1, typeof(object));
+                object _dict = translator.GetObject(L, 1, typeof(object));
                 string[] _strAPIKeyPath = translator.GetParams<string>(L, 2);
                 
                 string __cl_gen_ret = WJUtils.ReadDictStringByKeys( _dict, _strAPIKeyPath );
@@ -772,7 +772,7 @@ namespace XLua.CSObjectWrap
             
             
             {
-                object _dict = (object)translator.GetObject(L, 1, typeof(object));
+                object _dict = translator.GetObject(L, 1, typeof(object));
                 string[] _strAPIKeyPath = translator.GetParams<string>(L, 2);
                 
                 float __cl_gen_ret = WJUtils.ReadDictFloatByKeys( _dict, _strAPIKeyPath );
@@ -801,7 +801,7 @@ namespace XLua.CSObjectWrap
             
             
             {
-                object _dict = (object)translator.GetObject(L, 1, typeof(object));
+                object _dict = translator.GetObject(L, 1, typeof(object));
                 string[] _strAPIKeyPath = translator.GetParams<string>(L, 2);
                 
                 int __cl_gen_ret = WJUtils.ReadDictIntByKeys( _dict, _strAPIKeyPath );
