@@ -249,11 +249,11 @@ namespace XLua.CSObjectWrap
                 {
                     UnityEngine.GameObject root = (UnityEngine.GameObject)translator.GetObject(L, 1, typeof(UnityEngine.GameObject));
                     float duration = (float)LuaAPI.lua_tonumber(L, 2);
-                    bool firstOption = LuaAPI.lua_toboolean(L, 3);
-                    bool secondOption = LuaAPI.lua_toboolean(L, 4);
+                    bool ignoreTimeScale = LuaAPI.lua_toboolean(L, 3);
+                    bool includeSelf = LuaAPI.lua_toboolean(L, 4);
                     
                     {
-                        WJNGUITools.FadeOutChildren(root, duration, firstOption, secondOption);
+                        WJNGUITools.FadeOutChildren(root, duration, ignoreTimeScale, includeSelf);
                         return 0;
                     }
                 }
@@ -262,10 +262,10 @@ namespace XLua.CSObjectWrap
                 {
                     UnityEngine.GameObject root = (UnityEngine.GameObject)translator.GetObject(L, 1, typeof(UnityEngine.GameObject));
                     float duration = (float)LuaAPI.lua_tonumber(L, 2);
-                    bool firstOption = LuaAPI.lua_toboolean(L, 3);
+                    bool ignoreTimeScale = LuaAPI.lua_toboolean(L, 3);
                     
                     {
-                        WJNGUITools.FadeOutChildren(root, duration, firstOption, true);
+                        WJNGUITools.FadeOutChildren(root, duration, ignoreTimeScale, true);
                         return 0;
                     }
                 }
@@ -297,11 +297,11 @@ namespace XLua.CSObjectWrap
                 {
                     UnityEngine.GameObject root = (UnityEngine.GameObject)translator.GetObject(L, 1, typeof(UnityEngine.GameObject));
                     float duration = (float)LuaAPI.lua_tonumber(L, 2);
-                    bool firstOption = LuaAPI.lua_toboolean(L, 3);
-                    bool secondOption = LuaAPI.lua_toboolean(L, 4);
+                    bool ignoreTimeScale = LuaAPI.lua_toboolean(L, 3);
+                    bool includeSelf = LuaAPI.lua_toboolean(L, 4);
                     
                     {
-                        WJNGUITools.FadeInChildren(root, duration, firstOption, secondOption);
+                        WJNGUITools.FadeInChildren(root, duration, ignoreTimeScale, includeSelf);
                         return 0;
                     }
                 }
@@ -310,10 +310,10 @@ namespace XLua.CSObjectWrap
                 {
                     UnityEngine.GameObject root = (UnityEngine.GameObject)translator.GetObject(L, 1, typeof(UnityEngine.GameObject));
                     float duration = (float)LuaAPI.lua_tonumber(L, 2);
-                    bool firstOption = LuaAPI.lua_toboolean(L, 3);
+                    bool ignoreTimeScale = LuaAPI.lua_toboolean(L, 3);
                     
                     {
-                        WJNGUITools.FadeInChildren(root, duration, firstOption, true);
+                        WJNGUITools.FadeInChildren(root, duration, ignoreTimeScale, true);
                         return 0;
                     }
                 }
