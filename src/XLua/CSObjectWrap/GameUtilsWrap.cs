@@ -3206,12 +3206,12 @@ namespace XLua.CSObjectWrap
                     
                     if(LuaAPI.lua_gettop(L) == 4&& translator.Assignable<UnityEngine.GameObject>(L, 1)&& translator.Assignable<UnityEngine.Vector3>(L, 2)&& LuaAPI.lua_type(L, 3) == LuaTypes.LUA_TNUMBER&& LuaAPI.lua_type(L, 4) == LuaTypes.LUA_TBOOLEAN) 
                     {
-                        UnityEngine.GameObject _p = (UnityEngine.GameObject)translator.GetObject(L, 1, typeof(UnityEngine.GameObject));
-                        UnityEngine.Vector3 _v;translator.Get(L, 2, out _v);
-                        float _f = (float)LuaAPI.lua_tonumber(L, 3);
-                        bool _b = LuaAPI.lua_toboolean(L, 4);
+                        UnityEngine.GameObject _go = (UnityEngine.GameObject)translator.GetObject(L, 1, typeof(UnityEngine.GameObject));
+                        UnityEngine.Vector3 _pos;translator.Get(L, 2, out _pos);
+                        float _strength = (float)LuaAPI.lua_tonumber(L, 3);
+                        bool _destroyOld = LuaAPI.lua_toboolean(L, 4);
                         
-                            SpringPanel __cl_gen_ret = GameUtils.SpringPanelBegin( _p, _v, _f, _b );
+                            SpringPanel __cl_gen_ret = GameUtils.SpringPanelBegin( _go, _pos, _strength, _destroyOld );
                             translator.Push(L, __cl_gen_ret);
                         
                         
@@ -3220,11 +3220,11 @@ namespace XLua.CSObjectWrap
                     }
                     if(LuaAPI.lua_gettop(L) == 3&& translator.Assignable<UnityEngine.GameObject>(L, 1)&& translator.Assignable<UnityEngine.Vector3>(L, 2)&& LuaAPI.lua_type(L, 3) == LuaTypes.LUA_TNUMBER) 
                     {
-                        UnityEngine.GameObject _p = (UnityEngine.GameObject)translator.GetObject(L, 1, typeof(UnityEngine.GameObject));
-                        UnityEngine.Vector3 _v;translator.Get(L, 2, out _v);
-                        float _f = (float)LuaAPI.lua_tonumber(L, 3);
+                        UnityEngine.GameObject _go = (UnityEngine.GameObject)translator.GetObject(L, 1, typeof(UnityEngine.GameObject));
+                        UnityEngine.Vector3 _pos;translator.Get(L, 2, out _pos);
+                        float _strength = (float)LuaAPI.lua_tonumber(L, 3);
                         
-                            SpringPanel __cl_gen_ret = GameUtils.SpringPanelBegin( _p, _v, _f );
+                            SpringPanel __cl_gen_ret = GameUtils.SpringPanelBegin( _go, _pos, _strength );
                             translator.Push(L, __cl_gen_ret);
                         
                         
