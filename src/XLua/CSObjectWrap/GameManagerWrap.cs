@@ -52,8 +52,8 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 GameManager gameManager = (GameManager)translator.FastGetCSObj(L, 1);
-                System.String arg = LuaAPI.lua_tostring(L, 2);
-                gameManager.StartGame(arg);
+                System.String gameName = LuaAPI.lua_tostring(L, 2);
+                gameManager.StartGame(gameName);
                 return 0;
             }
             catch (Exception e)
@@ -83,8 +83,8 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 GameManager gameManager = (GameManager)translator.FastGetCSObj(L, 1);
-                System.String arg = LuaAPI.lua_tostring(L, 2);
-                MainApp.GameStateInfo result = gameManager.GetGameStateInfo(arg);
+                System.String gameName = LuaAPI.lua_tostring(L, 2);
+                MainApp.GameStateInfo result = gameManager.GetGameStateInfo(gameName);
                 translator.Push(L, result);
                 return 1;
             }
@@ -100,8 +100,8 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 GameManager gameManager = (GameManager)translator.FastGetCSObj(L, 1);
-                System.String arg = LuaAPI.lua_tostring(L, 2);
-                MainApp.AppResInfo result = gameManager.GetAppResInfo(arg);
+                System.String gameName = LuaAPI.lua_tostring(L, 2);
+                MainApp.AppResInfo result = gameManager.GetAppResInfo(gameName);
                 translator.Push(L, result);
                 return 1;
             }
